@@ -1,0 +1,8 @@
+using BazneKlase;
+
+namespace Robno
+{
+    public partial class Dok6_IzmenaKalkulacijaDokumenta : BaznaForma
+    {
+    }
+}
