@@ -288,9 +288,9 @@ namespace Robno
 
             object[,] parametri = 
             {
-                {"@sifra_preduzeca", Albeno.Init.AktivnoPreduzece.Sifra},//PARAMETAR - Sifra preduzeca
-                {"@jezik_id", Albeno.Init.AktivanJezik.ID},//PARAMETAR - Sifra aktivnog jezika
-                {"@kor_id", Albeno.Init.AktivanKorisnik.ID},//PARAMETAR - Sifra aktivnog korisnika    
+                {"@sifra_preduzeca", Europos.Init.AktivnoPreduzece.Sifra},//PARAMETAR - Sifra preduzeca
+                {"@jezik_id", Europos.Init.AktivanJezik.ID},//PARAMETAR - Sifra aktivnog jezika
+                {"@kor_id", Europos.Init.AktivanKorisnik.ID},//PARAMETAR - Sifra aktivnog korisnika    
                 {"@fk_dokument_izvor", PRIPREMA.Fk_DokumentIzvor}  
             };
             return IzvrsiProceduru(naziv_procedure, parametri);
@@ -875,9 +875,9 @@ namespace Robno
                 string naziv_procedure = "sp_FormirajDokumentaNaOsnovuRaspodelePoOJ"; 
                 object[,] parametri=
                     {
-                        {"@sifra_preduzeca", Albeno.Init.AktivnoPreduzece.Sifra},//PARAMETAR - Sifra preduzeca
-                        {"@jezik_id", Albeno.Init.AktivanJezik.ID},//PARAMETAR - Sifra aktivnog jezika
-                        {"@kor_id", Albeno.Init.AktivanKorisnik.ID},//PARAMETAR - Sifra aktivnog korisnika    
+                        {"@sifra_preduzeca", Europos.Init.AktivnoPreduzece.Sifra},//PARAMETAR - Sifra preduzeca
+                        {"@jezik_id", Europos.Init.AktivanJezik.ID},//PARAMETAR - Sifra aktivnog jezika
+                        {"@kor_id", Europos.Init.AktivanKorisnik.ID},//PARAMETAR - Sifra aktivnog korisnika    
                         {"@fk_dokument_zbirni", PRIPREMA.Fk_DokumentIzvor},//PARAMETAR - PK zbirnog dokumenta
                         {"@Kandidati", VratiTabeluZaUpis()},//PARAMETAR - Tabela sa artiklima za raspodelu
                         {"@fk_VSL", PRIPREMA.Fk_VslPosledicni}//PARAMETAR - PK VSL posledicnih dokumenata

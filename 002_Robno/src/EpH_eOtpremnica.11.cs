@@ -8,7 +8,7 @@ using System.Windows.Forms;
 //
 using BibliotekaKlasa;
 using Europos;
-using Europos.Windows.Controls.GalromexDialogs;
+using Albeno.Windows.Controls.GalromexDialogs;
 using Europos.Windows.Controls.GalromexMNG;
 using Europos.Windows.Controls.GalromexRCN;
 using Europos.Windows.Controls.GalromexGRP;
@@ -250,12 +250,12 @@ namespace Robno
                                 DGV_ULO.EpH_SetSpecificRow(0, DGV_ULO.FirstDisplayedCell.OwningColumn.Index);
                             }
                             else
-                                if (!silent) Europos.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(base.GetTekstPoruke(5023));
+                                if (!silent) Albeno.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(base.GetTekstPoruke(5023));
                         }
                     }
                     else
                     {
-                        if (!silent) Europos.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(RetVal.ERROR_MESSAGE);
+                        if (!silent) Albeno.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(RetVal.ERROR_MESSAGE);
                     }
                 }
 
@@ -281,7 +281,7 @@ namespace Robno
             // never called.
             if (CURRENT_ULO.fk_header.EpAspToInt64() <= 0)
             {
-                Europos.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(base.GetTekstPoruke(2));
+                Albeno.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(base.GetTekstPoruke(2));
                 return;
             }
             #endregion
@@ -388,12 +388,12 @@ namespace Robno
                                 }
                             }
                             else
-                                Europos.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(base.GetTekstPoruke(5023));
+                                Albeno.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(base.GetTekstPoruke(5023));
                         }
                     }
                     else
                     {
-                        Europos.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(RetVal.ERROR_MESSAGE);
+                        Albeno.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(RetVal.ERROR_MESSAGE);
                     }
                 }
             }

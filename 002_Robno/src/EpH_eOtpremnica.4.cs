@@ -11,7 +11,7 @@ using Europos.Forme;
 using Europos.Kontroleri;
 using Europos.PoslovneKlase;
 using Europos.Windows.Controls;
-using Europos.Windows.Controls.GalromexDialogs;
+using Albeno.Windows.Controls.GalromexDialogs;
 
 namespace Robno
 {
@@ -376,7 +376,7 @@ namespace Robno
 
         // When no form with this name is found, the namespace and full name stay empty and are
         // passed to the factory as they are.
-        FormaGalromex _forma = Administracija.NadjiFormuPoNazivu(str_param_1);
+        FormaHubie _forma = Administracija.NadjiFormuPoNazivu(str_param_1);
         if (_forma != null)
         {
           Setuj.SetUskladiteneProcedure(_forma);

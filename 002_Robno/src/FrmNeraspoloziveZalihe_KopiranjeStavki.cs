@@ -11,7 +11,7 @@ using Europos;
 using Europos.Forme.Interfejsi;
 using Europos.PoslovneKlase;
 using Europos.Systems.ErrorHandling;
-using Europos.Windows.Controls.GalromexDialogs;
+using Albeno.Windows.Controls.GalromexDialogs;
 using Europos.Windows.Controls;
 using Europos.Controls;
 using BazneKlase;

@@ -728,8 +728,8 @@ namespace Robno
                     // instead of failing.
                     da.SelectCommand.CommandTimeout = Int32.MaxValue - 1;
                     da.SelectCommand.CommandType = CommandType.StoredProcedure;
-                    da.SelectCommand.Parameters.Add("@Sifra_Preduzeca", SqlDbType.Int).Value = Albeno.Init.AktivnoPreduzece.Sifra;
-                    da.SelectCommand.Parameters.Add("@Jezik_Id", SqlDbType.Int).Value = Albeno.Init.AktivanJezik.ID;
+                    da.SelectCommand.Parameters.Add("@Sifra_Preduzeca", SqlDbType.Int).Value = Europos.Init.AktivnoPreduzece.Sifra;
+                    da.SelectCommand.Parameters.Add("@Jezik_Id", SqlDbType.Int).Value = Europos.Init.AktivanJezik.ID;
                     da.SelectCommand.Parameters.Add("@Fk_DOkument", SqlDbType.BigInt).Value = idDokumentaZaStampu;
                     DataSet ds = new DataSet();
                     // Any failure here, including an empty result, leaves vrstaDokumenta at 0, and

@@ -125,8 +125,8 @@ namespace Robno
             // so the stored procedure must declare every one of these parameters.
             SqlCommandBuilder.DeriveParameters(wSelectCommand1);
             Setuj.epConn.Close();
-            wSelectCommand1.Parameters["@sifra_preduzeca"].Value = Albeno.Init.AktivnoPreduzece.Sifra;
-            wSelectCommand1.Parameters["@Jezik_id"].Value = Albeno.Init.AktivanJezik.ID;
+            wSelectCommand1.Parameters["@sifra_preduzeca"].Value = Europos.Init.AktivnoPreduzece.Sifra;
+            wSelectCommand1.Parameters["@Jezik_id"].Value = Europos.Init.AktivanJezik.ID;
             wSelectCommand1.Parameters["@Datum_Od"].Value = wPeriod1.DateFrom;
             wSelectCommand1.Parameters["@Datum_Do"].Value = wPeriod1.DateUntil;
             wSelectCommand1.Parameters["@Fk_Dobavljac"].Value = konsDobavljac.IDIzabranogPodatka;

@@ -12,7 +12,7 @@ using static RControls.UI.Stampa.CreateExcelC1;
 using BibliotekaKlasa;
 using RControls.UI.Controls.WPrintButtonsVertical;
 using static RControls.UI.Controls.WPrintButtonsVertical.WPrintButtonsVertical;
-using Albeno.Windows.Controls.HubieDialogs;
+using Europos.Windows.Controls.HubieDialogs;
 
 namespace Robno
 {
@@ -27,7 +27,7 @@ namespace Robno
                 // When configuration item 5326 is empty, no question is asked and the export goes
                 // ahead as if the user had answered Yes.
                 if (strFajlOkvir.Length > 0)
-                    dr = Albeno.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziDialogPitanjeDaNe("Da li zelite da eksportujete podatke na: \n" + strFajlOkvir);
+                    dr = Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziDialogPitanjeDaNe("Da li zelite da eksportujete podatke na: \n" + strFajlOkvir);
                 else
                     dr = DialogResult.Yes;
                 if (dr == DialogResult.Yes)
@@ -40,7 +40,7 @@ namespace Robno
                         // and the row check below silently skips the export.
                         dtp = EpControls.Data.epDataObjects.KreirajDatasetPodaci("sp_VratiZaExport5325", new object[,]
                     {
-                    {"@sifra_preduzeca",Albeno.Init.AktivnoPreduzece.Sifra  },
+                    {"@sifra_preduzeca",Europos.Init.AktivnoPreduzece.Sifra  },
                     {"@fk_dokumenta",xFkDokument }
                     }).Tables[0].Copy();
                     }
@@ -150,8 +150,8 @@ namespace Robno
                 {
                     dtp = EpControls.Data.epDataObjects.KreirajDatasetPodaci("sp_DonB2B_ExportOnlineDokumenata",
                                             new object[,] {
-                                      { "@SifraPreduzeca",Albeno.Init.AktivnoPreduzece.Sifra},
-                                      { "@Jezik_Id",Albeno.Init.AktivanJezik.ID},
+                                      { "@SifraPreduzeca",Europos.Init.AktivnoPreduzece.Sifra},
+                                      { "@Jezik_Id",Europos.Init.AktivanJezik.ID},
                                       { "@FK_VrstaDokumenta",FkVrstaDokument },
                                       { "@fk_id_fk_st_28_1" , (SviNosiociZaliha == true ? 0 :IdKonkretnogNosiocaZaliha ) },
                                       { "@DatumOd",this.TbDatumOdDo.DatumOd},
@@ -170,7 +170,7 @@ namespace Robno
                     RControls.UI.Stampa.CreateExcelC1.ExportExcelPlainDetailGrid(dtp, "Export dokumenata", "ExportDokumenata.xlsx");
                 }
                 else
-                    Albeno.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziInfoPoruku(BazneKlase.BazneFunkcije.dajTextPoruke("4802"));
+                    Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziInfoPoruku(BazneKlase.BazneFunkcije.dajTextPoruke("4802"));
             }
             else
             {
@@ -256,7 +256,7 @@ namespace Robno
                                     // cancelled, even if an export failed above.
                                     if (result != DialogResult.Cancel)
                                     {
-                                        Albeno.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziPorukuOK(BazneKlase.BazneFunkcije.bfMojCaption("18084"));
+                                        Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziPorukuOK(BazneKlase.BazneFunkcije.bfMojCaption("18084"));
                                     }
                                 }
                             }
@@ -328,7 +328,7 @@ namespace Robno
             xDaLiMail = true;
             // The Yes/No/Cancel answer picks the path in MasovniMejl. Cancel matches neither
             // branch, so nothing is exported.
-            DialogResult dlg = Albeno.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziPitanjeDaNeOdustani(BazneKlase.BazneFunkcije.bfMojCaption("18083"), BazneKlase.BazneFunkcije.bfMojCaption("4796"), BazneKlase.BazneFunkcije.bfMojCaption("12883"), BazneKlase.BazneFunkcije.bfMojCaption("2720"));
+            DialogResult dlg = Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziPitanjeDaNeOdustani(BazneKlase.BazneFunkcije.bfMojCaption("18083"), BazneKlase.BazneFunkcije.bfMojCaption("4796"), BazneKlase.BazneFunkcije.bfMojCaption("12883"), BazneKlase.BazneFunkcije.bfMojCaption("2720"));
             MasovniMejl(dlg);
             // The flag is cleared again so that other callers of MasovniMejl do nothing.
             xDaLiMail = false;

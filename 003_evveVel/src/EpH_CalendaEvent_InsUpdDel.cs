@@ -2,7 +2,7 @@ using BazneKlase;
 using BazneKlase.BazneKlase;
 using BazneKontroleNew;
 using BibliotekaKlasa;
-using Albeno.Windows.Controls.HubieDialogs;
+using Europos.Windows.Controls.HubieDialogs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

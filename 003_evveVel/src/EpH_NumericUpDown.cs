@@ -1485,7 +1485,7 @@ namespace evveVel
                         // not be the culture separator. In this branch the separator is appended
                         // at the end of the text instead, whatever the caret position, and the key
                         // press is suppressed.
-                        if (typed == Convert.ToChar(ci.NumberFormat.NumberDecimalSeparator) && Albeno.Init.AktivanJezik.ID == 4)
+                        if (typed == Convert.ToChar(ci.NumberFormat.NumberDecimalSeparator) && Europos.Init.AktivanJezik.ID == 4)
                         {
                             editBox.Text += typed;
                             editBox.SelectionStart = editBox.Text.Length;

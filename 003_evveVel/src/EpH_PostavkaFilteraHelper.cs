@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using BibliotekaKlasa;
 using Albeno.Forme;
-using Albeno.Init;
+using Europos.Init;
 using Albeno.Controls;
 using Albeno.Windows.Controls.GalromexDialogs;
 using System.Xml.Serialization;
