@@ -1,0 +1,166 @@
+using System;
+using System.Windows.Forms;
+using BibliotekaKlasa;
+using Europos.Forme.Interfejsi;
+
+namespace BazneKlase
+{
+    /// <summary>
+    /// The base of the program's screens. It carries what the form starter hands a form (language,
+    /// report model, rights, help), the form's mode, its captions and messages by number in its
+    /// language, and the lenient conversions the screens use on field text.
+    /// </summary>
+    public class BaznaForma : Form, IBaznaForma
+    {
+        /// <summary>
+        /// The modes a screen can be in; screens go by the names their own code uses.
+        /// </summary>
+        public enum ModForme
+        {
+            none,
+            REGULAR,
+            NOVI,
+            IZMENA,
+            UNOS,
+            PREGLED,
+            POPRAVKA,
+            Unos,
+            Izmena,
+            Pregled,
+            IzmenaPodataka,
+            Dodaj,
+            Mijenjaj,
+            Zapamti
+        }
+
+        private readonly HelpProvider epHelpProvider = new HelpProvider();
+
+        public BaznaForma()
+        {
+            pTrenutniJezik = Setuj.pGlavniJezik;
+            DefaultJezik = Setuj.pGlavniJezik;
+        }
+
+        #region IBaznaForma
+        /// <summary>
+        /// False when the screen cannot start (for example when its data is missing); the starter
+        /// then does not show it. Screens override it with their own checks.
+        /// </summary>
+        public virtual bool IspunjenPreduslovZaStartovanje
+        {
+            get { return true; }
+        }
+
+        public int TrenutniJezik
+        {
+            get { return pTrenutniJezik; }
+            set { pTrenutniJezik = value; }
+        }
+
+        public int DefaultJezik { get; set; }
+        public bool JeFormaPozvanaIzDrugeForme { get; set; }
+        public int RptModel { get; set; }
+        public bool UserImaRWOgranicenje { get; set; }
+
+        public HelpProvider EpHelpProvider
+        {
+            get { return epHelpProvider; }
+        }
+
+        public void PrikaziModalnuFormu()
+        {
+            ShowDialog();
+        }
+        #endregion
+
+        /// <summary>
+        /// The language the screen shows its captions and messages in.
+        /// </summary>
+        public int pTrenutniJezik;
+
+        /// <summary>
+        /// The mode the screen is in.
+        /// </summary>
+        public ModForme TekuciModForme { get; set; } = ModForme.none;
+
+        /// <summary>
+        /// True when the screen's grids keep their layout through the grid layout helper.
+        /// </summary>
+        public bool KoristimLayoutDGV_Helper { get; set; }
+
+        /// <summary>
+        /// What a dialog screen hands back to the screen that opened it.
+        /// </summary>
+        public object RETURN_VALUE { get; set; }
+
+        #region Lekseme i poruke
+        /// <summary>
+        /// The caption with lexeme number idLekseme in the screen's language.
+        /// </summary>
+        public string GetTextLekseme(int idLekseme)
+        {
+            return Class1.Leksema(idLekseme, pTrenutniJezik);
+        }
+
+        /// <summary>
+        /// The message with number idPoruke in the screen's language.
+        /// </summary>
+        public string GetTekstPoruke(int idPoruke)
+        {
+            return Class1.Poruka(idPoruke, pTrenutniJezik);
+        }
+
+        /// <summary>
+        /// The caption with lexeme number idLekseme in the active language of the program.
+        /// </summary>
+        public string EpH_GetLexJezikID(int idLekseme)
+        {
+            return Class1.Leksema(idLekseme, Europos.Init.AktivanJezik.ID);
+        }
+        #endregion
+
+        #region Konverzije
+        /// <summary>
+        /// The number in the value's text; 0 when it is not a number.
+        /// </summary>
+        public decimal meConvert2Decimal(object vrednost)
+        {
+            decimal broj;
+            return decimal.TryParse(Convert.ToString(vrednost), out broj) ? broj : 0;
+        }
+
+        public short meConvert2Int16(object vrednost)
+        {
+            return (short)meConvert2Decimal(vrednost);
+        }
+
+        public int meConvert2Int32(object vrednost)
+        {
+            return (int)meConvert2Decimal(vrednost);
+        }
+
+        public long meConvert2Int64(object vrednost)
+        {
+            return (long)meConvert2Decimal(vrednost);
+        }
+
+        /// <summary>
+        /// True for "True" in any case or a number other than 0.
+        /// </summary>
+        public bool meConvert2Bool(object vrednost)
+        {
+            bool da;
+            return bool.TryParse(Convert.ToString(vrednost), out da) ? da : meConvert2Decimal(vrednost) != 0;
+        }
+
+        /// <summary>
+        /// The date in the value's text; DateTime.MinValue when it is not a date.
+        /// </summary>
+        public DateTime meConvert2DateTime(object vrednost)
+        {
+            DateTime datum;
+            return DateTime.TryParse(Convert.ToString(vrednost), out datum) ? datum : DateTime.MinValue;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+
+namespace BibliotekaKlasa
+{
+    /// <summary>
+    /// Lenient conversions of cell and field values: the value's text is converted, and text that
+    /// is not of the type gives 0, false or DateTime.MinValue. A null value throws, as ToString
+    /// does; DBNull has empty text and so gives the empty value.
+    /// </summary>
+    public static class AspExt
+    {
+        public static int AspToInt32(this object vrednost)
+        {
+            decimal broj;
+            return decimal.TryParse(vrednost.ToString(), out broj) ? Convert.ToInt32(broj) : 0;
+        }
+
+        public static long AspToInt64(this object vrednost)
+        {
+            decimal broj;
+            return decimal.TryParse(vrednost.ToString(), out broj) ? Convert.ToInt64(broj) : 0;
+        }
+
+        public static decimal AspToDecimal(this object vrednost)
+        {
+            decimal broj;
+            return decimal.TryParse(vrednost.ToString(), out broj) ? broj : 0;
+        }
+
+        /// <summary>
+        /// "True"/"False" in any case, or a number: anything but 0 is true.
+        /// </summary>
+        public static bool AspToBoolean(this object vrednost)
+        {
+            string tekst = vrednost.ToString();
+            bool da;
+            if (bool.TryParse(tekst, out da)) return da;
+            decimal broj;
+            return decimal.TryParse(tekst, out broj) && broj != 0;
+        }
+
+        public static DateTime AspToDateTime(this object vrednost)
+        {
+            if (vrednost is DateTime) return (DateTime)vrednost;
+            DateTime datum;
+            return DateTime.TryParse(vrednost.ToString(), out datum) ? datum : DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// True when tekst is a number that fits the given type.
+        /// </summary>
+        public static bool AspIsNumeric(string tekst, EpDataTypes tip)
+        {
+            switch (tip)
+            {
+                case EpDataTypes.SmallIntType:
+                    short broj;
+                    return short.TryParse(tekst, out broj);
+                default:
+                    decimal d;
+                    return decimal.TryParse(tekst, out d);
+            }
+        }
+    }
+}
