@@ -1,53 +1,17 @@
 namespace BibliotekaKlasa
 {
     /// <summary>
-    /// The kinds of value an input control, grid column or filter works with; the controls pick
-    /// their format, alignment and checks by it.
+    /// Data type of a value held by an input control or a grid column; it decides how the value
+    /// is parsed, checked and shown.
     /// </summary>
     public enum EpDataTypes
     {
-        BYTE,
-        CHAR,
-        CURRENCY,
-        Checkbox,
-        DATE,
-        DBL_INTEGER,
-        DEC,
-        DEC_INPUT,
-        DEC_NULL,
-        Date,
-        DateTime,
-        Datum,
-        DayTime,
-        Decimal,
-        EP_DATE,
-        EP_DECIMAL_KOLICINA3,
-        EpBoolean,
-        EpDate,
-        EpDateTime,
-        EpDecimalType,
-        EpInteger,
-        EpLongType,
-        EpShortType,
-        EpString,
-        EpString_DateTime,
-        EpTime,
-        ForeignKey,
-        INT,
-        INT_NULL,
-        Int,
-        IntToTime,
-        Integer,
-        LONG_INTEGER,
-        SHORT_INTEGER,
-        SmallIntType,
-        String,
-        String_StanPrazna,
-        TIME,
-        TIME_NULL,
-        Text,
-        UniqueKey,
-        epDate,
-        epTime
+        Text, String, EpString, CHAR, String_StanPrazna, EpString_DateTime, UniqueKey, ForeignKey,
+        Int, Integer, INT, INT_NULL, EpInteger, SmallIntType, SHORT_INTEGER, EpShortType, LONG_INTEGER,
+        DBL_INTEGER, EpLongType, BYTE, IntToTime,
+        Decimal, DEC, DEC_NULL, DEC_INPUT, EpDecimalType, CURRENCY, EP_DECIMAL_KOLICINA3,
+        Date, Datum, DATE, EP_DATE, EpDate, epDate, DateTime, EpDateTime, DayTime,
+        TIME, TIME_NULL, EpTime, epTime,
+        Checkbox, EpBoolean
     }
 }
