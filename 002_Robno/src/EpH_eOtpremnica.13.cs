@@ -24,19 +24,6 @@ namespace Robno
     public partial class EpH_eOtpremnica : BazneKlase.BaznaForma
     {
         #region DESIGNER DEKLARACIJE:
-        private EpH_MolimSacekajte_BGW molimSacekajte1;
-        private evveVel.EpH_SplitContainer SPLT_IZP;
-        public evveVel.EpH_CheckedListBoxMS MS_STAT_EDI_IZP_FLT;
-        public evveVel.EpH_MS_ACP_Custom_Konsult MS_OJ_IZP_FLT;
-        public evveVel.EpH_MS_ACP_Custom_Konsult MS_Analitika_IZP_FLT;
-        public evveVel.EpH_ToolStripUserDetails STATUS_USER_MAIN;
-        public evveVel.EpDataGridView DGV_IZP;
-        public evveVel.EpH_Label tbUcitani_DGV_IZP;
-        private TabPage TP_IZP_DET_0;
-        public evveVel.EpDataGridView DGV_IZP_KON;
-        public evveVel.EpH_Button BUT_MDC_EXPAND_COLLAPSE_DGV_IZP_KON;
-        public evveVel.EpDataGridView DGV_IZP_KON_ART_1;
-        public evveVel.EpH_Label tbUcitani_DGV_IZP_KON_ART_1;
         private evveVel.EpDGV_TextBoxColumn kIZP_ART_pk_id;
         private evveVel.EpDGV_TextBoxColumn kIZP_ART_fk_artikla;
         private evveVel.EpDGV_TextBoxColumn kIZP_ART_sifra_artikla;

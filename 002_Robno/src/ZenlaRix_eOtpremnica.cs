@@ -14,7 +14,7 @@ using Europos;
 
 namespace Robno
 {
-    public partial class ZenlaRix_eOtpremnica : BazneKlase.BaznaForma
+    public partial class EpH_eOtpremnica : BazneKlase.BaznaForma
     {
         #region A) FILTER
 
@@ -62,7 +62,7 @@ namespace Robno
                     // A non-empty result means the range is rejected. That text is shown on its
                     // own, without the msg prefix, and focus goes to the From field.
                     s = KontrolaDatuma(tbDatumOd_DDO_IZO_FLT.DT, tbDatumDo_DDO_IZO_FLT.DT);
-                    if (!s.ZenlaRix_IsNullOrWhiteSpace())
+                    if (!s.EpH_IsNullOrWhiteSpace())
                     {
                         PorukaDlg.PrikaziGresku(s);
                         tbDatumOd_DDO_IZO_FLT.Select();
@@ -117,7 +117,7 @@ namespace Robno
                     }
 
                     s = KontrolaDatuma(tbDatumOd_SDO_IZO_FLT.DT, tbDatumDo_SDO_IZO_FLT.DT);
-                    if (!s.ZenlaRix_IsNullOrWhiteSpace())
+                    if (!s.EpH_IsNullOrWhiteSpace())
                     {
                         PorukaDlg.PrikaziGresku(s);
                         tbDatumOd_SDO_IZO_FLT.Select();
@@ -172,7 +172,7 @@ namespace Robno
                     }
 
                     s = KontrolaDatuma(tbDatumOd_PUP_Pocetak_IZO_FLT.DT, tbDatumDo_PUP_Pocetak_IZO_FLT.DT);
-                    if (!s.ZenlaRix_IsNullOrWhiteSpace())
+                    if (!s.EpH_IsNullOrWhiteSpace())
                     {
                         PorukaDlg.PrikaziGresku(s);
                         tbDatumOd_PUP_Pocetak_IZO_FLT.Select();
@@ -210,7 +210,7 @@ namespace Robno
             // required.
             if (MS_STAT_EDI_IZO_FLT.Visible == true)
             {
-                if (!MS_STAT_EDI_IZO_FLT.ZenlaRix_SelectAll)
+                if (!MS_STAT_EDI_IZO_FLT.EpH_SelectAll)
                 {
                     if (MS_STAT_EDI_IZO_FLT.SELECTED_IDs_DT_0.Rows.Count <= 0)
                     {
@@ -227,7 +227,7 @@ namespace Robno
 
             if (MS_VSL_EDI_IZO_FLT.Visible == true)
             {
-                if (!MS_VSL_EDI_IZO_FLT.ZenlaRix_SelectAll)
+                if (!MS_VSL_EDI_IZO_FLT.EpH_SelectAll)
                 {
                     if (MS_VSL_EDI_IZO_FLT.SELECTED_IDs_DT_0.Rows.Count <= 0)
                     {
@@ -244,7 +244,7 @@ namespace Robno
 
             if (MS_OJ_IZO_FLT.Visible == true)
             {
-                if (!MS_OJ_IZO_FLT.ZenlaRix_SelectAll)
+                if (!MS_OJ_IZO_FLT.EpH_SelectAll)
                 {
                     if (MS_OJ_IZO_FLT.SELECTED_IDs_DT_0.Rows.Count <= 0)
                     {
@@ -262,7 +262,7 @@ namespace Robno
             // Unlike the other multi-selects, this check does not depend on Visible, so it runs
             // even when the recipient control is hidden. A choice counts only if the item key is
             // above zero, not if a row count is positive.
-            if (!MS_ST_28_IZO_FLT.ZenlaRix_SelectAll)
+            if (!MS_ST_28_IZO_FLT.EpH_SelectAll)
             {
                 if (MS_ST_28_IZO_FLT.STATICNA_STAVKA.Fk_stat_Stavke <= 0)
                 {
@@ -278,7 +278,7 @@ namespace Robno
 
             if (MS_Analitika_IZO_FLT.Visible == true)
             {
-                if (!MS_Analitika_IZO_FLT.ZenlaRix_SelectAll)
+                if (!MS_Analitika_IZO_FLT.EpH_SelectAll)
                 {
                     if (MS_Analitika_IZO_FLT.SELECTED_IDs_DT_0.Rows.Count <= 0)
                     {
@@ -391,26 +391,26 @@ namespace Robno
             tbVremeOd_PUP_Zavrsetak_IZO_FLT.SetObjectValue(new TimeSpan(0, 0, 0));
             tbVremeDo_PUP_Zavrsetak_IZO_FLT.SetObjectValue(new TimeSpan(23, 59, 59));
 
-            MS_OJ_IZO_FLT.ZenlaRix_AnulirajKontrolu();
-            MS_OJ_IZO_FLT.ZenlaRix_SelectAll = true;
+            MS_OJ_IZO_FLT.EpH_AnulirajKontrolu();
+            MS_OJ_IZO_FLT.EpH_SelectAll = true;
 
-            MS_Analitika_IZO_FLT.ZenlaRix_AnulirajKontrolu();
-            MS_Analitika_IZO_FLT.ZenlaRix_SelectAll = true;
+            MS_Analitika_IZO_FLT.EpH_AnulirajKontrolu();
+            MS_Analitika_IZO_FLT.EpH_SelectAll = true;
 
-            MS_ST_28_IZO_FLT.ZenlaRix_AnulirajKontrolu();
-            MS_ST_28_IZO_FLT.ZenlaRix_SelectAll = true;
+            MS_ST_28_IZO_FLT.EpH_AnulirajKontrolu();
+            MS_ST_28_IZO_FLT.EpH_SelectAll = true;
 
             // Analytics stays select-all but is hidden and blocked. Because ProveriFilter_DGV_IZO
             // checks it only when visible, it never blocks a search after defaults.
             MS_Analitika_IZO_FLT.TabStop = false;
-            MS_Analitika_IZO_FLT.ZenlaRix_BlockInput = true;
+            MS_Analitika_IZO_FLT.EpH_BlockInput = true;
             MS_Analitika_IZO_FLT.Visible = MS_Analitika_IZO_FLT.XAssociatedLabel.Visible = false;
 
-            MS_STAT_EDI_IZO_FLT.ZenlaRix_AnulirajKontrolu();
-            MS_STAT_EDI_IZO_FLT.ZenlaRix_SelectAll = true;
+            MS_STAT_EDI_IZO_FLT.EpH_AnulirajKontrolu();
+            MS_STAT_EDI_IZO_FLT.EpH_SelectAll = true;
 
-            MS_VSL_EDI_IZO_FLT.ZenlaRix_AnulirajKontrolu();
-            MS_VSL_EDI_IZO_FLT.ZenlaRix_SelectAll = true;
+            MS_VSL_EDI_IZO_FLT.EpH_AnulirajKontrolu();
+            MS_VSL_EDI_IZO_FLT.EpH_SelectAll = true;
 
             Primaoc_Caption = MS_ST_28_IZO_FLT.XAssociatedLabel.Text;
 
@@ -460,9 +460,9 @@ namespace Robno
             tbBrojOtpreminice_IZO_DET_1.SetObjectValue(null);
             chkPovracaj_IZO_DET_1.Checked = false;
 
-            // An empty ZenlaRix_CustomPodatak is selected in place of null.
-            cboJME_Zapremina_IZO_DET_1.SelectedItem = new ZenlaRix_CustomPodatak();
-            cboJME_Tezina_IZO_DET_1.SelectedItem = new ZenlaRix_CustomPodatak();
+            // An empty EpH_CustomPodatak is selected in place of null.
+            cboJME_Zapremina_IZO_DET_1.SelectedItem = new EpH_CustomPodatak();
+            cboJME_Tezina_IZO_DET_1.SelectedItem = new EpH_CustomPodatak();
 
             #endregion
 
