@@ -14,7 +14,7 @@ using Europos.Windows.Controls.HubieDialogs;
 using RControls.UI.Controls;
 using Europos.Systems.Configurations;
 using Robno.shrek;
-using Europos.Init;
+using static Europos.Init;
 using Robno.Properties;
 using StampeDokumenata;
 

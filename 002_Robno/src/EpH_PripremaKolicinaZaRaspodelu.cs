@@ -13,7 +13,7 @@ using EpControls;
 using EpControls.Misc;
 using EpMeni.EpSideBar;
 using System.Data.SqlClient;
-using Albeno;
+using Europos;
 
 namespace Robno
 {

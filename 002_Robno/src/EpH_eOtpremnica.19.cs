@@ -1,6 +1,6 @@
 using BazneKlase;
 using BibliotekaKlasa;
-using Europos.Init;
+using static Europos.Init;
 using Europos.Kontroleri;
 using Europos.PoslovneKlase.Baza;
 using Europos.PoslovneKlase.Fill;

@@ -10,7 +10,7 @@ using BibliotekaKlasa;
 
 using evveVel;
 
-using Europos.Init;
+using static Europos.Init;
 using Albeno.Forme;
 using Albeno.Windows.Controls;
 using Albeno.Windows.Controls.GalromexDialogs;

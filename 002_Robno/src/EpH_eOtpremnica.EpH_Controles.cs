@@ -2,7 +2,7 @@ using BibliotekaKlasa;
 using Albeno.Base;
 using Albeno.CrystalReports;
 using Albeno.Excel;
-using Europos.Init;
+using static Europos.Init;
 using Albeno.PoslovneKlase;
 using Albeno.Windows.Controls.GalromexDialogs;
 using Newtonsoft.Json;

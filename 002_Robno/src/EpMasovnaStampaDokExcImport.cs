@@ -2,6 +2,7 @@ using BazneKlase;
 using BibliotekaKlasa;
 using evveVel;
 using Europos.Windows.Controls;
+using HubieDialogs = Europos.Windows.Controls.HubieDialogs;
 using StampeDokumenata;
 using StampeDokumenata.Opste;
 

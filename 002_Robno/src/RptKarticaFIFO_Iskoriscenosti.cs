@@ -10,7 +10,7 @@ using BazneKontroleNew;
 using RptControls;
 using epKontrole;
 
-using Albeno.Systems.Configurations;
+using Europos.Systems.Configurations;
 
 using BazneKlase;
 using Albeno.Windows.Controls.GalromexDialogs;

@@ -19,7 +19,7 @@ using EpControls.Data;
 using BibliotekaKlasa;
 
 using Europos;
-using Europos.Init;
+using static Europos.Init;
 using Europos.DomenskiModel;
 using RControls.UI.Controls.WStaticItems;
 

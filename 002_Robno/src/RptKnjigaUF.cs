@@ -12,7 +12,7 @@ using BibliotekaKlasa;
 using CrystalDecisions.CrystalReports.Engine;
 using evveVel;
 using Albeno.DomenskiModel;
-using Europos.Init;
+using static Europos.Init;
 using Albeno.Windows.Controls;
 using Albeno.Windows.Controls.GalromexDialogs;
 using EpControls;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using BibliotekaKlasa;
 using BibliotekaKlasa.Klase;
 using evveVel;
-using Europos.Init;
+using static Europos.Init;
 using Europos.Kontroleri;
 using BazneKlase;
 using Europos.Klase;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Europos;
 using Europos.Systems.Configurations;
 using Europos.Windows.Controls;
+using HubieDialogs = Europos.Windows.Controls.HubieDialogs;
 using EpControls.Misc;
 
 namespace Robno {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BazneKlase;
 using Europos.Windows.Controls;
+using HubieDialogs = Europos.Windows.Controls.HubieDialogs;
 
 
 namespace Robno

@@ -1,7 +1,7 @@
 using BazneKlase;
 using BibliotekaKlasa;
 using epKontrole;
-using Europos.Init;
+using static Europos.Init;
 using Europos.Systems.Configurations;
 using Europos.Windows.Controls.HubieDialogs;
 using System;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using BazneKlase;
 using Europos.Controls;
 using Europos.Data;
-using Europos.Init;
+using static Europos.Init;
 using Europos.Systems.Configurations;
 using Europos.Windows.Controls.HubieDialogs;
 using Robno.Ispisi;

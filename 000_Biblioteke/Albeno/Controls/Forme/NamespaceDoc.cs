@@ -1,0 +1,10 @@
+namespace Albeno.Controls.Forme
+{
+    /// <summary>
+    /// Forms of the Albeno controls.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Baza.Robno
+{
+    /// <summary>
+    /// Database access of the goods module.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace BazneStandardneFunkcije
+{
+    /// <summary>
+    /// Standard base functions.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

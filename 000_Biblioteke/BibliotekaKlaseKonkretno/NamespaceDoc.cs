@@ -1,0 +1,10 @@
+namespace BibliotekaKlaseKonkretno
+{
+    /// <summary>
+    /// Concrete class library.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

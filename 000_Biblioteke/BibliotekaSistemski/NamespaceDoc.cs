@@ -1,0 +1,10 @@
+namespace BibliotekaSistemski
+{
+    /// <summary>
+    /// System library.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

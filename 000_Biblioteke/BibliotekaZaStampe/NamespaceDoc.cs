@@ -1,0 +1,10 @@
+namespace BibliotekaZaStampe
+{
+    /// <summary>
+    /// Printing library.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

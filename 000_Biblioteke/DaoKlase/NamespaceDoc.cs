@@ -1,0 +1,10 @@
+namespace DaoKlase
+{
+    /// <summary>
+    /// Data access objects.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

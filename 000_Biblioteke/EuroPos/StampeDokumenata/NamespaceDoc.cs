@@ -1,0 +1,10 @@
+namespace EuroPos.StampeDokumenata
+{
+    /// <summary>
+    /// Printing of documents.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Europos.Controls.Print
+{
+    /// <summary>
+    /// Print controls.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

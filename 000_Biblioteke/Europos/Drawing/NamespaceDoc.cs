@@ -1,0 +1,10 @@
+namespace Europos.Drawing
+{
+    /// <summary>
+    /// Drawing helpers.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Europos.Excel
+{
+    /// <summary>
+    /// Reading of Excel workbooks.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

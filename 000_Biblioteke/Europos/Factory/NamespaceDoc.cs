@@ -1,0 +1,10 @@
+namespace Europos.Factory
+{
+    /// <summary>
+    /// Creation of the program's forms.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

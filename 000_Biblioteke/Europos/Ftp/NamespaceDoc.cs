@@ -1,0 +1,10 @@
+namespace Europos.Ftp
+{
+    /// <summary>
+    /// Transfer of files over FTP.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

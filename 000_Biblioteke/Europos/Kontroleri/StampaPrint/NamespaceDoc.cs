@@ -1,0 +1,10 @@
+namespace Europos.Kontroleri.StampaPrint
+{
+    /// <summary>
+    /// Print controllers.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

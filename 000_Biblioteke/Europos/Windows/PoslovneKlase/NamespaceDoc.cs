@@ -1,0 +1,10 @@
+namespace Europos.Windows.PoslovneKlase
+{
+    /// <summary>
+    /// Business classes of the Windows screens.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace KontoView
+{
+    /// <summary>
+    /// Account views.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace LicenceZavrsna
+{
+    /// <summary>
+    /// Licences.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

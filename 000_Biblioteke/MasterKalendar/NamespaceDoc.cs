@@ -1,0 +1,10 @@
+namespace MasterKalendar
+{
+    /// <summary>
+    /// The master calendar.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

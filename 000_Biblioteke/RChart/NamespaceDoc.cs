@@ -1,0 +1,10 @@
+namespace RChart
+{
+    /// <summary>
+    /// Charts.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

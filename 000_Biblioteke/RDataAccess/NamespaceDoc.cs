@@ -1,0 +1,10 @@
+namespace RDataAccess
+{
+    /// <summary>
+    /// Data access.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Stampa
+{
+    /// <summary>
+    /// Printing.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}
