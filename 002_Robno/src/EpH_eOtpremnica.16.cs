@@ -13,7 +13,7 @@ namespace Robno
   using BibliotekaKlasa.SQL.SQLDataReaderExtensions.Async;
   using Europos.Controls;
   using Europos.DomenskiModel;
-  using Europos.Init;
+  using static Europos.Init;
   using Europos.SistemskiParametri;
   using Europos.Windows.Controls.HubieDialogs;
   using evveVel;
