@@ -1033,7 +1033,7 @@ namespace Robno
         public EpH_ComboBox cboModel_ZAG;
         public EpH_Label labMS_VSL_POSL_ZAG;
         public EpH_MS_ACP_Custom_Konsult MS_VSL_POSL_ZAG;
-        public Albeno.Controls.EpH_TabControl TAB_MODEL;
+        public Europos.Controls.EpH_TabControl TAB_MODEL;
         public EpCustomTabPage TP_MODEL_0;
         public EpH_SplitContainer SPLT_DATA_M0;
         public EpH_PanelPodlogaLite panFilter_M0;
@@ -1084,7 +1084,7 @@ namespace Robno
             this.butPrimeniFilter = new EpH_SplitButton(this.components);
             this.butRaspodela = new EpH_SplitButton(this.components);
             this.butIzlaz = new EpH_SplitButton(this.components);
-            this.TAB_MODEL = new Albeno.Controls.EpH_TabControl();
+            this.TAB_MODEL = new Europos.Controls.EpH_TabControl();
             this.TP_MODEL_0 = new EpCustomTabPage();
             this.SPLT_DATA_M0 = new EpH_SplitContainer();
             this.panFilter_M0 = new EpH_PanelPodlogaLite();
@@ -1387,7 +1387,7 @@ namespace Robno
             this.TAB_MODEL.XEpH_LocationOfImage = EpH_LocationOfImage.Left;
             this.TAB_MODEL.XTabSeparatorColor = Color.Orange;
             this.TAB_MODEL.XTabSeparatorHeight = 1;
-            this.TAB_MODEL.XTabStyle = Albeno.Controls.EpH_TabControlStyle.Flat;
+            this.TAB_MODEL.XTabStyle = Europos.Controls.EpH_TabControlStyle.Flat;
             // 
             // TP_MODEL_0
             // 

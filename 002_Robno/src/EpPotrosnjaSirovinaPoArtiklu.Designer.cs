@@ -24,7 +24,7 @@ namespace Robno
         public EpControls.Kontrole.EpSplitButton butStampa;
         public evveVel.EpH_Button butIzlaz;
         private evveVel.EpH_Button butOsveziPrikaz;
-        private Albeno.Controls.EpTabControl TAB_CTRL;
+        private Europos.Controls.EpTabControl TAB_CTRL;
         private System.Windows.Forms.TabPage TP_GRID;
         private System.Windows.Forms.Panel panGrid;
         private evveVel.EpDataGridView DGV;

@@ -11,7 +11,7 @@ using BazneKlase.EpUtil;
 using BibliotekaKlasa;
 using CrystalDecisions.CrystalReports.Engine;
 using evveVel;
-using Albeno.DomenskiModel;
+using Europos.DomenskiModel;
 using static Europos.Init;
 using Albeno.Windows.Controls;
 using Albeno.Windows.Controls.GalromexDialogs;

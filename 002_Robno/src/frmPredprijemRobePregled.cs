@@ -69,7 +69,7 @@ namespace Robno
         private Button btnStampaZavisnihDokumenata;
         private Button btnCLRFmode;
         private ListBox listBoxNazivPretraga;
-        private System.Windows.Forms.EpTabControl tabControl;
+        private Europos.Controls.EpTabControl tabControl;
         private TabPage tabStavke;
         private TabPage tabZaglavlje;
         private DataGridView datagridviewOJ;

@@ -3363,25 +3363,25 @@ namespace evveVel
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.SPLT_MAIN = new Europos.Controls.EpH_SplitContainer();
+            this.SPLT_MAIN = new evveVel.EpH_SplitContainer();
             this.panAkcije = new BazneKontroleNew.EpH_PanelPodlogaLite();
-            this.butFunkcije = new Europos.Controls.EpH_SplitButton(this.components);
+            this.butFunkcije = new evveVel.EpH_SplitButton(this.components);
             this.butKontrolaIspravnosti = new BazneKontroleNew.EpH_Button();
             this.butIzlaz = new BazneKontroleNew.EpH_Button();
             this.butImportExcel = new BazneKontroleNew.EpH_Button();
             this.butUpisUBazu = new BazneKontroleNew.EpH_Button();
             this.butPonisti = new BazneKontroleNew.EpH_Button();
-            this.SPLT_DATA = new Europos.Controls.EpH_SplitContainer();
+            this.SPLT_DATA = new evveVel.EpH_SplitContainer();
             this.panFilter = new BazneKontroleNew.EpH_PanelPodlogaLite();
-            this.SPLT_DGV = new Europos.Controls.EpH_SplitContainer();
+            this.SPLT_DGV = new evveVel.EpH_SplitContainer();
             this.panDGV_IMP = new BazneKontroleNew.EpH_PanelPodlogaLite();
             this.butExpandCollapseColumns = new Europos.Controls.EpH_CheckButton();
             this.butCollapseExpand = new BazneKontroleNew.EpH_Button();
             this.DGV_IMP = new evveVel.EpDataGridView();
-            this.STATUS_IMPORT = new Europos.Controls.EpH_ToolStripUserDetails();
-            this.ST_IMPORTOVANI = new Europos.Controls.EpH_TextPanel();
-            this.ST_ISPRAVNI = new Europos.Controls.EpH_TextPanel();
-            this.ST_NEISPRAVNI = new Europos.Controls.EpH_TextPanel();
+            this.STATUS_IMPORT = new evveVel.EpH_ToolStripUserDetails();
+            this.ST_IMPORTOVANI = new evveVel.EpH_TextPanel();
+            this.ST_ISPRAVNI = new evveVel.EpH_TextPanel();
+            this.ST_NEISPRAVNI = new evveVel.EpH_TextPanel();
             this.LOCIRAJ = new evveVel.EpH_LocirajLite();
             this.TAB_CTRL = new Europos.Controls.EpH_TabControl();
             this.TP_SVI = new System.Windows.Forms.TabPage();
@@ -3506,8 +3506,8 @@ namespace evveVel
             this.butFunkcije.XIdPorukeOnBlockInput = 3371;
             this.butFunkcije.XLockedImage = null;
             this.butFunkcije.XSplitArrowLocation = BibliotekaKlasa.EpH_SplitButtonArrowLocation.Vertikalno;
-            this.butFunkcije.EpSplitButtonToolStripMenuItemAdd += new Europos.Controls.EpH_SplitButtonToolStripMenuItemEventHandler(this.butFunkcije_EpSplitButtonToolStripMenuItemAdd);
-            this.butFunkcije.EpContextStripMenuItemClick += new Europos.Controls.EpH_ContextStripMenuItemClickEventHandler(this.butFunkcije_EpContextStripMenuItemClick);
+            this.butFunkcije.EpSplitButtonToolStripMenuItemAdd += new evveVel.EpH_SplitButtonToolStripMenuItemEventHandler(this.butFunkcije_EpSplitButtonToolStripMenuItemAdd);
+            this.butFunkcije.EpContextStripMenuItemClick += new evveVel.EpH_ContextStripMenuItemClickEventHandler(this.butFunkcije_EpContextStripMenuItemClick);
             // 
             // butKontrolaIspravnosti
             // 
@@ -4079,9 +4079,9 @@ namespace evveVel
         public System.Windows.Forms.TabPage TP_ISPRAVNI;
         public System.Windows.Forms.TabPage TP_NEISPRAVNI;
         private evveVel.Kontrole.EpDataGridView.EpDGV_GroupColumnComponent GCC;
-        public Europos.Controls.EpH_SplitContainer SPLT_MAIN;
+        public evveVel.EpH_SplitContainer SPLT_MAIN;
         public BazneKontroleNew.EpH_PanelPodlogaLite panAkcije;
-        public Europos.Controls.EpH_SplitContainer SPLT_DATA;
+        public evveVel.EpH_SplitContainer SPLT_DATA;
         public BazneKontroleNew.EpH_PanelPodlogaLite panDGV_IMP;
         public evveVel.EpH_LocirajLite LOCIRAJ;
         public BazneKontroleNew.EpH_Button butCollapseExpand;
@@ -4089,17 +4089,17 @@ namespace evveVel
         public evveVel.EpDataGridView DGV_IMP;
         public BazneKontroleNew.EpH_PanelPodlogaLite panFilter;
         private evveVel.EpH_ContextStripMenu cmsMeni;
-        public Europos.Controls.EpH_SplitContainer SPLT_DGV;
+        public evveVel.EpH_SplitContainer SPLT_DGV;
         public BazneKontroleNew.EpH_Button butKontrolaIspravnosti;
         public BazneKontroleNew.EpH_Button butImportExcel;
         public BazneKontroleNew.EpH_Button butUpisUBazu;
         public BazneKontroleNew.EpH_Button butPonisti;
-        public Europos.Controls.EpH_SplitButton butFunkcije;
+        public evveVel.EpH_SplitButton butFunkcije;
         public BazneKontroleNew.EpH_Button butIzlaz;
-        public Europos.Controls.EpH_ToolStripUserDetails STATUS_IMPORT;
-        public Europos.Controls.EpH_TextPanel ST_IMPORTOVANI;
-        public Europos.Controls.EpH_TextPanel ST_ISPRAVNI;
-        public Europos.Controls.EpH_TextPanel ST_NEISPRAVNI;
+        public evveVel.EpH_ToolStripUserDetails STATUS_IMPORT;
+        public evveVel.EpH_TextPanel ST_IMPORTOVANI;
+        public evveVel.EpH_TextPanel ST_ISPRAVNI;
+        public evveVel.EpH_TextPanel ST_NEISPRAVNI;
         public Europos.Controls.EpH_CheckButton butExpandCollapseColumns;
     }
 }

@@ -48,5 +48,11 @@ namespace Europos.Forme.Interfejsi
         /// Shows the form modally and returns when it is closed.
         /// </summary>
         void PrikaziModalnuFormu();
+
+        /// <summary>
+        /// Hands the form the extra data its creator passes (a document id, a mode ...) before it
+        /// is shown; false when the form cannot use them.
+        /// </summary>
+        bool SetDopunskePodatke(params object[] parametriZaFormu);
     }
 }
