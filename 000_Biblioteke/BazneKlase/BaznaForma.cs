@@ -10,7 +10,7 @@ namespace BazneKlase
     /// report model, rights, help), the form's mode, its captions and messages by number in its
     /// language, and the lenient conversions the screens use on field text.
     /// </summary>
-    public class BaznaForma : Form, IBaznaForma
+    public class BaznaForma : Albeno.Forme.BaznaFormaApstract, IBaznaForma
     {
         /// <summary>
         /// The modes a screen can be in; screens go by the names their own code uses.
@@ -70,6 +70,14 @@ namespace BazneKlase
         public void PrikaziModalnuFormu()
         {
             ShowDialog();
+        }
+
+        /// <summary>
+        /// Takes the extra data the form's creator passes; a screen that uses such data overrides it.
+        /// </summary>
+        public virtual bool SetDopunskePodatke(params object[] parametriZaFormu)
+        {
+            return true;
         }
         #endregion
 
