@@ -7,7 +7,6 @@ using Albeno.Windows.Controls;
 
 namespace evveVel
 {
-    public delegate void EpH_Calendar_RibbonButtonClickEventHandler(object sender, EpH_Calendar_RibbonButtonClickEventArgs e);
 
     public partial class EpH_CalendarControl_Ribbon : UserControl
     {

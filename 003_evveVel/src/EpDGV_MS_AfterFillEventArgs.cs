@@ -1,0 +1,11 @@
+using System;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Arguments for EpDGV_MS_AfterFillEventHandler. They carry no data of their own.
+    /// </summary>
+    public class EpDGV_MS_AfterFillEventArgs : EventArgs
+    {
+    }
+}

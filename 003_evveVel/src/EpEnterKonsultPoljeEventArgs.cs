@@ -1,0 +1,11 @@
+using System;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Raised when the user enters the search field of a picker.
+    /// </summary>
+    public class EpEnterKonsultPoljeEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Arguments for EpH_ACP_Konsult_SetDGV_PreviewColumnsEventHandler. They carry no data of their own.
+    /// </summary>
+    public class EpH_ACP_Konsult_SetDGV_PreviewColumnsEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Arguments for EpH_AzuFormaBase_InsUpdDelProcedureEventHandler. They carry no data of their own.
+    /// </summary>
+    public class EpH_AzuFormaBase_InsUpdDelProcedureEventArgs : EventArgs
+    {
+    }
+}

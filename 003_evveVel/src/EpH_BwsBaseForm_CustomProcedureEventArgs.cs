@@ -1,0 +1,11 @@
+using System;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Arguments for EpH_BwsBaseForm_CustomProcedureEventHandler. They carry no data of their own.
+    /// </summary>
+    public class EpH_BwsBaseForm_CustomProcedureEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Asks the form for the extra parameters the custom-search picker's browse form opens with.
+    /// </summary>
+    public class EpH_DodatniParametri_CustomSearch_BwsFormeEventArgs : EventArgs
+    {
+        private IEpH_DodatniParametri_BWS_MS xDodatniParametriBwsForme = null;
+
+        public IEpH_DodatniParametri_BWS_MS XDodatniParametriBwsForme
+        {
+            get { return xDodatniParametriBwsForme; }
+            set { xDodatniParametriBwsForme = value; }
+        }
+    }
+}
