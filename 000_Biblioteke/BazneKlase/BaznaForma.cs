@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using BibliotekaKlasa;
 using Europos.Forme.Interfejsi;
@@ -7,8 +9,11 @@ namespace BazneKlase
 {
     /// <summary>
     /// The base of the program's screens. It carries what the form starter hands a form (language,
-    /// report model, rights, help), the form's mode, its captions and messages by number in its
-    /// language, and the lenient conversions the screens use on field text.
+    /// report model, rights, help), the form's mode, its caption, captions and messages by number
+    /// in its language, the lenient conversions the screens use on field text, and the parts every
+    /// screen's designer code finds in place: the tool tip and help providers, the grid layout,
+    /// export and log preview helpers, the data sets, the active grid and tab control, and the
+    /// multi-row grid header.
     /// </summary>
     public class BaznaForma : Albeno.Forme.BaznaFormaApstract, IBaznaForma
     {
@@ -33,12 +38,58 @@ namespace BazneKlase
             Zapamti
         }
 
-        private readonly HelpProvider epHelpProvider = new HelpProvider();
+        protected IContainer components = new Container();
+        public ToolTip EpToolTip;
+        public HelpProvider EpHelp = new HelpProvider();
+        public EpH_LayoutHelperComponent LAYOUT;
+        public EpH_LogPreviewHelperComponent LOG_PREVIEW;
+        public EpH_ExportHelperComponent EXPORT;
+        public DataSet epDataSet = new DataSet("epDataSet");
+        /// <summary>
+        /// The captions of the screen in the languages it is shown in.
+        /// </summary>
+        public DataSet dsMultiLingval = new DataSet("dsMultiLingval");
+        /// <summary>
+        /// The grid and the tab control the screen's actions work on.
+        /// </summary>
+        public DataGridView pAktivniGrid = new DataGridView();
+        public TabControl pAktivniTabControl = new TabControl();
+        /// <summary>
+        /// The multi-row header of the screen's main grid.
+        /// </summary>
+        public EpH_DGV_MultiHeaderList EpH_HEADERS = new EpH_DGV_MultiHeaderList();
 
         public BaznaForma()
         {
+            EpToolTip = new ToolTip(components);
+            LAYOUT = new EpH_LayoutHelperComponent(components);
+            LOG_PREVIEW = new EpH_LogPreviewHelperComponent(components);
+            EXPORT = new EpH_ExportHelperComponent(components);
             pTrenutniJezik = Setuj.pGlavniJezik;
             DefaultJezik = Setuj.pGlavniJezik;
+        }
+
+        /// <summary>
+        /// The lexeme of the screen's caption; 0 keeps the caption the designer set.
+        /// </summary>
+        public uint pIdLexeme { get; set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!DesignMode && pIdLexeme > 0)
+            {
+                Text = GetTextLekseme((int)pIdLexeme);
+            }
+            base.OnLoad(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #region IBaznaForma
@@ -64,7 +115,7 @@ namespace BazneKlase
 
         public HelpProvider EpHelpProvider
         {
-            get { return epHelpProvider; }
+            get { return EpHelp; }
         }
 
         public void PrikaziModalnuFormu()

@@ -15,6 +15,12 @@ namespace BibliotekaKlasa
             return decimal.TryParse(vrednost.ToString(), out broj) ? Convert.ToInt32(broj) : 0;
         }
 
+        public static short AspToInt16(this object vrednost)
+        {
+            decimal broj;
+            return decimal.TryParse(vrednost.ToString(), out broj) ? Convert.ToInt16(broj) : (short)0;
+        }
+
         public static long AspToInt64(this object vrednost)
         {
             decimal broj;
@@ -44,6 +50,14 @@ namespace BibliotekaKlasa
             if (vrednost is DateTime) return (DateTime)vrednost;
             DateTime datum;
             return DateTime.TryParse(vrednost.ToString(), out datum) ? datum : DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// The number as text with the given number of decimals.
+        /// </summary>
+        public static string AspDecimalString(this decimal broj, int decimala)
+        {
+            return broj.ToString("F" + decimala);
         }
 
         /// <summary>

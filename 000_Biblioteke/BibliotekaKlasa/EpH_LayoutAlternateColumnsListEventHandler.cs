@@ -1,0 +1,4 @@
+namespace BibliotekaKlasa
+{
+    public delegate void EpH_LayoutAlternateColumnsListEventHandler(object sender, EpH_LayoutAlternateColumnsListEventArgs e);
+}
