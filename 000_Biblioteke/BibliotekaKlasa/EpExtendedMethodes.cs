@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -84,6 +85,29 @@ namespace BibliotekaKlasa
         {
             if (vrednost == null || vrednost == DBNull.Value) return podrazumevano;
             return (T)Convert.ChangeType(vrednost, typeof(T));
+        }
+        #endregion
+
+        #region DataTable
+        /// <summary>
+        /// Adds a column and returns the table, so columns can be added in a chain.
+        /// </summary>
+        public static DataTable EpH_NewColumn(this DataTable tabela, string naziv, Type tip)
+        {
+            tabela.Columns.Add(naziv, tip);
+            return tabela;
+        }
+
+        /// <summary>
+        /// Inserts a row with the given values at the given position and returns the table; a null
+        /// value becomes DBNull.
+        /// </summary>
+        public static DataTable EpH_ChainInsertRows(this DataTable tabela, int pozicija, object[] vrednosti)
+        {
+            DataRow red = tabela.NewRow();
+            red.ItemArray = vrednosti.Select(v => v ?? DBNull.Value).ToArray();
+            tabela.Rows.InsertAt(red, pozicija);
+            return tabela;
         }
         #endregion
 
