@@ -1,0 +1,4 @@
+namespace BibliotekaKlasa
+{
+    public delegate void EpH_DoWorkEventHandler(object sender, EpH_DoWorkEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace BibliotekaKlasa
+{
+    public delegate void EpH_RunWorkerCompletedEventHandler(object sender, EpH_RunWorkerCompletedEventArgs e);
+}

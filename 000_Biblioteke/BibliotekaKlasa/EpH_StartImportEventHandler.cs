@@ -1,0 +1,4 @@
+namespace BibliotekaKlasa
+{
+    public delegate void EpH_StartImportEventHandler(object sender, EpH_StartImportEventArgs e);
+}
