@@ -2161,7 +2161,7 @@ namespace Robno
         private void wStaticItems1_WSelectionChangeCommitted(object sender, WStaticItems.WStaticItemsEventArgs e)
         {
             int pFkFlag;
-            pFkFlag = wStaticItems1.StaticItemID;
+            pFkFlag = (int)wStaticItems1.StaticItemID;
             // A static item id above 1700 switches the document type lookup to financial
             // transactions, and any other id switches it to incoming document types.
             if (pFkFlag > 1700)

@@ -22,13 +22,13 @@ namespace RControls.UI.Controls.WStaticItems
 
         public class WStaticItemsEventArgs : EventArgs
         {
-            public WStaticItemsEventArgs(int staticItemID, string staticItem)
+            public WStaticItemsEventArgs(uint staticItemID, string staticItem)
             {
                 StaticItemID = staticItemID;
                 StaticItem = staticItem;
             }
 
-            public int StaticItemID { get; }
+            public uint StaticItemID { get; }
             public string StaticItem { get; }
         }
 
@@ -70,7 +70,7 @@ namespace RControls.UI.Controls.WStaticItems
         public bool Required { get; set; }
 
         [Browsable(false)]
-        public int StaticItemID { get; set; }
+        public uint StaticItemID { get; set; }
 
         [Browsable(false)]
         public string StaticItem { get; set; } = "";
@@ -107,14 +107,14 @@ namespace RControls.UI.Controls.WStaticItems
                 var dt = new DataTable();
                 da.Fill(dt);
                 foreach (DataRow r in dt.Rows)
-                    wComboBox1.Items.Add(r[1].ToString(), Convert.ToInt32(r[0]));
+                    wComboBox1.Items.Add(r[1].ToString(), Convert.ToUInt32(r[0]));
             }
         }
 
         private void WComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             var item = wComboBox1.SelectedItem;
-            StaticItemID = item == null ? 0 : (int)item.Tag;
+            StaticItemID = item == null ? 0 : (uint)item.Tag;
             StaticItem = item == null ? "" : item.Text;
             WSelectionChangeCommitted?.Invoke(this, new WStaticItemsEventArgs(StaticItemID, StaticItem));
         }
