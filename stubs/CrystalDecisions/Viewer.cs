@@ -40,7 +40,7 @@ namespace CrystalDecisions.Windows.Forms
     /// <summary>The viewer's page area: a tab control with one page holding the data grid.</summary>
     public class PageView : Control
     {
-        internal readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true };
+        internal readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
 
         public PageView()
         {

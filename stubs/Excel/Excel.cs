@@ -143,13 +143,23 @@ namespace Microsoft.Office.Interop.Excel
             set => Opseg.Cell(Convert.ToInt32(RowIndex), Convert.ToInt32(ColumnIndex)).Value = XLCellValue.FromObject(value);
         }
 
+        /// <summary>The whole columns of this range.</summary>
         public Range EntireColumn => new Range(Opseg.Worksheet.Range(1, Opseg.RangeAddress.FirstAddress.ColumnNumber,
-            XLHelper.MaxRowNumber, Opseg.RangeAddress.LastAddress.ColumnNumber));
+            XLHelper.MaxRowNumber, Opseg.RangeAddress.LastAddress.ColumnNumber)) { celeKolone = true };
+        private bool celeKolone;
 
         public object NumberFormat
         {
             get => Opseg.Style.NumberFormat.Format;
-            set => Opseg.Style.NumberFormat.Format = Convert.ToString(value);
+            set
+            {
+                // Whole columns take the format as column styles rather than cell by cell.
+                if (celeKolone)
+                    Opseg.Worksheet.Columns(Opseg.RangeAddress.FirstAddress.ColumnNumber, Opseg.RangeAddress.LastAddress.ColumnNumber)
+                        .Style.NumberFormat.Format = Convert.ToString(value);
+                else
+                    Opseg.Style.NumberFormat.Format = Convert.ToString(value);
+            }
         }
 
         public Borders Borders => new Borders(Opseg);
