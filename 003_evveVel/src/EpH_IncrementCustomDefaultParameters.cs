@@ -12,7 +12,7 @@ namespace evveVel
     {
         public EpH_IncrementCustomDefaultParameters()
         {
-            XKorId = AspExt.AspToInt32(Europos.Init.AktivanKorisnik.ID);
+            XKorId = Europos.Init.AktivanKorisnik.ID;
             XMultiFkST = Class1.zzGetTabela0();
         }
 

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Grid of the older screens.
+    /// </summary>
+    public class epGridNew : DataGridView
+    {
+    }
+}
