@@ -1,0 +1,4 @@
+namespace EpMeni.Kontrole
+{
+    public delegate void ItemClicked_EventHandler(object sender, ItemClicked_EventArgs e);
+}
