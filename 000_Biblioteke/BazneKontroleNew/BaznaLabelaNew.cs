@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BazneKontroleNew
+{
+    /// <summary>
+    /// The plain label of the screens.
+    /// </summary>
+    public class BaznaLabelaNew : Label
+    {
+    }
+}
