@@ -24,6 +24,18 @@ namespace BazneKlase
             return decimal.TryParse(Convert.ToString(vrednost), out broj) ? (int)broj : 0;
         }
 
+        public static long KonvertujObjekatLong(this object vrednost)
+        {
+            decimal broj;
+            return decimal.TryParse(Convert.ToString(vrednost), out broj) ? (long)broj : 0;
+        }
+
+        public static decimal KonvertujObjekatDecimal(this object vrednost)
+        {
+            decimal broj;
+            return decimal.TryParse(Convert.ToString(vrednost), out broj) ? broj : 0;
+        }
+
         /// <summary>
         /// True for "True" in any case or a number other than 0.
         /// </summary>

@@ -11,7 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using BibliotekaKlasa;
-using BibliotekaKlasa.EpColorStyleEntity;
+using static BibliotekaKlasa.EpColorStyleEntity;
 
 #endregion
 
