@@ -521,7 +521,7 @@ namespace evveVel
         {
             // Only the first item with this ID is returned, so with duplicate IDs RemoveItemByID
             // removes just one of them.
-            return items.FirstOrDefault(i => i.EventID == eventID);
+            return items.FirstOrDefault(i => i.Event_ID == eventID);
         }
         /// <summary>
         /// Removes an item from collection by ID
