@@ -1,0 +1,10 @@
+namespace BazneKlase.BazneKlase
+{
+    /// <summary>
+    /// Base classes of the screens.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

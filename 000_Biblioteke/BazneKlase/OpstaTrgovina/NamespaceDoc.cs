@@ -1,0 +1,10 @@
+namespace BazneKlase.OpstaTrgovina
+{
+    /// <summary>
+    /// Base classes of the general trade screens.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

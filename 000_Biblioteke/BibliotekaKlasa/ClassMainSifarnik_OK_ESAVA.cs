@@ -1,0 +1,9 @@
+namespace BibliotekaKlasa
+{
+    /// <summary>
+    /// Functions the e-delivery note screens import statically; none of them is used now.
+    /// </summary>
+    public static class ClassMainSifarnik_OK_ESAVA
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace BibliotekaKlasa.EpH_Collections
+{
+    /// <summary>
+    /// Collections of the class library.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

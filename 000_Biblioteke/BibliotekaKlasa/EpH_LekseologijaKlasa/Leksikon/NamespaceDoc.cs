@@ -1,0 +1,10 @@
+namespace BibliotekaKlasa.EpH_LekseologijaKlasa.Leksikon
+{
+    /// <summary>
+    /// The lexicon of the captions.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace BibliotekaKlasa.Klase
+{
+    /// <summary>
+    /// Classes of the class library.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

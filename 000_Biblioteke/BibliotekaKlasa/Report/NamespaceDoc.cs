@@ -1,0 +1,10 @@
+namespace BibliotekaKlasa.Report
+{
+    /// <summary>
+    /// Report helpers.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace BibliotekaKontrolera.RTB
+{
+    /// <summary>
+    /// Rich text box controls.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}
