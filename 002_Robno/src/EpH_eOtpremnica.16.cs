@@ -28,7 +28,7 @@ namespace Robno
   using System.Linq;
   using System.Windows.Forms;
   using StampeDokumenata;
-  using BibliotekaKlasa.EDIConnectHelper;
+  using static BibliotekaKlasa.EDIConnectHelper;
 
   #region class EpH_eOtpremnica
   public partial class EpH_eOtpremnica : BaznaForma
