@@ -80,7 +80,7 @@ namespace Robno
             this.kFk_PoslovnaGodina = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kOpisDokument = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kDokumentDostupan = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.butIzlaz = new System.Windows.Forms.Button();
             this.NaslovlabDokument1 = new BazneKontroleNew.BaznaLabelaPodlogaNew();
             this.butStampa = new System.Windows.Forms.Button();

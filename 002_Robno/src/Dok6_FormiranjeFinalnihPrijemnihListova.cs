@@ -31,7 +31,7 @@ namespace Robno
         private System.Windows.Forms.DataGridViewTextBoxColumn kBroj;
         private System.Windows.Forms.DataGridViewTextBoxColumn kDatum;
         private System.Windows.Forms.DataGridViewTextBoxColumn kFk_VrstaRealno;
-        public epKontrole.MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
 
         System.Data.DataTable Podaci = null;
         DateTime Datum = DateTime.MinValue;
@@ -218,7 +218,7 @@ namespace Robno
             this.kBroj = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kDatum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kFk_VrstaRealno = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             ((System.ComponentModel.ISupportInitialize)(this.EXPORT)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.epDataSet)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsMultiLingval)).BeginInit();

@@ -19,7 +19,7 @@ namespace Robno
         private RadioButton rNoviNalogIsteStavke;
         private RadioButton rBrisanjeDokumenta;
         private RadioButton rPrihvatiZateceno;
-        public epKontrole.MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private GroupBox grupaKomentar;
         private RControls.UI.Controls.WEditBox EdKomentar;
         protected override void Dispose(bool disposing)
@@ -42,7 +42,7 @@ namespace Robno
             this.rNoviNalogIsteStavke = new System.Windows.Forms.RadioButton();
             this.rBrisanjeDokumenta = new System.Windows.Forms.RadioButton();
             this.rPrihvatiZateceno = new System.Windows.Forms.RadioButton();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.grupaKomentar = new System.Windows.Forms.GroupBox();
             this.EdKomentar = new RControls.UI.Controls.WEditBox();
             ((System.ComponentModel.ISupportInitialize)(this.epDataSet)).BeginInit();

@@ -31,7 +31,7 @@ namespace Robno
         private evveVel.EpH_CheckedListBoxMS MS_Analitika_FLT;
         private evveVel.EpH_TextBoxGlobal tbAnalitika_MS_FLT;
         private evveVel.EpH_AutoCompletePickerMS_BWS konsAnalitika_MS_FLT;
-        private epKontrole.MolimSacekajte molimSacekajte1;
+        private evveVel.MolimSacekajte molimSacekajte1;
         public evveVel.EpH_AutoCompletePickerMS_BWS konsProizvodjac_FLT;
         public evveVel.EpH_Label labkonsProizvodjac_FLT;
         public evveVel.EpH_TextBoxGlobal tbSifra_FLT;

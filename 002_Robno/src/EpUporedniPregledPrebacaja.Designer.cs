@@ -11,7 +11,7 @@ namespace Robno
         private evveVel.EpPanelPodlogaLite panFunkcije;
         private System.Windows.Forms.SplitContainer SPLT_DATA;
         private BazneKontroleNew.BaznoDugmeNew butIzlaz;
-        public epKontrole.MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private evveVel.EpKonsultPoljeLite konsOJ_FLT;
         private BazneKontroleNew.BaznoDugmeNew butPrimeniFilter;
         private EpControls.Kontrole.EpCombo cboStSt22_FLT;

@@ -20,7 +20,7 @@ namespace Robno
             this.epLabelaBase1 = new EpControls.Base.EpLabelaBase();
             this.butAktivacija = new EpControls.Base.EpDugmeBase();
             this.butIzlaz = new EpControls.Base.EpDugmeBase();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.labBrojKartice = new System.Windows.Forms.Label();
             this.edBrojKartice = new RControls.UI.Controls.WEditBox();
             this.butDeaktivacija = new EpControls.Base.EpDugmeBase();

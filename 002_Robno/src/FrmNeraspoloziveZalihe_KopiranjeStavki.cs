@@ -49,7 +49,7 @@ namespace Robno
 
         private Button butDok;
         private Button butPrimeniPonisti;
-        public epKontrole.MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
 
         private DataGridViewCheckBoxColumn kOznaci;
         private DataGridViewTextBoxColumn kFk_ArtikalEan;
@@ -1222,7 +1222,7 @@ namespace Robno
             this.konsVrsta = new RControls.UI.Controls.WConsult.WConsult();
             this.konsOrgJed = new RControls.UI.Controls.WConsult.WConsult();
             this.butPrimeniPonisti = new System.Windows.Forms.Button();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.kOznaci = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.kFk_ArtikalEan = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kFk_Artikal = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -238,7 +238,7 @@ namespace Robno
         private Pen xBorderBlanc = Pens.Gray;
 
         // MESSAGE BOX
-        public epKontrole.MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
 
         // STATICNE STAVKE
         private string parametarStaticneStavkeKonfiguracija_4061 = BazneFunkcije.GetStaticneStavkeKonfiguracijaPodatakString(4061).Trim();
@@ -351,7 +351,7 @@ namespace Robno
         }
         private void MessageBox()
         {
-            molimSacekajte1 = new epKontrole.MolimSacekajte();
+            molimSacekajte1 = new evveVel.MolimSacekajte();
             molimSacekajte1.Anchor = AnchorStyles.None;
             molimSacekajte1.BackColor = System.Drawing.SystemColors.ControlLight;
             molimSacekajte1.ForeColor = System.Drawing.Color.IndianRed;

@@ -35,7 +35,7 @@ namespace Robno {
       butSacuvaj = new EpControls.Base.EpDugmeBase();
       butIzlaz = new EpControls.Base.EpDugmeBase();
       chUkljuciSveArtikle = new System.Windows.Forms.CheckBox();
-      molimSacekajte1 = new epKontrole.MolimSacekajte();
+      molimSacekajte1 = new evveVel.MolimSacekajte();
       labPodloga = new System.Windows.Forms.Label();
       labNaslov = new System.Windows.Forms.Label();
       ((System.ComponentModel.ISupportInitialize)(LAYOUT)).BeginInit();

@@ -29,7 +29,7 @@ namespace Robno
     {
 
         private evveVel.epDugmeNew butIzlaz;
-        public epKontrole.MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private evveVel.epDugmeNew butPrikaz;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.GroupBox groupBox2;
@@ -79,7 +79,7 @@ namespace Robno
         {
             this.components = new System.ComponentModel.Container();
             this.butIzlaz = new evveVel.epDugmeNew();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.butPrikaz = new evveVel.epDugmeNew();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.groupBox2 = new System.Windows.Forms.GroupBox();

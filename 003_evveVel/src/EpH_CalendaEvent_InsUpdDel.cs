@@ -1326,7 +1326,7 @@ namespace evveVel
             e.INC_PARAMETERS_CLS.XKorId = 0;
         }
 
-        private void MS_OJ_FLT_EpH_DodatniParametriBwsForme(object sender, BibliotekaKlasa.EpH_DodatniParametri_CustomSearch_BwsFormeEventArgs e)
+        private void MS_OJ_FLT_EpH_DodatniParametriBwsForme(object sender, evveVel.EpH_DodatniParametri_CustomSearch_BwsFormeEventArgs e)
         {
             e.XDodatniParametriBwsForme = new EpH_DodatniParametri_BWS_MS_OJ()
             {

@@ -58,15 +58,15 @@ namespace evveVel
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.butOk = new BazneKontroleNew.EpH_Button();
-            this.butIzlaz = new BazneKontroleNew.EpH_Button();
-            this.panDGV = new BazneKontroleNew.EpH_PanelPodlogaLite();
-            this.DGV = new BibliotekaKlasa.EpDataGridView();
-            this.panData = new BazneKontroleNew.EpH_PanelPodlogaLite();
-            this.butClose = new BazneKontroleNew.EpH_ButtonImage();
-            this.butMaximize = new BazneKontroleNew.EpH_ButtonImage();
-            this.TLP = new BazneKontroleNew.EpH_TableLayoutPanel();
-                        this.butFunkcije = new BazneKontroleNew.EpH_SplitButton(this.components);
+            this.butOk = new evveVel.EpH_Button();
+            this.butIzlaz = new evveVel.EpH_Button();
+            this.panDGV = new evveVel.EpH_PanelPodlogaLite();
+            this.DGV = new evveVel.EpDataGridView();
+            this.panData = new evveVel.EpH_PanelPodlogaLite();
+            this.butClose = new evveVel.EpH_ButtonImage();
+            this.butMaximize = new evveVel.EpH_ButtonImage();
+            this.TLP = new evveVel.EpH_TableLayoutPanel();
+                        this.butFunkcije = new evveVel.EpH_SplitButton(this.components);
             // 
 
             ((System.ComponentModel.ISupportInitialize)(this.LAYOUT)).BeginInit();
@@ -332,8 +332,8 @@ namespace evveVel
             this.butFunkcije.XIdPorukeOnBlockInput = 3371;
             this.butFunkcije.XLockedImage = null;
             this.butFunkcije.XSplitArrowLocation = BibliotekaKlasa.EpH_SplitButtonArrowLocation.Right;
-            this.butFunkcije.EpSplitButtonToolStripMenuItemAdd += new BibliotekaKlasa.EpH_SplitButtonToolStripMenuItemEventHandler(this.butFunkcije_EpSplitButtonToolStripMenuItemAdd);
-            this.butFunkcije.EpContextStripMenuItemClick += new BibliotekaKlasa.EpH_ContextStripMenuItemClickEventHandler(this.butFunkcije_EpContextStripMenuItemClick);
+            this.butFunkcije.EpSplitButtonToolStripMenuItemAdd += new evveVel.EpH_SplitButtonToolStripMenuItemEventHandler(this.butFunkcije_EpSplitButtonToolStripMenuItemAdd);
+            this.butFunkcije.EpContextStripMenuItemClick += new evveVel.EpH_ContextStripMenuItemClickEventHandler(this.butFunkcije_EpContextStripMenuItemClick);
             // 
             // EpH_Kalkulacija_MasovnaPromenaCenaSummary
             // 
@@ -387,15 +387,15 @@ namespace evveVel
 
         #region Deklaracije
 
-        private BazneKontroleNew.EpH_Button butOk;
-        private BazneKontroleNew.EpH_Button butIzlaz;
-        private BazneKontroleNew.EpH_PanelPodlogaLite panDGV;
-        private BibliotekaKlasa.EpDataGridView DGV;
-        private BazneKontroleNew.EpH_PanelPodlogaLite panData;
-        private BazneKontroleNew.EpH_TableLayoutPanel TLP;
-        private BazneKontroleNew.EpH_ButtonImage butClose;
-        private BazneKontroleNew.EpH_ButtonImage butMaximize;
-        private BazneKontroleNew.EpH_SplitButton butFunkcije;
+        private evveVel.EpH_Button butOk;
+        private evveVel.EpH_Button butIzlaz;
+        private evveVel.EpH_PanelPodlogaLite panDGV;
+        private evveVel.EpDataGridView DGV;
+        private evveVel.EpH_PanelPodlogaLite panData;
+        private evveVel.EpH_TableLayoutPanel TLP;
+        private evveVel.EpH_ButtonImage butClose;
+        private evveVel.EpH_ButtonImage butMaximize;
+        private evveVel.EpH_SplitButton butFunkcije;
 
         private IContainer components = null;
         
