@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+
+namespace evveVel
+{
+    /// <summary>
+    /// Check-box column of the EpH_ grids, built in one call from its header, width and data
+    /// property, optionally with a header tooltip.
+    /// </summary>
+    public class EpDGV_CheckBoxColumn : DataGridViewCheckBoxColumn
+    {
+        public EpDGV_CheckBoxColumn()
+        {
+        }
+
+        public EpDGV_CheckBoxColumn(string headerText, int width, string dataPropertyName)
+        {
+            HeaderText = headerText;
+            Width = width;
+            DataPropertyName = dataPropertyName;
+            Name = dataPropertyName;
+        }
+
+        public EpDGV_CheckBoxColumn(string headerText, int width, string dataPropertyName, string headerToolTip)
+            : this(headerText, width, dataPropertyName)
+        {
+            HeaderCell.ToolTipText = headerToolTip;
+        }
+
+        /// <summary>
+        /// Sets the comment of the column, shown as the tooltip of its cells.
+        /// </summary>
+        public void SetKomentarKolone(string komentar)
+        {
+            ToolTipText = komentar;
+        }
+    }
+}
