@@ -722,7 +722,7 @@ namespace evveVel
             this.panData = new evveVel.EpH_PanelPodlogaLite();
             this.SPLT = new evveVel.EpH_SplitContainer();
             this.panDGV = new evveVel.EpH_Panel();
-            this.DGV = new BazneKlase.EpDataGridView();
+            this.DGV = new evveVel.EpDataGridView();
             this.TLP = new evveVel.EpH_TableLayoutPanel();
             this.btnOpen = new evveVel.EpH_Button();
             this.butDelete = new evveVel.EpH_Button();
