@@ -49,7 +49,7 @@ namespace Robno
         private EpDataClient dcAnalizaStampi;
         private EpDataClient dcAnalizaStampi_Analitika;
         private EpCheckBox ChkSveVrsteDokumenata;
-        private MolimSacekajte molimSacekajte1;
+        private evveVel.MolimSacekajte molimSacekajte1;
         private EpCheckBox chkSveOrgJedinice;
         private EpComboStSt cboStSt28;
         private GroupBox gbModel;
@@ -156,7 +156,7 @@ namespace Robno
             LabArtikalCaption = new EpLabelaBase();
             MoveButtons = new EpButtMove();
             panel3 = new Panel();
-            molimSacekajte1 = new MolimSacekajte();
+            molimSacekajte1 = new evveVel.MolimSacekajte();
             ButtExcelFajl = new EpDugme();
             ((System.ComponentModel.ISupportInitialize)epDataSet).BeginInit();
             ((System.ComponentModel.ISupportInitialize)dsMultiLingval).BeginInit();

@@ -37,7 +37,7 @@ namespace Robno
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label labPodloga;
         private System.Windows.Forms.DataGridView gridNormativi;
-        public MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private Button butIzlaz;
         private BaznaLabelaPodlogaNew NaslovlabDokument1;
         private Button butStampa;

@@ -18,7 +18,7 @@ namespace Robno {
         private Button butSacuvaj;
         private Button butPonisti;
         private DataGridView gridNormativi;
-        public MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private Button butPredlog;
         private GroupBox grupaKumulativiNabavka;
         private Label Ed410;

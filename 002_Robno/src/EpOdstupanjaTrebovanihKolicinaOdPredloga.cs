@@ -46,7 +46,7 @@ namespace Robno
         private EpH_Label tbUcitani;
         private EpH_Label labtbUcitani;
         private EpH_LocirajLite LOCIRAJ_DGV;
-        private MolimSacekajte molimSacekajte1;
+        private evveVel.MolimSacekajte molimSacekajte1;
         private EpH_DGV_GrupisanjeControlPanel GRUPISANJE;
         private EpH_PanelPodlogaLite panDGV;
         /// <summary>

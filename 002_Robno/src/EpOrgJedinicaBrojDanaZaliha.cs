@@ -28,7 +28,7 @@ namespace Robno
                 private EpH_FormUtilControlPanel GRUPISANJE;
                 private EpDataGridView DGV_BDZ;
                 private EpH_SplitButton butFunkcije;
-                private MolimSacekajte molimSacekajte1;
+                private evveVel.MolimSacekajte molimSacekajte1;
                 private EpH_ComboStSt cboFk_St_22;
                 private EpH_Label labcboFk_St_22;
                 private EpH_Konsult_MS_Lite konsAnalitika;

@@ -42,7 +42,7 @@ namespace Robno
         /// <summary>
         /// Public, unlike the other controls, so code outside this form can reach it.
         /// </summary>
-        public MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private BaznoDugmeNew butUpisiUBazu;
         private EpDGV_MultiselectLite OJ_MSL;
         private EpTextBoxGlobal tbOgranicenaMAX_Kolicina;

@@ -47,7 +47,7 @@ namespace Robno
         private EpH_TextBoxGlobal tbDatumDo;
         private EpH_Label labtbDatumDo;
         
-        public MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private EpH_PanelPodlogaLite panTipKonta_FLT;
         private EpH_AutoCompletePickerMS_BWS konsOJ_FLT;
         private CheckBox cbPazar;

@@ -31,7 +31,7 @@ namespace Robno
         private EpControls.Base.EpLabelaBase epLabelaBase1;
         private EpControls.Base.EpDugmeBase butAktivacija;
         private EpControls.Base.EpDugmeBase butIzlaz;
-        public MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         string IP_Adresa_InterneKartice = BazneKlase.BazneFunkcije.GetStaticneStavkeKonfiguracijaPodatakString(1106);
         private Label labBrojKartice;
         private WEditBox edBrojKartice;

@@ -20,7 +20,7 @@ namespace Robno
     public class RptKarticaFIFO_Iskoriscenosti : BaznaForma
     {
         private Label labPodloga;
-        public MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private Button butIzlaz;
         private BaznaLabelaPodlogaNew NaslovlabDokument1;
         private BaznaLabelaNew labDokument1;
@@ -90,7 +90,7 @@ namespace Robno
             DataGridViewCellStyle dataGridViewCellStyle9 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle10 = new DataGridViewCellStyle();
             this.labPodloga = new Label();
-            this.molimSacekajte1 = new MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.butIzlaz = new Button();
             this.NaslovlabDokument1 = new BaznaLabelaPodlogaNew();
             this.labDokument1 = new BaznaLabelaNew();

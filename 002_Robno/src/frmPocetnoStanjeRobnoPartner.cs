@@ -19,7 +19,7 @@ namespace Robno {
     private EpControls.Base.EpDugmeBase butSacuvaj;
     private EpControls.Base.EpDugmeBase butIzlaz;
     private CheckBox chUkljuciSveArtikle;
-    public MolimSacekajte molimSacekajte1;
+    public evveVel.MolimSacekajte molimSacekajte1;
     private Label labPodloga;
     private Label labNaslov;
 
