@@ -1,0 +1,9 @@
+namespace evveVel
+{
+    /// <summary>
+    /// Grouping panel of the newer screens.
+    /// </summary>
+    public class EpH_FormUtilControlPanel : EpH_DGV_GrupisanjeControlPanel
+    {
+    }
+}
