@@ -1,0 +1,10 @@
+namespace EpControls.Forme
+{
+    /// <summary>
+    /// The library's forms.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

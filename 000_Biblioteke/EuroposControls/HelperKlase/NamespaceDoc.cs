@@ -1,0 +1,10 @@
+namespace EuroposControls.HelperKlase
+{
+    /// <summary>
+    /// Helpers of the Europos controls.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}
