@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace evveVel
 {
     /// <summary>
-    /// TableLayoutPanel of the EpH_ controls. With XCustomPaint it frames itself in a darker
-    /// shade of its background.
+    /// TableLayoutPanel of the EpH_ controls. With XCustomPaint (and not the light variant) it
+    /// frames itself in a darker shade of its background.
     /// </summary>
     public class EpH_TableLayoutPanel : TableLayoutPanel
     {
@@ -47,10 +47,21 @@ namespace evveVel
             set { epH_Value = value; }
         }
 
+        private bool epH_CustomPaintLight = false;
+        /// <summary>
+        /// Light variant of the custom paint: no frame.
+        /// </summary>
+        [Category("EuroPos : Control Properties"), DefaultValue(false)]
+        public bool EpH_CustomPaintLight
+        {
+            get { return epH_CustomPaintLight; }
+            set { epH_CustomPaintLight = value; Invalidate(); }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (xCustomPaint)
+            if (xCustomPaint && !epH_CustomPaintLight)
             {
                 ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ControlPaint.Dark(BackColor), ButtonBorderStyle.Solid);
             }
