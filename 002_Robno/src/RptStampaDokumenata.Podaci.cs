@@ -56,6 +56,20 @@ namespace Robno
         public bool DaLiB2BOnlineDokument { get; set; } = false;
         #endregion
 
+        /// <summary>
+        /// Takes the document to print from the parameters the form is created with
+        /// (FormFactory.KreirajFormu("Robno", "Robno.RptStampaDokumenata", "", 0, 0, Fk_Dokument, 0, "")):
+        /// the document key is the fourth.
+        /// </summary>
+        public override bool SetDopunskePodatke(params object[] parametriZaFormu)
+        {
+            if (parametriZaFormu != null && parametriZaFormu.Length > 3)
+            {
+                xFkDokument = BibliotekaKlasa.AspExt.AspToInt64(parametriZaFormu[3]);
+            }
+            return base.SetDopunskePodatke(parametriZaFormu);
+        }
+
         #region Opseg dokumenata
         /// <summary>
         /// Reads the kind, stock holder and print model of the form's document, which a range of
