@@ -18,11 +18,11 @@ namespace BibliotekaKlasa
             public Color BorderInner { get; set; } = Color.FromArgb(213, 216, 221);
             public Color Text { get; set; } = Color.Black;
             public Color HeaderText { get; set; } = Color.FromArgb(64, 64, 64);
-            public Color RequiredForeColor { get; set; } = Color.Crimson;
+            public Color[] RequiredForeColor { get; set; } = new Color[] { Color.Crimson, Color.Crimson };
             public Color ShapesFront { get; set; } = Color.FromArgb(64, 64, 64);
             public Color ComboBoxNormalForeColor { get; set; } = Color.Black;
             public Color EpH_PanelBackColor { get; set; } = Color.FromArgb(241, 242, 243);
-            public Color TabLineColor { get; set; } = Color.SteelBlue;
+            public Color[] TabLineColor { get; set; } = new Color[] { Color.SteelBlue, Color.FromArgb(120, 160, 200), Color.FromArgb(170, 195, 225), Color.FromArgb(215, 228, 242) };
             public Color CollapseButtonClickedColor2 { get; set; } = Color.FromArgb(190, 200, 215);
             public Color ButtonHoveredColor1 { get; set; } = Color.FromArgb(232, 239, 247);
             public Color ButtonHoveredColor2 { get; set; } = Color.FromArgb(215, 228, 242);

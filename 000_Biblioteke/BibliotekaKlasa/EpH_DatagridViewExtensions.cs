@@ -26,6 +26,15 @@ namespace BibliotekaKlasa
             cs.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
 
+        /// <summary>
+        /// Numbers in the given format, right aligned.
+        /// </summary>
+        public static void EpH_CellStyleNumeric(this DataGridViewCellStyle cs, string format)
+        {
+            cs.Format = format;
+            cs.Alignment = DataGridViewContentAlignment.MiddleRight;
+        }
+
         public static void EpH_CellStyleInt(this DataGridViewCellStyle cs)
         {
             cs.Format = "N0";

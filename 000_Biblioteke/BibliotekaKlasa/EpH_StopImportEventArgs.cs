@@ -19,7 +19,7 @@ namespace BibliotekaKlasa
 
         public DataTable DATA_TABLE { get; private set; }
         public string IMPORTED_FILE_NAME { get; private set; }
-        public bool EpH_Cancel { get; private set; }
+        public bool EpH_Cancel { get; set; }
         public string EpH_StopPoruka { get; private set; }
     }
 }

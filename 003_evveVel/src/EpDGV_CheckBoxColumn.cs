@@ -4,7 +4,7 @@ namespace evveVel
 {
     /// <summary>
     /// Check-box column of the EpH_ grids, built in one call from its header, width and data
-    /// property, optionally with a header tooltip.
+    /// property, optionally with header and cell tooltips.
     /// </summary>
     public class EpDGV_CheckBoxColumn : DataGridViewCheckBoxColumn
     {
@@ -24,6 +24,15 @@ namespace evveVel
             : this(headerText, width, dataPropertyName)
         {
             HeaderCell.ToolTipText = headerToolTip;
+        }
+
+        /// <summary>
+        /// As the four-argument form; cellToolTip goes on the cells.
+        /// </summary>
+        public EpDGV_CheckBoxColumn(string headerText, int width, string dataPropertyName, string headerToolTip, string cellToolTip)
+            : this(headerText, width, dataPropertyName, headerToolTip)
+        {
+            ToolTipText = cellToolTip;
         }
 
         /// <summary>

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace evveVel
 {
     /// <summary>
-    /// Lets a form choose the columns an EpH_DGV_MessageBox shows. The list starts with the
-    /// columns the box would build itself; a handler may clear it and add its own.
+    /// Lets a form choose the columns an EpH_DGV_MessageBox shows. The list starts empty; left
+    /// empty, the box makes one column for each column of its table.
     /// </summary>
     public class EpForceDGV_MessageBoxColumnEventArgs : EventArgs
     {

@@ -74,6 +74,35 @@ namespace evveVel
             }
         }
 
+        private ImageList imageList;
+        /// <summary>
+        /// Images for the entries of the list.
+        /// </summary>
+        public ImageList ImageList
+        {
+            get { return imageList; }
+            set { imageList = value; }
+        }
+
+        private Size maximumSize = new Size(180, 200);
+        /// <summary>
+        /// Largest size of the open list.
+        /// </summary>
+        public Size MaximumSize
+        {
+            get { return maximumSize; }
+            set { maximumSize = value; }
+        }
+
+        /// <summary>
+        /// Text box the menu serves.
+        /// </summary>
+        public TextBox TargetControlWrapper
+        {
+            get { return textBox; }
+            set { SetAutocompleteMenu(value, this); }
+        }
+
         /// <summary>
         /// Hooks menu to the text box. A box already hooked to another menu keeps both.
         /// </summary>
@@ -126,8 +155,8 @@ namespace evveVel
             lista.Items.AddRange(nadjeni.ToArray());
             lista.EndUpdate();
             lista.SelectedIndex = 0;
-            lista.Width = Math.Max(textBox.Width, 150);
-            lista.Height = lista.ItemHeight * Math.Min(nadjeni.Count, MAKS_REDOVA) + 4;
+            lista.Width = Math.Min(Math.Max(textBox.Width, 150), maximumSize.Width);
+            lista.Height = Math.Min(lista.ItemHeight * Math.Min(nadjeni.Count, MAKS_REDOVA) + 4, maximumSize.Height);
             if (!padajuci.Visible)
                 padajuci.Show(textBox, new Point(0, textBox.Height));
             textBox.Focus();

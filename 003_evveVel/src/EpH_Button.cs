@@ -21,9 +21,9 @@ namespace evveVel
 
         #region Properties
 
-        private int xIdLexeme = 0;
-        [Category("EuroPos : Control Properties"), DefaultValue(0)]
-        public int pIdLexeme
+        private long xIdLexeme = 0;
+        [Category("EuroPos : Control Properties"), DefaultValue(0L)]
+        public long pIdLexeme
         {
             get { return xIdLexeme; }
             set { xIdLexeme = value; }
@@ -226,7 +226,7 @@ namespace evveVel
             base.OnHandleCreated(e);
             if (!DesignMode && xIdLexeme > 0)
             {
-                Text = Class1.EpH_GetTekstLekseme(xIdLexeme);
+                Text = Class1.EpH_GetTekstLekseme((int)xIdLexeme);
             }
         }
 

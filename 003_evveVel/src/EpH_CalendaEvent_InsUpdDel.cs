@@ -966,7 +966,7 @@ namespace evveVel
             txtTitle.Select();
             txtTitle.Focus();
             // Apply EpH theme colors
-            butClose.XCustomPaintBackColor = labNaslov.BackColor = TLP.BackColor = System.Drawing.ControlPaint.Light(theme.PrimaryColor);
+            butClose.XCustomPaintBackColor = labNaslov.BackColor = TLP.BackColor = System.Windows.Forms.ControlPaint.Light(theme.PrimaryColor);
             panUnos.BackColor = theme.HeaderBackground;
             labNaslov.ForeColor = theme.BackgroundWhite;
 
@@ -1309,7 +1309,7 @@ namespace evveVel
 
         private void butClose_MouseLeave(object sender, System.EventArgs e)
         {
-            butClose.XCustomPaintBackColor = System.Drawing.ControlPaint.Light(theme.PrimaryColor);
+            butClose.XCustomPaintBackColor = System.Windows.Forms.ControlPaint.Light(theme.PrimaryColor);
             Invalidate();
         }
 

@@ -6,7 +6,7 @@ namespace evveVel
 {
     /// <summary>
     /// Bold, unclickable caption that heads a group of menu items. The caption is given as text
-    /// or as a lexeme number.
+    /// or as a lexeme number; XBackColor, XForeColor and XDrawBorder colour and frame it.
     /// </summary>
     public class EpH_ContextStripMenuHeader : ToolStripLabel
     {
@@ -20,6 +20,51 @@ namespace evveVel
         public EpH_ContextStripMenuHeader(int idLexeme)
             : this(Class1.EpH_GetTekstLekseme(idLexeme))
         {
+        }
+
+        private Color xBackColor = Color.Empty;
+        /// <summary>
+        /// Background of the caption (none when Empty).
+        /// </summary>
+        public Color XBackColor
+        {
+            get { return xBackColor; }
+            set { xBackColor = value; Invalidate(); }
+        }
+
+        /// <summary>
+        /// Colour of the caption text.
+        /// </summary>
+        public Color XForeColor
+        {
+            get { return ForeColor; }
+            set { ForeColor = value; }
+        }
+
+        private bool xDrawBorder = false;
+        /// <summary>
+        /// Frames the caption in its text colour.
+        /// </summary>
+        public bool XDrawBorder
+        {
+            get { return xDrawBorder; }
+            set { xDrawBorder = value; Invalidate(); }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle r = new Rectangle(Point.Empty, Size);
+            if (xBackColor != Color.Empty)
+            {
+                using (SolidBrush b = new SolidBrush(xBackColor))
+                    e.Graphics.FillRectangle(b, r);
+            }
+            base.OnPaint(e);
+            if (xDrawBorder)
+            {
+                using (Pen p = new Pen(ForeColor))
+                    e.Graphics.DrawRectangle(p, 0, 0, r.Width - 1, r.Height - 1);
+            }
         }
     }
 }

@@ -12,7 +12,7 @@ namespace evveVel
     /// (XDefaultSearchType); Enter moves on to the next matching row. The caption is the lexeme
     /// XIdLex until SetHeaderText names the column searched.
     /// </summary>
-    public class EpH_LocirajLite : UserControl
+    public class EpH_LocirajLite : Label
     {
         private Label labNaslov = new Label();
         private TextBox tbTrazi = new TextBox();

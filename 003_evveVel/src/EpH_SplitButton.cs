@@ -26,6 +26,15 @@ namespace evveVel
             this.ContextMenuStrip = null;
         }
 
+        /// <summary>
+        /// Button added to the container of its form, which disposes of it.
+        /// </summary>
+        public EpH_SplitButton(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public event EpH_SplitButtonToolStripMenuItemEventHandler EpSplitButtonToolStripMenuItemAdd;
 
         [Category("EuroPos Events"), Description("Puni meni dugmeta")]

@@ -374,7 +374,7 @@ namespace evveVel
     public delegate void EpH_CheckedListBoxMS_DataSourceChangeEventHandler(object sender, EpH_CheckedListBoxMS_DataSourceChangeEventArgs e);
     public delegate void EpH_CheckedListBoxMS_ListBoxMouseMoveEventHandler(object sender, EpH_CheckedListBoxMS_ListBoxMouseMoveEventArgs e);
     public delegate void EpH_CheckedListBoxMS_SelectionChangeCommittedEventHandler(object sender, EpH_CheckedListBoxMS_SelectionChangeCommittedEventArgs e);
-    public enum EpH_CimeAzuriramInsUpdKomandu { None, ID, Sifra };
+    public enum EpH_CimeAzuriramInsUpdKomandu { Nista, ID, Sifra };
 
     public delegate void EpH_ContextStripMenuItemClickEventHandler(object sender, EpH_ContextStripMenuItemClickEventArgs e);
     public delegate void EpH_CreateDGVToolTipCustom_CP_ListEventHandler(object sender, EpH_CreateDGVToolTipCustom_CP_ListEventArgs e);
