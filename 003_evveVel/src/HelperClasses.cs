@@ -412,7 +412,7 @@ namespace evveVel
     public delegate void EpH_ImportExcelSetFormObjectsEventHandler(object sender, EpH_ImportExcelSetFormObjectsEventArgs e);
     public delegate void EpH_ImportExcelUpis_u_BazuEventHandler(object sender, EpH_ImportExcelUpis_u_BazuEventArgs e);
     public enum EpH_Import_Button_Action { None, Import, Kontrola, Ponisti, Upis, Funkcije }
-    public enum EpH_Import_DGV_Type { None, DGV_Template, DGV_Import, DGV_Upis }
+    public enum EpH_Import_DGV_Type { None, DGV_Template, DGV_Import, DGV_Upis, DGV_EXCEL = DGV_Template, DGV_IMPORT = DGV_Import, DGV_IMPORTED = DGV_Upis }
 
     public delegate void EpH_InitPaginationListEventHandler(object sender, EpH_InitPaginationListEventArgs e);
     public delegate void EpH_Kalkulacija_Grid_TLP_CustomProcedureEventHandler(object sender, EpH_Kalkulacija_Grid_TLP_CustomProcedureEventArgs e);
