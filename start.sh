@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the program: ./start.sh <module> <form>, e.g. ./start.sh Robno FrmPredprijemRobeUnosRucno.
+# Starts the program: ./start.sh <module> <form>, e.g. ./start.sh Robno frmPredprijemRobeUnosRucno.
 # Builds it, starts the SQL Server stand-in from stubs/ on the port named in Start/App.config, opens
 # the form, and ends the stand-in when the program ends.
 set -euo pipefail

@@ -20,7 +20,7 @@ namespace Start
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("Start.exe <modul> <forma>   (npr. Start.exe Robno FrmPredprijemRobeUnosRucno)");
+                Console.Error.WriteLine("Start.exe <modul> <forma>   (npr. Start.exe Robno frmPredprijemRobeUnosRucno)");
                 Environment.Exit(2);
             }
             Application.EnableVisualStyles();
