@@ -10,7 +10,7 @@ namespace RptControls.Controls
     /// with DecimalPlaces decimals and held between DecMinValue and DecMaxValue; with Datum it takes
     /// a date, written out as dd.MM.yyyy. While it has the focus it takes ViewStyle's colour.
     /// </summary>
-    public class RptEditBox : TextBox
+    public class RptEditBox : TextBox, ISupportInitialize
     {
         private RptEditBox_Mask mask = RptEditBox_Mask.Nema;
         private int decimalPlaces = 2;
@@ -62,6 +62,16 @@ namespace RptControls.Controls
         {
             get { return viewStyle; }
         }
+
+        #region ISupportInitialize
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+        #endregion
 
         protected override void OnEnter(EventArgs e)
         {
