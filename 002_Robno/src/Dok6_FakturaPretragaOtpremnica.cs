@@ -37,7 +37,7 @@ namespace Robno
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label labPodloga;
         private System.Windows.Forms.DataGridView gridNormativi;
-        public MolimSacekajte molimSacekajte1;
+        public evveVel.MolimSacekajte molimSacekajte1;
         private Button butIzlaz;
         private BaznaLabelaPodlogaNew NaslovlabDokument1;
         private Button butStampa;
@@ -80,7 +80,7 @@ namespace Robno
             this.kFk_PoslovnaGodina = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kOpisDokument = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kDokumentDostupan = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.butIzlaz = new System.Windows.Forms.Button();
             this.NaslovlabDokument1 = new BazneKontroleNew.BaznaLabelaPodlogaNew();
             this.butStampa = new System.Windows.Forms.Button();
