@@ -93,7 +93,7 @@ namespace Robno
             this.gridKartice = new System.Windows.Forms.DataGridView();
             this.kiKontiran = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kiFk_InternaKartica = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.butIzlaz = new System.Windows.Forms.Button();
             this.tabControl1.SuspendLayout();
             this.tabObracun.SuspendLayout();
@@ -938,7 +938,7 @@ namespace Robno
         private System.Windows.Forms.DataGridView gridKartice;
         private System.Windows.Forms.DataGridViewTextBoxColumn kiKontiran;
         private System.Windows.Forms.DataGridViewTextBoxColumn kiFk_InternaKartica;
-        private epKontrole.MolimSacekajte molimSacekajte1;
+        private evveVel.MolimSacekajte molimSacekajte1;
         private System.Windows.Forms.Button butIzlaz;
     }
 }

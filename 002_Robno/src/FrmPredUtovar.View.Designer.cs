@@ -43,7 +43,7 @@ namespace Robno
             this.labStavkeBrojDokumenata = new System.Windows.Forms.Label();
             this.butStampaNaloga = new System.Windows.Forms.Button();
             this.gridStavke = new System.Windows.Forms.DataGridView();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.tabControl1.SuspendLayout();
             this.tabDokumenta.SuspendLayout();
             this.tabStavke.SuspendLayout();
@@ -372,6 +372,6 @@ namespace Robno
         private System.Windows.Forms.Label labStavkeBrojDokumenata;
         private System.Windows.Forms.Button butStampaNaloga;
         private System.Windows.Forms.DataGridView gridStavke;
-        private epKontrole.MolimSacekajte molimSacekajte1;
+        private evveVel.MolimSacekajte molimSacekajte1;
     }
 }

@@ -86,7 +86,7 @@ namespace Robno
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.bindingSource2 = new System.Windows.Forms.BindingSource(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.panel2.SuspendLayout();
             this.tabControl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
@@ -592,6 +592,6 @@ namespace Robno
         private System.Windows.Forms.Button btnKombinovanomode;
         private System.Windows.Forms.BindingSource bindingSource1;
         private System.Windows.Forms.BindingSource bindingSource2;
-        private epKontrole.MolimSacekajte molimSacekajte1;
+        private evveVel.MolimSacekajte molimSacekajte1;
     }
 }
