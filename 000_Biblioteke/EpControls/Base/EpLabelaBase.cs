@@ -12,7 +12,8 @@ namespace EpControls.Base
         private int idLexeme = 0;
 
         /// <summary>
-        /// Lexeme number of the caption; at run time the caption is read from the database.
+        /// Lexeme number of the caption; at run time the caption is read from the database when
+        /// the control is created, and again when the number changes.
         /// </summary>
         [DefaultValue(0)]
         public int pIdLexeme
@@ -21,9 +22,21 @@ namespace EpControls.Base
             set
             {
                 idLexeme = value;
-                if (idLexeme > 0 && !DesignMode)
-                    Text = BazneFunkcije.bfMojCaption(idLexeme.ToString());
+                if (IsHandleCreated)
+                    PostaviCaption();
             }
+        }
+
+        private void PostaviCaption()
+        {
+            if (idLexeme > 0 && !DesignMode)
+                Text = BazneFunkcije.bfMojCaption(idLexeme.ToString());
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PostaviCaption();
         }
     }
 }

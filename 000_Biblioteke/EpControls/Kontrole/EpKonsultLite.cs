@@ -90,7 +90,8 @@ namespace EpControls.Kontrole
         }
 
         /// <summary>
-        /// Lexeme number of the caption; at run time the caption is read from the database.
+        /// Lexeme number of the caption; at run time the caption is read from the database when
+        /// the field is created, and again when the number changes.
         /// </summary>
         [DefaultValue(0)]
         public int pIdLexeme
@@ -99,8 +100,8 @@ namespace EpControls.Kontrole
             set
             {
                 idLexeme = value;
-                if (idLexeme > 0 && !DesignMode)
-                    labCaption.Text = BazneFunkcije.bfMojCaption(idLexeme.ToString());
+                if (IsHandleCreated)
+                    PostaviCaptione();
             }
         }
 
@@ -128,8 +129,8 @@ namespace EpControls.Kontrole
             set
             {
                 idLexemeLabelSifra = value;
-                if (idLexemeLabelSifra > 0 && !DesignMode)
-                    pLabelSifraText = BazneFunkcije.bfMojCaption(idLexemeLabelSifra.ToString());
+                if (IsHandleCreated)
+                    PostaviCaptione();
             }
         }
 
@@ -143,8 +144,8 @@ namespace EpControls.Kontrole
             set
             {
                 idLexemeZaSve = value;
-                if (idLexemeZaSve > 0 && !DesignMode)
-                    chkZaSve.Text = BazneFunkcije.bfMojCaption(idLexemeZaSve.ToString());
+                if (IsHandleCreated)
+                    PostaviCaptione();
             }
         }
 
@@ -300,6 +301,27 @@ namespace EpControls.Kontrole
             set { tbSifra.zMask = value; }
         }
         #endregion
+
+        /// <summary>
+        /// Reads the captions whose lexeme numbers are set.
+        /// </summary>
+        private void PostaviCaptione()
+        {
+            if (DesignMode)
+                return;
+            if (idLexeme > 0)
+                labCaption.Text = BazneFunkcije.bfMojCaption(idLexeme.ToString());
+            if (idLexemeLabelSifra > 0)
+                pLabelSifraText = BazneFunkcije.bfMojCaption(idLexemeLabelSifra.ToString());
+            if (idLexemeZaSve > 0)
+                chkZaSve.Text = BazneFunkcije.bfMojCaption(idLexemeZaSve.ToString());
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PostaviCaptione();
+        }
 
         private void RasporediSifru()
         {

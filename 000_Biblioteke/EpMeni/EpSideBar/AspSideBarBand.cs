@@ -40,7 +40,8 @@ namespace EpMeni.EpSideBar
         public Image XSmallImage { get; set; }
 
         /// <summary>
-        /// Lexeme number of the caption; at run time the caption is read from the database.
+        /// Lexeme number of the caption; at run time the caption is read from the database when the
+        /// band is created, and again when the number changes.
         /// </summary>
         [DefaultValue(0)]
         public int ID_Leksem
@@ -49,9 +50,31 @@ namespace EpMeni.EpSideBar
             set
             {
                 idLeksem = value;
-                if (idLeksem > 0 && !DesignMode)
-                    Text = BazneFunkcije.bfMojCaption(idLeksem.ToString());
+                if (IsHandleCreated)
+                    PostaviCaption();
             }
+        }
+
+        private void PostaviCaption()
+        {
+            if (idLeksem > 0 && !DesignMode)
+                Text = BazneFunkcije.bfMojCaption(idLeksem.ToString());
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PostaviCaption();
+        }
+
+        /// <summary>
+        /// The menu's header shows the caption of its active band.
+        /// </summary>
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (Parent != null)
+                Parent.Invalidate();
         }
 
         /// <summary>

@@ -151,9 +151,21 @@ namespace EpMeni.EpSideBar
             set
             {
                 idLeksem = value;
-                if (idLeksem > 0 && !DesignMode)
-                    Text = BazneFunkcije.bfMojCaption(idLeksem.ToString());
+                if (IsHandleCreated)
+                    PostaviCaption();
             }
+        }
+
+        private void PostaviCaption()
+        {
+            if (idLeksem > 0 && !DesignMode)
+                Text = BazneFunkcije.bfMojCaption(idLeksem.ToString());
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PostaviCaption();
         }
 
         /// <summary>
