@@ -132,7 +132,7 @@ namespace EpControls.Kontrole
             foreach (DataRow red in tabela.Rows)
             {
                 EpStaticnaStavka stavka = new EpStaticnaStavka();
-                stavka.Fk_stat_Stavke = Convert.ToInt32(Kolona(red, "Fk_stat_Stavke", red[0]));
+                stavka.Fk_stat_Stavke = Convert.ToInt32(Kolona(red, "Fk_stat_Stavke", red[0] is DBNull ? 0 : red[0]));
                 stavka.Sifra_stat_Stav = Convert.ToInt32(Kolona(red, "Sifra_stat_Stav", 0));
                 stavka.Naziv_Stavke = Kolona(red, "Naziv_Stavke", string.Empty).ToString();
                 stavka.Naziv_Staticne_tabele = Kolona(red, "Naziv_Staticne_tabele", string.Empty).ToString();

@@ -379,7 +379,11 @@ namespace EpControls.Kontrole
             if (DaLiJeSifraString)
                 opstiPodaci.SifraAlfa = sifra;
             else
-                opstiPodaci.Sifra = Convert.ToInt32(sifra);
+            {
+                int broj;
+                int.TryParse(sifra, out broj);
+                opstiPodaci.Sifra = broj;
+            }
             opstiPodaci.Naziv = red["naziv"].ToString();
             opstiPodaci.NazivSkr = tabela.Columns.Contains("naziv_skr") ? red["naziv_skr"].ToString() : string.Empty;
             labNaziv.Text = opstiPodaci.Naziv;
