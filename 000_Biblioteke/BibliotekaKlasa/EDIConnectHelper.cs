@@ -75,6 +75,36 @@ namespace BibliotekaKlasa
                 return greska.Length == 0 ? rezultat.Value<string>("Sadrzaj") ?? string.Empty : string.Empty;
             }
 
+            /// <summary>
+            /// Cancels (storno) the program's note in the e-delivery note system. Returns the
+            /// error, empty on success.
+            /// </summary>
+            public static string StornoEDI(PodaciDokumentaEDI podaci, TipDizanjaGreske greske)
+            {
+                JObject rezultat;
+                return Greska(Pozovi("StornoEDI", new { podaci }, out rezultat), greske);
+            }
+
+            /// <summary>
+            /// Reports that the transport of a sent note has started. Returns the error, empty on
+            /// success.
+            /// </summary>
+            public static string ZapocniTransportEDI(PodaciDokumentaEDI podaci, TipDizanjaGreske greske)
+            {
+                JObject rezultat;
+                return Greska(Pozovi("ZapocniTransportEDI", new { podaci }, out rezultat), greske);
+            }
+
+            /// <summary>
+            /// Brings the notes and statuses of the connection up to date with the e-delivery note
+            /// system. Returns the error, empty on success.
+            /// </summary>
+            public static string SinhronizacijaEDI(int fk_Konekcija, TipDizanjaGreske greske)
+            {
+                JObject rezultat;
+                return Greska(Pozovi("SinhronizacijaEDI", new { fk_Konekcija }, out rezultat), greske);
+            }
+
             private static string Pozovi(string metod, object podaci, out JObject rezultat)
             {
                 rezultat = null;

@@ -139,7 +139,7 @@ namespace Robno
             DataRow row = oznaceni.Rows[(int)e.XCurrent];
             bwww.DoWork += (sender2, e2) =>
             {//radnja u nitima
-              ProveriIObradiPoruku_Masovno(row, ref this.error);
+              FizickiPrijem_Masovno(row, ref this.error);
             };
 
             bwww.RunWorkerCompleted += (sender2, e2) =>
@@ -247,7 +247,7 @@ namespace Robno
           long fk_dokument = s[kULP_FK_Dokument.DataPropertyName].AspToInt64();
           string brojDokumenta = s[kULP_BrojDokumenta.DataPropertyName].ToString();
           string status_id = s[kULP_StatusIdExt.DataPropertyName].ToString();
-          string error_msg = ProveriSlogZaFizickiPrijem(s);
+          string error_msg = ProveriSlogZaMasovnoPrihvatanjeOdbijanjeDokumenta(s);
 
           return Class1.EpH_NewRow_Tabela0(
             new

@@ -54,6 +54,47 @@ namespace Robno
         /// documents of the range.
         /// </summary>
         public bool DaLiB2BOnlineDokument { get; set; } = false;
+
+        private string nazivNosiocaZalihaCaption = string.Empty;
+        private string nazivNosiocaZaliha = string.Empty;
+        private string nazivVrsteDokumenta = string.Empty;
+        /// <summary>
+        /// Code of the document's stock holder, its name and the name of the document kind, which
+        /// the caller gives for the form's caption ("kind - [code] holder").
+        /// </summary>
+        public string NazivNosiocaZalihaCaption
+        {
+            get { return nazivNosiocaZalihaCaption; }
+            set { nazivNosiocaZalihaCaption = value; PisiNaslov(); }
+        }
+        public string NazivNosiocaZaliha
+        {
+            get { return nazivNosiocaZaliha; }
+            set { nazivNosiocaZaliha = value; PisiNaslov(); }
+        }
+        public string NazivVrsteDokumenta
+        {
+            get { return nazivVrsteDokumenta; }
+            set { nazivVrsteDokumenta = value; PisiNaslov(); }
+        }
+        private void PisiNaslov()
+        {
+            this.Text = nazivVrsteDokumenta + " - [" + nazivNosiocaZalihaCaption + "] " + nazivNosiocaZaliha;
+        }
+        /// <summary>
+        /// True when the document's kind has a print model.
+        /// </summary>
+        public bool ImaModelStampe
+        {
+            get
+            {
+                if (NazivModelaStampe == string.Empty)
+                {
+                    MozeOpsegDok();
+                }
+                return NazivModelaStampe != string.Empty;
+            }
+        }
         #endregion
 
         /// <summary>

@@ -1,0 +1,10 @@
+namespace Robno.Classes
+{
+    /// <summary>
+    /// Classes of the e-delivery note screen.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Robno.Izvestaji
+{
+    /// <summary>
+    /// Goods reports.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}

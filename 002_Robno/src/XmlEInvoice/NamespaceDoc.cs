@@ -1,0 +1,10 @@
+namespace Robno.XmlEInvoice
+{
+    /// <summary>
+    /// The XML of electronic invoices.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class NamespaceDoc
+    {
+    }
+}
