@@ -126,7 +126,9 @@ namespace Robno
             this.tabControl1.Controls.Add(this.tabStavke);
             this.tabControl1.Controls.Add(this.tabDokumenta);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.ItemSize = new System.Drawing.Size(120, 22);
             this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabControl1.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControl1_Selecting);
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
