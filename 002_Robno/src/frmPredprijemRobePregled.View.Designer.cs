@@ -419,6 +419,7 @@ namespace Robno
             this.btnCLRFmode.Name = "btnCLRFmode";
             this.btnCLRFmode.Size = new System.Drawing.Size(230, 30);
             this.btnCLRFmode.Text = "";
+            this.btnCLRFmode.Click += new System.EventHandler(this.btnCLRFmode_Click);
             // 
             // btnPodaciZaglavlje
             // 
