@@ -4,7 +4,7 @@ using evveVel;
 using Europos.Windows.Controls;
 using HubieDialogs = Europos.Windows.Controls.HubieDialogs;
 using StampeDokumenata;
-using StampeDokumenata.Opste;
+using static StampeDokumenata.Opste;
 
 using System;
 using System.Collections.Generic;
