@@ -25,6 +25,7 @@ using RControls.UI.Controls.WStaticItems;
 using RControls.UI.Controls.WPrintSelection;
 using RControls.UI.Controls.WPeriod;
 using RControls.UI.Controls.WPrintButtonsVertical;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Robno
 {

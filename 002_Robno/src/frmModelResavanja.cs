@@ -115,7 +115,7 @@ namespace Robno
         /// Only two outcomes: Pojedinacno when that button is checked, otherwise Kumulativno.
         /// </summary>
         void OnNastavi()
-        {   this.KnjigaRokovaModelRazresenja = rbPojedinacno.Checked ? KnjigaRokovaModelRazresenja.Pojedinacno : KnjigaRokovaModelRazresenja.Kumulativno;
+        {   this.KnjigaRokovaModelRazresenja = rbPojedinacno.Checked ? KnjigaRokovaModelRazresenja.Current : KnjigaRokovaModelRazresenja.Cumulative;
             this.Close();
         }
 
