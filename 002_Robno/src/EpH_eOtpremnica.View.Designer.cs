@@ -698,17 +698,17 @@ namespace Robno
             // 
             // TLP_AKCIJE
             // 
-            this.TLP_AKCIJE.Controls.Add(this.panActionButtons, 0, 2);
-            this.TLP_AKCIJE.Controls.Add(this.panMoveButtons, 0, 1);
-            this.TLP_AKCIJE.Controls.Add(this.panAKCIJE, 0, 0);
             this.TLP_AKCIJE.ColumnCount = 1;
-            this.TLP_AKCIJE.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_AKCIJE.Name = "TLP_AKCIJE";
             this.TLP_AKCIJE.RowCount = 3;
             this.TLP_AKCIJE.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
             this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 204F));
+            this.TLP_AKCIJE.Controls.Add(this.panActionButtons, 0, 2);
+            this.TLP_AKCIJE.Controls.Add(this.panMoveButtons, 0, 1);
+            this.TLP_AKCIJE.Controls.Add(this.panAKCIJE, 0, 0);
+            this.TLP_AKCIJE.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_AKCIJE.Name = "TLP_AKCIJE";
             // 
             // panAKCIJE
             // 
@@ -776,15 +776,7 @@ namespace Robno
             // 
             // panActionButtons
             // 
-            this.panActionButtons.Controls.Add(this.butIzlaz, 0, 5);
-            this.panActionButtons.Controls.Add(this.butPonisti, 0, 4);
-            this.panActionButtons.Controls.Add(this.butSacuvaj, 0, 3);
-            this.panActionButtons.Controls.Add(this.butIzmena, 0, 2);
-            this.panActionButtons.Controls.Add(this.butFunkcije, 0, 1);
-            this.panActionButtons.Controls.Add(this.butPrimeniFilter, 0, 0);
             this.panActionButtons.ColumnCount = 1;
-            this.panActionButtons.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panActionButtons.Name = "panActionButtons";
             this.panActionButtons.RowCount = 6;
             this.panActionButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
@@ -793,6 +785,14 @@ namespace Robno
             this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
             this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
             this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.panActionButtons.Controls.Add(this.butIzlaz, 0, 5);
+            this.panActionButtons.Controls.Add(this.butPonisti, 0, 4);
+            this.panActionButtons.Controls.Add(this.butSacuvaj, 0, 3);
+            this.panActionButtons.Controls.Add(this.butIzmena, 0, 2);
+            this.panActionButtons.Controls.Add(this.butFunkcije, 0, 1);
+            this.panActionButtons.Controls.Add(this.butPrimeniFilter, 0, 0);
+            this.panActionButtons.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panActionButtons.Name = "panActionButtons";
             // 
             // butPrimeniFilter
             // 
@@ -1173,6 +1173,18 @@ namespace Robno
             // 
             // TLP_DATUMI_IZO_FLT
             // 
+            this.TLP_DATUMI_IZO_FLT.ColumnCount = 5;
+            this.TLP_DATUMI_IZO_FLT.RowCount = 5;
+            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
+            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_IZO_FLT.Controls.Add(this.tbVremeDo_PUP_Zavrsetak_IZO_FLT, 4, 4);
             this.TLP_DATUMI_IZO_FLT.Controls.Add(this.tbDatumDo_PUP_Zavrsetak_IZO_FLT, 3, 4);
             this.TLP_DATUMI_IZO_FLT.Controls.Add(this.tbVremeOd_PUP_Zavrsetak_IZO_FLT, 2, 4);
@@ -1196,21 +1208,9 @@ namespace Robno
             this.TLP_DATUMI_IZO_FLT.Controls.Add(this.tbDatumDo_IZO_FLT, 3, 0);
             this.TLP_DATUMI_IZO_FLT.Controls.Add(this.labtbDatumOd_IZO_FLT, 1, 0);
             this.TLP_DATUMI_IZO_FLT.Controls.Add(this.labPeriodOdOd_IZO_FLT, 0, 0);
-            this.TLP_DATUMI_IZO_FLT.ColumnCount = 5;
             this.TLP_DATUMI_IZO_FLT.Location = new System.Drawing.Point(4, 4);
             this.TLP_DATUMI_IZO_FLT.Name = "TLP_DATUMI_IZO_FLT";
-            this.TLP_DATUMI_IZO_FLT.RowCount = 5;
             this.TLP_DATUMI_IZO_FLT.Size = new System.Drawing.Size(440, 130);
-            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
-            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_IZO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_IZO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_IZO_FLT.SetColumnSpan(this.labtbDatumOd_IZO_FLT, 2);
             this.TLP_DATUMI_IZO_FLT.SetColumnSpan(this.tbDatumDo_IZO_FLT, 2);
             // 
@@ -1434,19 +1434,19 @@ namespace Robno
             // 
             // TLP_SERVICE_STATE
             // 
-            this.TLP_SERVICE_STATE.Controls.Add(this.butProveriDostupnost_IZO_FLT, 1, 1);
-            this.TLP_SERVICE_STATE.Controls.Add(this.labDostupnost_IZO_FLT, 0, 1);
-            this.TLP_SERVICE_STATE.Controls.Add(this.butDnevnaRutina_IZO_FLT, 1, 0);
-            this.TLP_SERVICE_STATE.Controls.Add(this.labDnevnaRutina_IZO_FLT, 0, 0);
             this.TLP_SERVICE_STATE.ColumnCount = 2;
-            this.TLP_SERVICE_STATE.Location = new System.Drawing.Point(890, 60);
-            this.TLP_SERVICE_STATE.Name = "TLP_SERVICE_STATE";
             this.TLP_SERVICE_STATE.RowCount = 2;
-            this.TLP_SERVICE_STATE.Size = new System.Drawing.Size(260, 56);
             this.TLP_SERVICE_STATE.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
             this.TLP_SERVICE_STATE.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 110F));
             this.TLP_SERVICE_STATE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
             this.TLP_SERVICE_STATE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+            this.TLP_SERVICE_STATE.Controls.Add(this.butProveriDostupnost_IZO_FLT, 1, 1);
+            this.TLP_SERVICE_STATE.Controls.Add(this.labDostupnost_IZO_FLT, 0, 1);
+            this.TLP_SERVICE_STATE.Controls.Add(this.butDnevnaRutina_IZO_FLT, 1, 0);
+            this.TLP_SERVICE_STATE.Controls.Add(this.labDnevnaRutina_IZO_FLT, 0, 0);
+            this.TLP_SERVICE_STATE.Location = new System.Drawing.Point(890, 60);
+            this.TLP_SERVICE_STATE.Name = "TLP_SERVICE_STATE";
+            this.TLP_SERVICE_STATE.Size = new System.Drawing.Size(260, 56);
             // 
             // labDnevnaRutina_IZO_FLT
             // 
@@ -1474,6 +1474,16 @@ namespace Robno
             // 
             // TLP_DATUMI_IZP_FLT
             // 
+            this.TLP_DATUMI_IZP_FLT.ColumnCount = 5;
+            this.TLP_DATUMI_IZP_FLT.RowCount = 3;
+            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
+            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_IZP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_IZP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_IZP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_IZP_FLT.Controls.Add(this.tbVremeDo_SDO_IZP_FLT, 4, 2);
             this.TLP_DATUMI_IZP_FLT.Controls.Add(this.tbDatumDo_SDO_IZP_FLT, 3, 2);
             this.TLP_DATUMI_IZP_FLT.Controls.Add(this.tbVremeOd_SDO_IZP_FLT, 2, 2);
@@ -1487,19 +1497,9 @@ namespace Robno
             this.TLP_DATUMI_IZP_FLT.Controls.Add(this.tbDatumDo_IZP_FLT, 3, 0);
             this.TLP_DATUMI_IZP_FLT.Controls.Add(this.labtbDatumOd_IZP_FLT, 1, 0);
             this.TLP_DATUMI_IZP_FLT.Controls.Add(this.labPeriodOdOd_IZP_FLT, 0, 0);
-            this.TLP_DATUMI_IZP_FLT.ColumnCount = 5;
             this.TLP_DATUMI_IZP_FLT.Location = new System.Drawing.Point(4, 4);
             this.TLP_DATUMI_IZP_FLT.Name = "TLP_DATUMI_IZP_FLT";
-            this.TLP_DATUMI_IZP_FLT.RowCount = 3;
             this.TLP_DATUMI_IZP_FLT.Size = new System.Drawing.Size(440, 78);
-            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
-            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_IZP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_IZP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_IZP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_IZP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_IZP_FLT.SetColumnSpan(this.labtbDatumOd_IZP_FLT, 2);
             this.TLP_DATUMI_IZP_FLT.SetColumnSpan(this.tbDatumDo_IZP_FLT, 2);
             // 
@@ -1622,6 +1622,16 @@ namespace Robno
             // 
             // TLP_DATUMI_ULO_FLT
             // 
+            this.TLP_DATUMI_ULO_FLT.ColumnCount = 5;
+            this.TLP_DATUMI_ULO_FLT.RowCount = 3;
+            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
+            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_ULO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_ULO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_ULO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_ULO_FLT.Controls.Add(this.tbVremeDo_SDO_ULO_FLT, 4, 2);
             this.TLP_DATUMI_ULO_FLT.Controls.Add(this.tbDatumDo_SDO_ULO_FLT, 3, 2);
             this.TLP_DATUMI_ULO_FLT.Controls.Add(this.tbVremeOd_SDO_ULO_FLT, 2, 2);
@@ -1635,19 +1645,9 @@ namespace Robno
             this.TLP_DATUMI_ULO_FLT.Controls.Add(this.tbDatumDo_ULO_FLT, 3, 0);
             this.TLP_DATUMI_ULO_FLT.Controls.Add(this.labtbDatumOd_ULO_FLT, 1, 0);
             this.TLP_DATUMI_ULO_FLT.Controls.Add(this.labPeriodOdOd_ULO_FLT, 0, 0);
-            this.TLP_DATUMI_ULO_FLT.ColumnCount = 5;
             this.TLP_DATUMI_ULO_FLT.Location = new System.Drawing.Point(4, 4);
             this.TLP_DATUMI_ULO_FLT.Name = "TLP_DATUMI_ULO_FLT";
-            this.TLP_DATUMI_ULO_FLT.RowCount = 3;
             this.TLP_DATUMI_ULO_FLT.Size = new System.Drawing.Size(440, 78);
-            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
-            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_ULO_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_ULO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_ULO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_ULO_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_ULO_FLT.SetColumnSpan(this.labtbDatumOd_ULO_FLT, 2);
             this.TLP_DATUMI_ULO_FLT.SetColumnSpan(this.tbDatumDo_ULO_FLT, 2);
             // 
@@ -1797,6 +1797,16 @@ namespace Robno
             // 
             // TLP_DATUMI_ULP_FLT
             // 
+            this.TLP_DATUMI_ULP_FLT.ColumnCount = 5;
+            this.TLP_DATUMI_ULP_FLT.RowCount = 3;
+            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
+            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
+            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.TLP_DATUMI_ULP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_ULP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.TLP_DATUMI_ULP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_ULP_FLT.Controls.Add(this.tbVremeDo_SDO_ULP_FLT, 4, 2);
             this.TLP_DATUMI_ULP_FLT.Controls.Add(this.tbDatumDo_SDO_ULP_FLT, 3, 2);
             this.TLP_DATUMI_ULP_FLT.Controls.Add(this.tbVremeOd_SDO_ULP_FLT, 2, 2);
@@ -1810,19 +1820,9 @@ namespace Robno
             this.TLP_DATUMI_ULP_FLT.Controls.Add(this.tbDatumDo_ULP_FLT, 3, 0);
             this.TLP_DATUMI_ULP_FLT.Controls.Add(this.labtbDatumOd_ULP_FLT, 1, 0);
             this.TLP_DATUMI_ULP_FLT.Controls.Add(this.labPeriodOdOd_ULP_FLT, 0, 0);
-            this.TLP_DATUMI_ULP_FLT.ColumnCount = 5;
             this.TLP_DATUMI_ULP_FLT.Location = new System.Drawing.Point(4, 4);
             this.TLP_DATUMI_ULP_FLT.Name = "TLP_DATUMI_ULP_FLT";
-            this.TLP_DATUMI_ULP_FLT.RowCount = 3;
             this.TLP_DATUMI_ULP_FLT.Size = new System.Drawing.Size(440, 78);
-            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
-            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 95F));
-            this.TLP_DATUMI_ULP_FLT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.TLP_DATUMI_ULP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_ULP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            this.TLP_DATUMI_ULP_FLT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_DATUMI_ULP_FLT.SetColumnSpan(this.labtbDatumOd_ULP_FLT, 2);
             this.TLP_DATUMI_ULP_FLT.SetColumnSpan(this.tbDatumDo_ULP_FLT, 2);
             // 
@@ -2033,17 +2033,7 @@ namespace Robno
             // 
             // TLP_Util_IZO
             // 
-            this.TLP_Util_IZO.Controls.Add(this.panUcitani_DGV_IZO, 7, 0);
-            this.TLP_Util_IZO.Controls.Add(this.XBUT_FILTER_COLLAPSE_IZO, 6, 0);
-            this.TLP_Util_IZO.Controls.Add(this.labIzborZaKopiranje_IZO, 5, 0);
-            this.TLP_Util_IZO.Controls.Add(this.butPDF_IZO, 4, 0);
-            this.TLP_Util_IZO.Controls.Add(this.labAttachments, 3, 0);
-            this.TLP_Util_IZO.Controls.Add(this.butAttachment_IZO, 2, 0);
-            this.TLP_Util_IZO.Controls.Add(this.butLOG_IZO, 1, 0);
-            this.TLP_Util_IZO.Controls.Add(this.LOCIRAJ_DGV_IZO, 0, 0);
             this.TLP_Util_IZO.ColumnCount = 8;
-            this.TLP_Util_IZO.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_IZO.Name = "TLP_Util_IZO";
             this.TLP_Util_IZO.RowCount = 1;
             this.TLP_Util_IZO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_IZO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
@@ -2054,6 +2044,16 @@ namespace Robno
             this.TLP_Util_IZO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_IZO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_IZO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_IZO.Controls.Add(this.panUcitani_DGV_IZO, 7, 0);
+            this.TLP_Util_IZO.Controls.Add(this.XBUT_FILTER_COLLAPSE_IZO, 6, 0);
+            this.TLP_Util_IZO.Controls.Add(this.labIzborZaKopiranje_IZO, 5, 0);
+            this.TLP_Util_IZO.Controls.Add(this.butPDF_IZO, 4, 0);
+            this.TLP_Util_IZO.Controls.Add(this.labAttachments, 3, 0);
+            this.TLP_Util_IZO.Controls.Add(this.butAttachment_IZO, 2, 0);
+            this.TLP_Util_IZO.Controls.Add(this.butLOG_IZO, 1, 0);
+            this.TLP_Util_IZO.Controls.Add(this.LOCIRAJ_DGV_IZO, 0, 0);
+            this.TLP_Util_IZO.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_IZO.Name = "TLP_Util_IZO";
             // 
             // LOCIRAJ_DGV_IZO
             // 
@@ -2152,15 +2152,7 @@ namespace Robno
             // 
             // TLP_Util_IZP
             // 
-            this.TLP_Util_IZP.Controls.Add(this.panUcitani_DGV_IZP, 5, 0);
-            this.TLP_Util_IZP.Controls.Add(this.XBUT_FILTER_COLLAPSE_IZP, 4, 0);
-            this.TLP_Util_IZP.Controls.Add(this.butPDF_IZP, 3, 0);
-            this.TLP_Util_IZP.Controls.Add(this.butAttachment_IZP, 2, 0);
-            this.TLP_Util_IZP.Controls.Add(this.butLOG_IZP, 1, 0);
-            this.TLP_Util_IZP.Controls.Add(this.LOCIRAJ_DGV_IZP, 0, 0);
             this.TLP_Util_IZP.ColumnCount = 6;
-            this.TLP_Util_IZP.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_IZP.Name = "TLP_Util_IZP";
             this.TLP_Util_IZP.RowCount = 1;
             this.TLP_Util_IZP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_IZP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
@@ -2169,6 +2161,14 @@ namespace Robno
             this.TLP_Util_IZP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_IZP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_IZP.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_IZP.Controls.Add(this.panUcitani_DGV_IZP, 5, 0);
+            this.TLP_Util_IZP.Controls.Add(this.XBUT_FILTER_COLLAPSE_IZP, 4, 0);
+            this.TLP_Util_IZP.Controls.Add(this.butPDF_IZP, 3, 0);
+            this.TLP_Util_IZP.Controls.Add(this.butAttachment_IZP, 2, 0);
+            this.TLP_Util_IZP.Controls.Add(this.butLOG_IZP, 1, 0);
+            this.TLP_Util_IZP.Controls.Add(this.LOCIRAJ_DGV_IZP, 0, 0);
+            this.TLP_Util_IZP.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_IZP.Name = "TLP_Util_IZP";
             // 
             // LOCIRAJ_DGV_IZP
             // 
@@ -2258,15 +2258,7 @@ namespace Robno
             // 
             // TLP_Util_ULO
             // 
-            this.TLP_Util_ULO.Controls.Add(this.panUcitani_DGV_ULO, 5, 0);
-            this.TLP_Util_ULO.Controls.Add(this.XBUT_FILTER_COLLAPSE_ULO, 4, 0);
-            this.TLP_Util_ULO.Controls.Add(this.butPDF_ULO, 3, 0);
-            this.TLP_Util_ULO.Controls.Add(this.butAttachment_ULO, 2, 0);
-            this.TLP_Util_ULO.Controls.Add(this.butLOG_ULO, 1, 0);
-            this.TLP_Util_ULO.Controls.Add(this.LOCIRAJ_DGV_ULO, 0, 0);
             this.TLP_Util_ULO.ColumnCount = 6;
-            this.TLP_Util_ULO.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_ULO.Name = "TLP_Util_ULO";
             this.TLP_Util_ULO.RowCount = 1;
             this.TLP_Util_ULO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_ULO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
@@ -2275,6 +2267,14 @@ namespace Robno
             this.TLP_Util_ULO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_ULO.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_ULO.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_ULO.Controls.Add(this.panUcitani_DGV_ULO, 5, 0);
+            this.TLP_Util_ULO.Controls.Add(this.XBUT_FILTER_COLLAPSE_ULO, 4, 0);
+            this.TLP_Util_ULO.Controls.Add(this.butPDF_ULO, 3, 0);
+            this.TLP_Util_ULO.Controls.Add(this.butAttachment_ULO, 2, 0);
+            this.TLP_Util_ULO.Controls.Add(this.butLOG_ULO, 1, 0);
+            this.TLP_Util_ULO.Controls.Add(this.LOCIRAJ_DGV_ULO, 0, 0);
+            this.TLP_Util_ULO.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_ULO.Name = "TLP_Util_ULO";
             // 
             // LOCIRAJ_DGV_ULO
             // 
@@ -2349,15 +2349,7 @@ namespace Robno
             // 
             // TLP_Util_ULP
             // 
-            this.TLP_Util_ULP.Controls.Add(this.panUcitani_DGV_ULP, 5, 0);
-            this.TLP_Util_ULP.Controls.Add(this.XBUT_FILTER_COLLAPSE_ULP, 4, 0);
-            this.TLP_Util_ULP.Controls.Add(this.butPDF_ULP, 3, 0);
-            this.TLP_Util_ULP.Controls.Add(this.butAttachment_ULP, 2, 0);
-            this.TLP_Util_ULP.Controls.Add(this.butLOG_ULP, 1, 0);
-            this.TLP_Util_ULP.Controls.Add(this.LOCIRAJ_DGV_ULP, 0, 0);
             this.TLP_Util_ULP.ColumnCount = 6;
-            this.TLP_Util_ULP.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_ULP.Name = "TLP_Util_ULP";
             this.TLP_Util_ULP.RowCount = 1;
             this.TLP_Util_ULP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_ULP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
@@ -2366,6 +2358,14 @@ namespace Robno
             this.TLP_Util_ULP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_ULP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_ULP.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_ULP.Controls.Add(this.panUcitani_DGV_ULP, 5, 0);
+            this.TLP_Util_ULP.Controls.Add(this.XBUT_FILTER_COLLAPSE_ULP, 4, 0);
+            this.TLP_Util_ULP.Controls.Add(this.butPDF_ULP, 3, 0);
+            this.TLP_Util_ULP.Controls.Add(this.butAttachment_ULP, 2, 0);
+            this.TLP_Util_ULP.Controls.Add(this.butLOG_ULP, 1, 0);
+            this.TLP_Util_ULP.Controls.Add(this.LOCIRAJ_DGV_ULP, 0, 0);
+            this.TLP_Util_ULP.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_ULP.Name = "TLP_Util_ULP";
             // 
             // LOCIRAJ_DGV_ULP
             // 
@@ -2547,17 +2547,17 @@ namespace Robno
             // 
             // TLP_Util_DGV_IZO_KON
             // 
-            this.TLP_Util_DGV_IZO_KON.Controls.Add(this.butLOG_DGV_IZO_KON, 2, 0);
-            this.TLP_Util_DGV_IZO_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_IZO_KON, 1, 0);
-            this.TLP_Util_DGV_IZO_KON.Controls.Add(this.LOCIRAJ_DGV_IZO_KON, 0, 0);
             this.TLP_Util_DGV_IZO_KON.ColumnCount = 3;
-            this.TLP_Util_DGV_IZO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_IZO_KON.Name = "TLP_Util_DGV_IZO_KON";
             this.TLP_Util_DGV_IZO_KON.RowCount = 1;
             this.TLP_Util_DGV_IZO_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_IZO_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_DGV_IZO_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.TLP_Util_DGV_IZO_KON.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_IZO_KON.Controls.Add(this.butLOG_DGV_IZO_KON, 2, 0);
+            this.TLP_Util_DGV_IZO_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_IZO_KON, 1, 0);
+            this.TLP_Util_DGV_IZO_KON.Controls.Add(this.LOCIRAJ_DGV_IZO_KON, 0, 0);
+            this.TLP_Util_DGV_IZO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_IZO_KON.Name = "TLP_Util_DGV_IZO_KON";
             // 
             // LOCIRAJ_DGV_IZO_KON
             // 
@@ -3303,20 +3303,7 @@ namespace Robno
             // 
             // TLP_NacinOtpreme_IZO_DET_3
             // 
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.panLicnaDostavaPreuzimanje_IZO_DET_3, 0, 4);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.panDGV_FAZ_IZO_DET_3, 0, 3);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butObrisi_IZO_DET_3, 5, 2);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butPonisti_IZO_DET_3, 4, 2);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butUpisi_IZO_DET_3, 3, 2);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butIzmena_IZO_DET_3, 2, 2);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butDodajNovi_IZO_DET_3, 1, 2);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.labFazeVoznje_IZO_DET_3, 0, 2);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.panUtovarIstovar_IZO_DET_3, 0, 1);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.cboNacinOtpreme_IZO_DET_3, 1, 0);
-            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.labcboNacinOtpreme_IZO_DET_3, 0, 0);
             this.TLP_NacinOtpreme_IZO_DET_3.ColumnCount = 6;
-            this.TLP_NacinOtpreme_IZO_DET_3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_NacinOtpreme_IZO_DET_3.Name = "TLP_NacinOtpreme_IZO_DET_3";
             this.TLP_NacinOtpreme_IZO_DET_3.RowCount = 6;
             this.TLP_NacinOtpreme_IZO_DET_3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_NacinOtpreme_IZO_DET_3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
@@ -3330,6 +3317,19 @@ namespace Robno
             this.TLP_NacinOtpreme_IZO_DET_3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_NacinOtpreme_IZO_DET_3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.TLP_NacinOtpreme_IZO_DET_3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F));
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.panLicnaDostavaPreuzimanje_IZO_DET_3, 0, 4);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.panDGV_FAZ_IZO_DET_3, 0, 3);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butObrisi_IZO_DET_3, 5, 2);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butPonisti_IZO_DET_3, 4, 2);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butUpisi_IZO_DET_3, 3, 2);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butIzmena_IZO_DET_3, 2, 2);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.butDodajNovi_IZO_DET_3, 1, 2);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.labFazeVoznje_IZO_DET_3, 0, 2);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.panUtovarIstovar_IZO_DET_3, 0, 1);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.cboNacinOtpreme_IZO_DET_3, 1, 0);
+            this.TLP_NacinOtpreme_IZO_DET_3.Controls.Add(this.labcboNacinOtpreme_IZO_DET_3, 0, 0);
+            this.TLP_NacinOtpreme_IZO_DET_3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_NacinOtpreme_IZO_DET_3.Name = "TLP_NacinOtpreme_IZO_DET_3";
             this.TLP_NacinOtpreme_IZO_DET_3.SetColumnSpan(this.cboNacinOtpreme_IZO_DET_3, 5);
             this.TLP_NacinOtpreme_IZO_DET_3.SetColumnSpan(this.panUtovarIstovar_IZO_DET_3, 6);
             this.TLP_NacinOtpreme_IZO_DET_3.SetColumnSpan(this.panDGV_FAZ_IZO_DET_3, 6);
@@ -3704,15 +3704,15 @@ namespace Robno
             // 
             // TLP_Util_DGV_IZO_KON_ART_4
             // 
-            this.TLP_Util_DGV_IZO_KON_ART_4.Controls.Add(this.panUcitani_DGV_IZO_KON_ART_4, 1, 0);
-            this.TLP_Util_DGV_IZO_KON_ART_4.Controls.Add(this.LOCIRAJ_DGV_IZO_KON_ART_4, 0, 0);
             this.TLP_Util_DGV_IZO_KON_ART_4.ColumnCount = 2;
-            this.TLP_Util_DGV_IZO_KON_ART_4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_IZO_KON_ART_4.Name = "TLP_Util_DGV_IZO_KON_ART_4";
             this.TLP_Util_DGV_IZO_KON_ART_4.RowCount = 1;
             this.TLP_Util_DGV_IZO_KON_ART_4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_IZO_KON_ART_4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_DGV_IZO_KON_ART_4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_IZO_KON_ART_4.Controls.Add(this.panUcitani_DGV_IZO_KON_ART_4, 1, 0);
+            this.TLP_Util_DGV_IZO_KON_ART_4.Controls.Add(this.LOCIRAJ_DGV_IZO_KON_ART_4, 0, 0);
+            this.TLP_Util_DGV_IZO_KON_ART_4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_IZO_KON_ART_4.Name = "TLP_Util_DGV_IZO_KON_ART_4";
             // 
             // LOCIRAJ_DGV_IZO_KON_ART_4
             // 
@@ -3742,17 +3742,7 @@ namespace Robno
             // 
             // TLP_NacinOtpreme_IZO_DET_5
             // 
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.panDGV_OPM_IZO_DET_5, 0, 3);
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butObrisi_IZO_DET_5, 5, 2);
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butPonisti_IZO_DET_5, 4, 2);
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butUpisi_IZO_DET_5, 3, 2);
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butIzmena_IZO_DET_5, 2, 2);
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butDodajNovi_IZO_DET_5, 1, 2);
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.panUtovarIstovar_IZO_DET_5, 0, 1);
-            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.labOpasneMaterije_IZO_DET_5, 0, 0);
             this.TLP_NacinOtpreme_IZO_DET_5.ColumnCount = 6;
-            this.TLP_NacinOtpreme_IZO_DET_5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_NacinOtpreme_IZO_DET_5.Name = "TLP_NacinOtpreme_IZO_DET_5";
             this.TLP_NacinOtpreme_IZO_DET_5.RowCount = 4;
             this.TLP_NacinOtpreme_IZO_DET_5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_NacinOtpreme_IZO_DET_5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
@@ -3764,6 +3754,16 @@ namespace Robno
             this.TLP_NacinOtpreme_IZO_DET_5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 180F));
             this.TLP_NacinOtpreme_IZO_DET_5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
             this.TLP_NacinOtpreme_IZO_DET_5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.panDGV_OPM_IZO_DET_5, 0, 3);
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butObrisi_IZO_DET_5, 5, 2);
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butPonisti_IZO_DET_5, 4, 2);
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butUpisi_IZO_DET_5, 3, 2);
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butIzmena_IZO_DET_5, 2, 2);
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.butDodajNovi_IZO_DET_5, 1, 2);
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.panUtovarIstovar_IZO_DET_5, 0, 1);
+            this.TLP_NacinOtpreme_IZO_DET_5.Controls.Add(this.labOpasneMaterije_IZO_DET_5, 0, 0);
+            this.TLP_NacinOtpreme_IZO_DET_5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_NacinOtpreme_IZO_DET_5.Name = "TLP_NacinOtpreme_IZO_DET_5";
             this.TLP_NacinOtpreme_IZO_DET_5.SetColumnSpan(this.labOpasneMaterije_IZO_DET_5, 6);
             this.TLP_NacinOtpreme_IZO_DET_5.SetColumnSpan(this.panUtovarIstovar_IZO_DET_5, 6);
             this.TLP_NacinOtpreme_IZO_DET_5.SetColumnSpan(this.panDGV_OPM_IZO_DET_5, 6);
@@ -3934,17 +3934,17 @@ namespace Robno
             // 
             // TLP_Util_DGV_IZP_KON
             // 
-            this.TLP_Util_DGV_IZP_KON.Controls.Add(this.butLOG_DGV_IZP_KON, 2, 0);
-            this.TLP_Util_DGV_IZP_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_IZP_KON, 1, 0);
-            this.TLP_Util_DGV_IZP_KON.Controls.Add(this.LOCIRAJ_DGV_IZP_KON, 0, 0);
             this.TLP_Util_DGV_IZP_KON.ColumnCount = 3;
-            this.TLP_Util_DGV_IZP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_IZP_KON.Name = "TLP_Util_DGV_IZP_KON";
             this.TLP_Util_DGV_IZP_KON.RowCount = 1;
             this.TLP_Util_DGV_IZP_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_IZP_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_DGV_IZP_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.TLP_Util_DGV_IZP_KON.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_IZP_KON.Controls.Add(this.butLOG_DGV_IZP_KON, 2, 0);
+            this.TLP_Util_DGV_IZP_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_IZP_KON, 1, 0);
+            this.TLP_Util_DGV_IZP_KON.Controls.Add(this.LOCIRAJ_DGV_IZP_KON, 0, 0);
+            this.TLP_Util_DGV_IZP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_IZP_KON.Name = "TLP_Util_DGV_IZP_KON";
             // 
             // LOCIRAJ_DGV_IZP_KON
             // 
@@ -3995,15 +3995,15 @@ namespace Robno
             // 
             // TLP_Util_DGV_IZP_KON_ART_1
             // 
-            this.TLP_Util_DGV_IZP_KON_ART_1.Controls.Add(this.panUcitani_DGV_IZP_KON_ART_1, 1, 0);
-            this.TLP_Util_DGV_IZP_KON_ART_1.Controls.Add(this.LOCIRAJ_DGV_IZP_KON_ART_1, 0, 0);
             this.TLP_Util_DGV_IZP_KON_ART_1.ColumnCount = 2;
-            this.TLP_Util_DGV_IZP_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_IZP_KON_ART_1.Name = "TLP_Util_DGV_IZP_KON_ART_1";
             this.TLP_Util_DGV_IZP_KON_ART_1.RowCount = 1;
             this.TLP_Util_DGV_IZP_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_IZP_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_DGV_IZP_KON_ART_1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_IZP_KON_ART_1.Controls.Add(this.panUcitani_DGV_IZP_KON_ART_1, 1, 0);
+            this.TLP_Util_DGV_IZP_KON_ART_1.Controls.Add(this.LOCIRAJ_DGV_IZP_KON_ART_1, 0, 0);
+            this.TLP_Util_DGV_IZP_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_IZP_KON_ART_1.Name = "TLP_Util_DGV_IZP_KON_ART_1";
             // 
             // LOCIRAJ_DGV_IZP_KON_ART_1
             // 
@@ -4082,17 +4082,17 @@ namespace Robno
             // 
             // TLP_Util_DGV_ULO_KON
             // 
-            this.TLP_Util_DGV_ULO_KON.Controls.Add(this.butLOG_DGV_ULO_KON, 2, 0);
-            this.TLP_Util_DGV_ULO_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_ULO_KON, 1, 0);
-            this.TLP_Util_DGV_ULO_KON.Controls.Add(this.LOCIRAJ_DGV_ULO_KON, 0, 0);
             this.TLP_Util_DGV_ULO_KON.ColumnCount = 3;
-            this.TLP_Util_DGV_ULO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_ULO_KON.Name = "TLP_Util_DGV_ULO_KON";
             this.TLP_Util_DGV_ULO_KON.RowCount = 1;
             this.TLP_Util_DGV_ULO_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_ULO_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_DGV_ULO_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.TLP_Util_DGV_ULO_KON.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_ULO_KON.Controls.Add(this.butLOG_DGV_ULO_KON, 2, 0);
+            this.TLP_Util_DGV_ULO_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_ULO_KON, 1, 0);
+            this.TLP_Util_DGV_ULO_KON.Controls.Add(this.LOCIRAJ_DGV_ULO_KON, 0, 0);
+            this.TLP_Util_DGV_ULO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_ULO_KON.Name = "TLP_Util_DGV_ULO_KON";
             // 
             // LOCIRAJ_DGV_ULO_KON
             // 
@@ -4166,17 +4166,17 @@ namespace Robno
             // 
             // TLP_Util_DGV_ULP_KON
             // 
-            this.TLP_Util_DGV_ULP_KON.Controls.Add(this.butLOG_DGV_ULP_KON, 2, 0);
-            this.TLP_Util_DGV_ULP_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_ULP_KON, 1, 0);
-            this.TLP_Util_DGV_ULP_KON.Controls.Add(this.LOCIRAJ_DGV_ULP_KON, 0, 0);
             this.TLP_Util_DGV_ULP_KON.ColumnCount = 3;
-            this.TLP_Util_DGV_ULP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_ULP_KON.Name = "TLP_Util_DGV_ULP_KON";
             this.TLP_Util_DGV_ULP_KON.RowCount = 1;
             this.TLP_Util_DGV_ULP_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_ULP_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Util_DGV_ULP_KON.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.TLP_Util_DGV_ULP_KON.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_ULP_KON.Controls.Add(this.butLOG_DGV_ULP_KON, 2, 0);
+            this.TLP_Util_DGV_ULP_KON.Controls.Add(this.BUT_MDC_EXPAND_COLLAPSE_DGV_ULP_KON, 1, 0);
+            this.TLP_Util_DGV_ULP_KON.Controls.Add(this.LOCIRAJ_DGV_ULP_KON, 0, 0);
+            this.TLP_Util_DGV_ULP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_ULP_KON.Name = "TLP_Util_DGV_ULP_KON";
             // 
             // LOCIRAJ_DGV_ULP_KON
             // 
@@ -4234,19 +4234,19 @@ namespace Robno
             // 
             // TLP_Util_DGV_ULO_KON_ART_1
             // 
-            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.panUcitani_DGV_ULO_KON_ART_1, 3, 0);
-            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.butOdbij_u_Celosti_DGV_ULO_KON_ART_1, 2, 0);
-            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.butPrihvati_u_Celosti_DGV_ULO_KON_ART_1, 1, 0);
-            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.LOCIRAJ_DGV_ULO_KON_ART_1, 0, 0);
             this.TLP_Util_DGV_ULO_KON_ART_1.ColumnCount = 4;
-            this.TLP_Util_DGV_ULO_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_ULO_KON_ART_1.Name = "TLP_Util_DGV_ULO_KON_ART_1";
             this.TLP_Util_DGV_ULO_KON_ART_1.RowCount = 1;
             this.TLP_Util_DGV_ULO_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_ULO_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
             this.TLP_Util_DGV_ULO_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
             this.TLP_Util_DGV_ULO_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_DGV_ULO_KON_ART_1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.panUcitani_DGV_ULO_KON_ART_1, 3, 0);
+            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.butOdbij_u_Celosti_DGV_ULO_KON_ART_1, 2, 0);
+            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.butPrihvati_u_Celosti_DGV_ULO_KON_ART_1, 1, 0);
+            this.TLP_Util_DGV_ULO_KON_ART_1.Controls.Add(this.LOCIRAJ_DGV_ULO_KON_ART_1, 0, 0);
+            this.TLP_Util_DGV_ULO_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_ULO_KON_ART_1.Name = "TLP_Util_DGV_ULO_KON_ART_1";
             // 
             // LOCIRAJ_DGV_ULO_KON_ART_1
             // 
@@ -4312,15 +4312,15 @@ namespace Robno
             // 
             // TLP_Util_DGV_ULP_KON_ART_1
             // 
-            this.TLP_Util_DGV_ULP_KON_ART_1.Controls.Add(this.panUcitani_DGV_ULP_KON_ART_1, 1, 0);
-            this.TLP_Util_DGV_ULP_KON_ART_1.Controls.Add(this.LOCIRAJ_DGV_ULP_KON_ART_1, 0, 0);
             this.TLP_Util_DGV_ULP_KON_ART_1.ColumnCount = 2;
-            this.TLP_Util_DGV_ULP_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TLP_Util_DGV_ULP_KON_ART_1.Name = "TLP_Util_DGV_ULP_KON_ART_1";
             this.TLP_Util_DGV_ULP_KON_ART_1.RowCount = 1;
             this.TLP_Util_DGV_ULP_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_Util_DGV_ULP_KON_ART_1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.TLP_Util_DGV_ULP_KON_ART_1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Util_DGV_ULP_KON_ART_1.Controls.Add(this.panUcitani_DGV_ULP_KON_ART_1, 1, 0);
+            this.TLP_Util_DGV_ULP_KON_ART_1.Controls.Add(this.LOCIRAJ_DGV_ULP_KON_ART_1, 0, 0);
+            this.TLP_Util_DGV_ULP_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLP_Util_DGV_ULP_KON_ART_1.Name = "TLP_Util_DGV_ULP_KON_ART_1";
             // 
             // LOCIRAJ_DGV_ULP_KON_ART_1
             // 
