@@ -115,6 +115,23 @@ namespace RControls.UI.Stampa
             }
         }
 
+        /// <summary>
+        /// Writes the sheets of a report to one workbook, a worksheet each, where the user picks;
+        /// <paramref name="otvori"/> opens it afterwards.
+        /// </summary>
+        public static void ExportExcel(List<EpControls.Util.EpSheet> sheets, bool otvori)
+        {
+            string fajl = IzaberiFajl(null, null);
+            if (fajl == null) return;
+            using (var wb = new XLWorkbook())
+            {
+                foreach (var sheet in sheets)
+                    sheet.Upisi(wb.Worksheets.Add(sheet.SheetName));
+                wb.SaveAs(fajl);
+            }
+            if (otvori) Otvori(fajl);
+        }
+
         /// <summary>Writes the headings and rows of the table from the given cell; returns the range written.</summary>
         internal static IXLRange UpisiTabelu(IXLWorksheet ws, DataTable tabela, int red, int kolona)
         {
