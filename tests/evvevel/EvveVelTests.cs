@@ -1,0 +1,81 @@
+using System.Data;
+using System.Windows.Forms;
+using BibliotekaKlasa;
+using evveVel;
+using Xunit;
+
+namespace Tests.evvevel
+{
+    /// <summary>
+    /// The filter presets of a screen (EpH_PostavkaFilteraHelper) over the evveVel pickers.
+    /// </summary>
+    public class EvveVelFilterPostavkeTests
+    {
+        private class Forma : Albeno.Forme.BaznaFormaApstract
+        {
+        }
+
+        private static EpH_PostavkaFilteraHelper Pomocnik(Panel panel)
+        {
+            EpH_PostavkaFilteraHelper pomocnik = new EpH_PostavkaFilteraHelper();
+            pomocnik.XOwner = new Forma();
+            pomocnik.XFilterPanel = panel;
+            pomocnik.XPrimeniFilterButton = new EpH_SplitButton();
+            pomocnik.BeginInit();
+            pomocnik.EndInit();
+            return pomocnik;
+        }
+
+        [Fact]
+        public void SacuvanaPostavkaVracaIzborPickera()
+        {
+            Panel panel = new Panel();
+            EpH_MS_ACP_Custom_Konsult oj = new EpH_MS_ACP_Custom_Konsult { Name = "MS_OJ", EpMultiSelect = false };
+            EpH_AutoCompletePickerMS_BWS artikli = new EpH_AutoCompletePickerMS_BWS { Name = "MS_ART" };
+            panel.Controls.Add(oj);
+            panel.Controls.Add(artikli);
+            EpH_PostavkaFilteraHelper pomocnik = Pomocnik(panel);
+
+            oj.EpH_SetObjectValue(new EpH_CustomPodatak { ID = 5, Sifra = "05", Naziv = "OJ 5" });
+            artikli.EpH_SelectAll = true;
+            Assert.NotNull(pomocnik.EpH_SaveFilterSet("moja", true));
+
+            oj.EpH_AnulirajKontrolu();
+            artikli.EpH_SelectAll = false;
+            pomocnik.EpH_UcitajDefaultPostavku();
+
+            Assert.Equal(5, oj.CUSTOM_PODATAK.ID);
+            Assert.Equal("05", oj.XSifra);
+            Assert.True(artikli.EpH_SelectAll);
+        }
+
+        [Fact]
+        public void ViseIzabranihSeCuvaKaoLista()
+        {
+            Panel panel = new Panel();
+            EpH_AutoCompletePickerMS_BWS artikli = new EpH_AutoCompletePickerMS_BWS { Name = "MS_ART" };
+            panel.Controls.Add(artikli);
+            EpH_PostavkaFilteraHelper pomocnik = Pomocnik(panel);
+
+            DataTable izbor = Class1.zzGetTabela0();
+            foreach (int id in new[] { 3, 7 })
+            {
+                DataRow r = izbor.NewRow();
+                r["t0_bigint_0"] = (long)id;
+                r["t0_bigint_1"] = 0L;
+                r["t0_nvarchar0"] = id.ToString();
+                r["t0_nvarchar1"] = "A" + id;
+                izbor.Rows.Add(r);
+            }
+            artikli.EpH_SetObjectValue(izbor);
+            pomocnik.EpH_SaveFilterSet("dva", true);
+
+            artikli.EpH_AnulirajKontrolu();
+            Assert.Equal(0, artikli.SELECTED_IDs_DT_0.Rows.Count);
+            pomocnik.EpH_UcitajDefaultPostavku();
+
+            Assert.Equal(2, artikli.SELECTED_IDs_DT_0.Rows.Count);
+            Assert.Equal(7L, artikli.SELECTED_IDs_DT_0.Rows[1]["t0_bigint_0"]);
+        }
+    }
+}
