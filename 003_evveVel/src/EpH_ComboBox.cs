@@ -9,7 +9,7 @@ namespace evveVel
     /// <summary>
     /// Combo box of the EpH_ controls. While EpH_BlockInput is set (or, with
     /// KoristimpZakljucajNas, while the global lock is on) it neither drops down nor takes keys.
-    /// Owner-drawn, it paints its items itself.
+    /// Owner-drawn, it paints its items itself, or lets EpDrawComboBoxItemCustom paint them.
     /// </summary>
     public class EpH_ComboBox : ComboBox, IEpH_Control
     {
@@ -158,15 +158,25 @@ namespace evveVel
             base.OnMouseWheel(e);
         }
 
+        /// <summary>
+        /// Raised for each item drawn; a handler that sets SuppressBase draws the text itself.
+        /// </summary>
+        public event EpH_DrawComboBoxItemCustomEventHandler EpDrawComboBoxItemCustom;
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             base.OnDrawItem(e);
             if (e.Index < 0)
                 return;
             e.DrawBackground();
-            TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font ?? Font, e.Bounds,
-                (e.State & DrawItemState.Selected) == DrawItemState.Selected ? SystemColors.HighlightText : ForeColor,
-                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            string tekst = GetItemText(Items[e.Index]);
+            EpH_DrawComboBoxItemCustomEventArgs ea = new EpH_DrawComboBoxItemCustomEventArgs(e.Graphics, false, tekst, e.Bounds, e.Font ?? Font, false, Items[e.Index]);
+            if (EpDrawComboBoxItemCustom != null)
+                EpDrawComboBoxItemCustom(this, ea);
+            if (!ea.SuppressBase)
+                TextRenderer.DrawText(e.Graphics, tekst, e.Font ?? Font, e.Bounds,
+                    (e.State & DrawItemState.Selected) == DrawItemState.Selected ? SystemColors.HighlightText : ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             e.DrawFocusRectangle();
         }
 
