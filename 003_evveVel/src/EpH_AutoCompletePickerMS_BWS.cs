@@ -20,7 +20,7 @@ namespace evveVel
     /// EpValidate_MS_BWS. The selection is held in DT_SELECTED (tabela_0: t0_bigint_0 id,
     /// t0_bigint_1 static item, t0_nvarchar0 code, t0_nvarchar1 name).
     /// </summary>
-    public class EpH_AutoCompletePickerMS_BWS : UserControl, IEpH_Control
+    public class EpH_AutoCompletePickerMS_BWS : UserControl, IEpH_Control, ISupportInitialize
     {
         private DataTable Tab_DataAll;
         private EpH_TableLayoutPanel TLP;
@@ -703,5 +703,22 @@ namespace evveVel
             this.TLP.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        #region ISupportInitialize
+
+        /// <summary>
+        /// The designer's initialisation: layout waits until EndInit.
+        /// </summary>
+        public void BeginInit()
+        {
+            SuspendLayout();
+        }
+
+        public void EndInit()
+        {
+            ResumeLayout(false);
+        }
+
+        #endregion
     }
 }

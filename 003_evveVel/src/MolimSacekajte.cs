@@ -10,7 +10,7 @@ namespace evveVel
     /// "Please wait" panel a form shows over itself during a long job. It shows the message
     /// TextID, centred, in TextFont.
     /// </summary>
-    public class MolimSacekajte : UserControl
+    public class MolimSacekajte : UserControl, ISupportInitialize
     {
         public MolimSacekajte()
         {
@@ -74,5 +74,22 @@ namespace evveVel
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ControlPaint.Dark(BackColor), ButtonBorderStyle.Solid);
         }
+
+        #region ISupportInitialize
+
+        /// <summary>
+        /// The designer's initialisation: layout waits until EndInit.
+        /// </summary>
+        public void BeginInit()
+        {
+            SuspendLayout();
+        }
+
+        public void EndInit()
+        {
+            ResumeLayout(false);
+        }
+
+        #endregion
     }
 }

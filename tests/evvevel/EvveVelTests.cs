@@ -1,14 +1,18 @@
 using System.Data;
 using System.Windows.Forms;
+using BazneKlase;
 using BibliotekaKlasa;
+using Europos.Systems.Configurations;
 using evveVel;
 using Xunit;
 
 namespace Tests.evvevel
 {
     /// <summary>
-    /// The filter presets of a screen (EpH_PostavkaFilteraHelper) over the evveVel pickers.
+    /// The filter presets of a screen (EpH_PostavkaFilteraHelper) over the evveVel pickers; the
+    /// captions they look up go through the SQL Server stand-in.
     /// </summary>
+    [Collection("Baza")]
     public class EvveVelFilterPostavkeTests
     {
         private class Forma : Albeno.Forme.BaznaFormaApstract
@@ -76,6 +80,30 @@ namespace Tests.evvevel
 
             Assert.Equal(2, artikli.SELECTED_IDs_DT_0.Rows.Count);
             Assert.Equal(7L, artikli.SELECTED_IDs_DT_0.Rows[1]["t0_bigint_0"]);
+        }
+    }
+
+    /// <summary>
+    /// The planner's event dialog, through the SQL Server stand-in.
+    /// </summary>
+    [Collection("Baza")]
+    public class EvveVelKalendarTests
+    {
+        public EvveVelKalendarTests()
+        {
+            Setuj.epConn.ConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE");
+        }
+
+        [Fact]
+        public void DijalogDogadjajaPrikazujeOrgJedinicu()
+        {
+            EpH_CalendarItem item = new EpH_CalendarItem { NazivEventa = "Popis", Start = new System.DateTime(2024, 5, 6, 8, 0, 0), End = new System.DateTime(2024, 5, 6, 9, 0, 0), Fk_OJ = 9, Sifra_OJ = "09", Naziv_OJ = "Magacin" };
+            using (EpH_CalendaEvent_InsUpdDel dijalog = new EpH_CalendaEvent_InsUpdDel(item))
+            {
+                EpH_MS_ACP_Custom_Konsult oj = (EpH_MS_ACP_Custom_Konsult)dijalog.Controls.Find("MS_OJ_FLT", true)[0];
+                Assert.Equal(9, oj.CUSTOM_PODATAK.ID);
+                Assert.Equal("Magacin", oj.XNaziv);
+            }
         }
     }
 }
