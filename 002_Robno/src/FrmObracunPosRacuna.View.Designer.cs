@@ -93,7 +93,7 @@ namespace Robno
             this.gridKartice = new System.Windows.Forms.DataGridView();
             this.kiKontiran = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.kiFk_InternaKartica = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.molimSacekajte1 = new epKontrole.MolimSacekajte();
+            this.molimSacekajte1 = new evveVel.MolimSacekajte();
             this.butIzlaz = new System.Windows.Forms.Button();
             this.tabControl1.SuspendLayout();
             this.tabObracun.SuspendLayout();
@@ -126,7 +126,9 @@ namespace Robno
             this.tabControl1.Controls.Add(this.tabStavke);
             this.tabControl1.Controls.Add(this.tabDokumenta);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.ItemSize = new System.Drawing.Size(120, 22);
             this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabControl1.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControl1_Selecting);
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -938,7 +940,7 @@ namespace Robno
         private System.Windows.Forms.DataGridView gridKartice;
         private System.Windows.Forms.DataGridViewTextBoxColumn kiKontiran;
         private System.Windows.Forms.DataGridViewTextBoxColumn kiFk_InternaKartica;
-        private epKontrole.MolimSacekajte molimSacekajte1;
+        private evveVel.MolimSacekajte molimSacekajte1;
         private System.Windows.Forms.Button butIzlaz;
     }
 }
