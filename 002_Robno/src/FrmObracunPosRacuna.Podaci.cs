@@ -118,7 +118,7 @@ namespace Robno
         private void PuniKombo()
         {
             DataSet ds = IzvrsiProceduru("sp_VratiStaticneStavkeJezik", new SqlParameter("@StaticTableID", 756));
-            if (ds != null && ds.Tables.Count > 0)
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Columns.Count > 1)
             {
                 cbo756.DisplayMember = ds.Tables[0].Columns[1].ColumnName;
                 cbo756.ValueMember = ds.Tables[0].Columns[0].ColumnName;
