@@ -95,6 +95,41 @@ namespace Robno
             public DataTable PODACI_ULAZA { get; set; } = new DataTable();
         }
 
+        /// <summary>
+        /// Two-row column headers of the grids, built by their Format_ methods; a grid without one
+        /// paints single headers.
+        /// </summary>
+        private EpH_DGV_MultiHeaderList MHL_IZO;
+        private EpH_DGV_MultiHeaderList MHL_IZO_KON_ART_4;
+        private EpH_DGV_MultiHeaderList MHL_FAZ_IZO_DET_3;
+        private EpH_DGV_MultiHeaderList MHL_OPM_IZO_DET_5;
+        private EpH_DGV_MultiHeaderList MHL_ULO_KON_ART_1;
+        private EpH_DGV_MultiHeaderList MHL_ULP;
+        private EpH_DGV_MultiHeaderList MHL_ULP_KON_ART_1;
+
+        /// <summary>
+        /// On opening: the EDI connection, the columns the Format_ methods make on their grids,
+        /// and the default filter of the outgoing notes.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!DesignMode)
+            {
+                Get_CURRENT_EDI_OPERACIJA_ID_konekcije();
+                Format_DGV_IZO_KON_ART_4();
+                Format_DGV_ATT_IZO_DET_1();
+                Format_DGV_FAZ_IZO_DET_3();
+                Format_DGV_OPM_IZO_DET_5();
+                Format_DGV_IZP_KON_ART_1();
+                Format_DGV_ULO_KON_ART_1();
+                Format_DGV_ULP();
+                Format_DGV_ULP_KON();
+                Format_DGV_ULP_KON_ART_1();
+                SetDefaultFilter_DGV_IZO();
+            }
+            base.OnLoad(e);
+        }
+
         private List<EpH_CustomPodatak> statusiEdiList = null;
         /// <summary>
         /// Statuses of notes in the e-delivery note system, for the status filters; read once.
