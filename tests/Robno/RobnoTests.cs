@@ -5,7 +5,7 @@ using Europos.Systems.Configurations;
 using Robno;
 using Xunit;
 
-namespace Tests.Robno
+namespace Tests.RobnoEkrani
 {
     /// <summary>
     /// The goods screens opened as the program opens them, reading through the SQL Server
