@@ -335,7 +335,7 @@ namespace Robno
             {
                 // Builds a new object on every read from the current row's "fk_st_13" field.
                 // Callers that read it several times each get a separate instance.
-                return new EpH_SEOP_Dokument { Fk_Dokument = DGV_IZP.EpH_CurrentRowField("fk_st_13") };
+                return new EpH_SEOP_Dokument { Fk_Dokument = DGV_IZP.EpH_CurrentRowField("fk_st_13") as long? };
             }
         }
 
