@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BazneKlase;
@@ -59,6 +60,29 @@ namespace Tests.RobnoEkrani
 
                 Assert.True(forma.Visible);
                 Assert.Empty(Kontrola<ComboBox>(forma, "cboVrstaRabata").Items);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void IzmenaKalkulacijeSabiraNabavnuVrednostStavki()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("Rb", typeof(int));
+            podaci.Columns.Add("ZSDID", typeof(long));
+            podaci.Columns.Add("Naziv", typeof(string));
+            podaci.Columns.Add("Kolicina", typeof(decimal));
+            podaci.Columns.Add("Cena_218", typeof(decimal));
+            podaci.Columns.Add("Cena_220", typeof(decimal));
+            podaci.Rows.Add(1, 1L, "A", 2m, 10.5m, 0m);
+            podaci.Rows.Add(2, 2L, "B", 3m, 4m, 0m);
+
+            using (Dok6_IzmenaKalkulacijaDokumenta forma = new Dok6_IzmenaKalkulacijaDokumenta(null, podaci, new DataTable(), new BibliotekaKlasa.EpDok6_VSL { KlasaDokumentaProdaje = "m0" }, null, "n1"))
+            {
+                forma.Show();
+
+                Assert.Equal(33m.ToString("N2"), Kontrola<Label>(forma, "ed218").Text);
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridNormativi").Rows.Count);
                 forma.Close();
             }
         }
