@@ -2023,13 +2023,13 @@ namespace Robno
             this.DGV_IZO.AutoGenerateColumns = false;
             this.DGV_IZO.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_IZO.Name = "DGV_IZO";
+            this.DGV_IZO.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DGV_IZO_CellPainting);
             this.DGV_IZO.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_IZO_CellDoubleClick);
             this.DGV_IZO.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DGV_IZO_CellFormatting);
             this.DGV_IZO.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_IZO_CellMouseEnter);
             this.DGV_IZO.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_IZO_CellClick);
             this.DGV_IZO.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.DGV_IZO_RowPrePaint);
             this.DGV_IZO.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_IZO_CellEnter);
-            this.DGV_IZO.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DGV_IZO_CellPainting);
             // 
             // TLP_Util_IZO
             // 
@@ -2533,8 +2533,6 @@ namespace Robno
             this.DGV_IZO_KON.AutoGenerateColumns = false;
             this.DGV_IZO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_IZO_KON.Name = "DGV_IZO_KON";
-            this.DGV_IZO_KON.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGV_IZO_KON_ColumnHeaderMouseClick);
-            this.DGV_IZO_KON.CurrentCellChanged += new System.EventHandler(this.DGV_IZO_KON_CurrentCellChanged);
             this.DGV_IZO_KON.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DGV_IZO_KON_CellPainting);
             this.DGV_IZO_KON.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGV_IZO_KON_CellMouseMove);
             this.DGV_IZO_KON.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DGV_IZO_KON_DataError);
@@ -2544,6 +2542,8 @@ namespace Robno
             this.DGV_IZO_KON.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_IZO_KON_CellDoubleClick);
             this.DGV_IZO_KON.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DGV_IZO_KON_CellFormatting);
             this.DGV_IZO_KON.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DGV_IZO_KON_RowPostPaint);
+            this.DGV_IZO_KON.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGV_IZO_KON_ColumnHeaderMouseClick);
+            this.DGV_IZO_KON.CurrentCellChanged += new System.EventHandler(this.DGV_IZO_KON_CurrentCellChanged);
             // 
             // TLP_Util_DGV_IZO_KON
             // 
