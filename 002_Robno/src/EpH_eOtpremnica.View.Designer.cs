@@ -543,7 +543,6 @@ namespace Robno
             this.panAKCIJE.SuspendLayout();
             this.panMoveButtons.SuspendLayout();
             this.panActionButtons.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.STATUS_USER_MAIN)).BeginInit();
             this.STATUS_USER_MAIN.SuspendLayout();
             this.TAB_CTRL_MAIN.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.molimSacekajte1)).BeginInit();
@@ -4883,7 +4882,6 @@ namespace Robno
             this.panAKCIJE.ResumeLayout(false);
             this.panMoveButtons.ResumeLayout(false);
             this.panActionButtons.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.STATUS_USER_MAIN)).EndInit();
             this.STATUS_USER_MAIN.ResumeLayout(false);
             this.TAB_CTRL_MAIN.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.molimSacekajte1)).EndInit();
