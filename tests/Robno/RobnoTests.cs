@@ -1,0 +1,90 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using BazneKlase;
+using Europos.Systems.Configurations;
+using Robno;
+using Xunit;
+
+namespace Tests.RobnoEkrani
+{
+    /// <summary>
+    /// The goods screens opened as the program opens them, reading through the SQL Server
+    /// stand-in (which answers with no rows).
+    /// </summary>
+    [Collection("Baza")]
+    public class RobnoEkraniTests
+    {
+        public RobnoEkraniTests()
+        {
+            Setuj.epConn.ConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE");
+        }
+
+        private static T Kontrola<T>(Form forma, string naziv) where T : Control
+        {
+            return (T)forma.Controls.Find(naziv, true).First();
+        }
+
+        [Fact]
+        public void ObracunPosRacunaSeOtvaraSaFilteromOtkljucanih()
+        {
+            using (FrmObracunPosRacuna forma = new FrmObracunPosRacuna())
+            {
+                forma.Show();
+                ComboBox zakljucan = Kontrola<ComboBox>(forma, "cboZakljucan");
+
+                Assert.Equal(2, zakljucan.Items.Count);
+                Assert.Equal(0, zakljucan.SelectedIndex);
+                Assert.Null(Kontrola<ComboBox>(forma, "cbo756").DataSource);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DokumentBezModelaStampeSeNeNudiZaStampu()
+        {
+            using (RptStampaDokumenata forma = new RptStampaDokumenata())
+            {
+                forma.SetDopunskePodatke("", 0, 0, 55L, 0, "");
+
+                Assert.False(forma.ImaModelStampe);
+            }
+        }
+
+        [Fact]
+        public void RabatnaPolitikaSeOtvaraBezVrstaRabata()
+        {
+            using (ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2 forma = new ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2())
+            {
+                forma.Show();
+
+                Assert.True(forma.Visible);
+                Assert.Empty(Kontrola<ComboBox>(forma, "cboVrstaRabata").Items);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void IzmenaKalkulacijeSabiraNabavnuVrednostStavki()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("Rb", typeof(int));
+            podaci.Columns.Add("ZSDID", typeof(long));
+            podaci.Columns.Add("Naziv", typeof(string));
+            podaci.Columns.Add("Kolicina", typeof(decimal));
+            podaci.Columns.Add("Cena_218", typeof(decimal));
+            podaci.Columns.Add("Cena_220", typeof(decimal));
+            podaci.Rows.Add(1, 1L, "A", 2m, 10.5m, 0m);
+            podaci.Rows.Add(2, 2L, "B", 3m, 4m, 0m);
+
+            using (Dok6_IzmenaKalkulacijaDokumenta forma = new Dok6_IzmenaKalkulacijaDokumenta(null, podaci, new DataTable(), new BibliotekaKlasa.EpDok6_VSL { KlasaDokumentaProdaje = "m0" }, null, "n1"))
+            {
+                forma.Show();
+
+                Assert.Equal(33m.ToString("N2"), Kontrola<Label>(forma, "ed218").Text);
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridNormativi").Rows.Count);
+                forma.Close();
+            }
+        }
+    }
+}
