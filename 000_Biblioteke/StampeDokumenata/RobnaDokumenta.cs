@@ -61,7 +61,7 @@ namespace StampeDokumenata
         /// The document's report with its data; null when the data or the model cannot be had and
         /// BaciGresku is not set (with it, the error is thrown).
         /// </summary>
-        private static ReportDocument KreirajReport(ParametriZaStampu parametri, string modul, out int brojKopija)
+        public static ReportDocument KreirajReport(ParametriZaStampu parametri, string modul, out int brojKopija)
         {
             brojKopija = parametri.BrojKopija;
             try

@@ -74,7 +74,7 @@ namespace Microsoft.Office.Interop.Excel
         internal _Workbook(string naziv)
         {
             this.naziv = naziv;
-            AktivniList = new _Worksheet(this, Knjiga.Worksheets.Add("Sheet1"));
+            AktivniList = new Worksheet(this, Knjiga.Worksheets.Add("Sheet1"));
             listovi.Add(AktivniList);
         }
 
@@ -125,6 +125,12 @@ namespace Microsoft.Office.Interop.Excel
             var b = ((Range)Cell2).Opseg.RangeAddress.LastAddress;
             return new Range(List.Range(a, b));
         }
+    }
+
+    /// <summary>A worksheet, as the sheets of a workbook hand it out.</summary>
+    public class Worksheet : _Worksheet
+    {
+        internal Worksheet(_Workbook knjiga, IXLWorksheet list) : base(knjiga, list) { }
     }
 
     public class Range
