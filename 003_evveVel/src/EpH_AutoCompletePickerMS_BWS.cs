@@ -45,7 +45,7 @@ namespace evveVel
         private bool epMultiSelect = true;
         private bool epH_SelectAll = false;
         private int fIdLexemeZaSve = 0;
-        private Label xAssociatedLabel = null;
+        private EpH_Label xAssociatedLabel = null;
         private bool xCustomPaint = false;
         private bool epH_BlockInput = false;
         private bool xEpH_CustomPaintLight = true;
@@ -204,7 +204,7 @@ namespace evveVel
         /// Label naming the picker; it is shown and hidden with it.
         /// </summary>
         [Category("Europos"), DefaultValue(null)]
-        public Label XAssociatedLabel
+        public EpH_Label XAssociatedLabel
         {
             get { return xAssociatedLabel; }
             set { xAssociatedLabel = value; }
