@@ -966,7 +966,7 @@ namespace evveVel
             txtTitle.Select();
             txtTitle.Focus();
             // Apply EpH theme colors
-            butClose.XCustomPaintBackColor = labNaslov.BackColor = TLP.BackColor = System.Drawing.ControlPaint.Light(theme.PrimaryColor);
+            butClose.XCustomPaintBackColor = labNaslov.BackColor = TLP.BackColor = System.Windows.Forms.ControlPaint.Light(theme.PrimaryColor);
             panUnos.BackColor = theme.HeaderBackground;
             labNaslov.ForeColor = theme.BackgroundWhite;
 
@@ -1309,7 +1309,7 @@ namespace evveVel
 
         private void butClose_MouseLeave(object sender, System.EventArgs e)
         {
-            butClose.XCustomPaintBackColor = System.Drawing.ControlPaint.Light(theme.PrimaryColor);
+            butClose.XCustomPaintBackColor = System.Windows.Forms.ControlPaint.Light(theme.PrimaryColor);
             Invalidate();
         }
 
@@ -1326,7 +1326,7 @@ namespace evveVel
             e.INC_PARAMETERS_CLS.XKorId = 0;
         }
 
-        private void MS_OJ_FLT_EpH_DodatniParametriBwsForme(object sender, BibliotekaKlasa.EpH_DodatniParametri_CustomSearch_BwsFormeEventArgs e)
+        private void MS_OJ_FLT_EpH_DodatniParametriBwsForme(object sender, evveVel.EpH_DodatniParametri_CustomSearch_BwsFormeEventArgs e)
         {
             e.XDodatniParametriBwsForme = new EpH_DodatniParametri_BWS_MS_OJ()
             {
