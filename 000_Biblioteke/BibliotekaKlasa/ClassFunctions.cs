@@ -7,6 +7,11 @@ namespace BibliotekaKlasa
     /// </summary>
     public static class ClassFunctions
     {
+        public static bool EpH_IsNullOrWhiteSpace(string tekst)
+        {
+            return string.IsNullOrWhiteSpace(tekst);
+        }
+
         /// <summary>
         /// The date with the time of day added; null when there is no date. No time means midnight.
         /// </summary>

@@ -127,10 +127,10 @@ namespace BibliotekaKlasa
         /// <summary>
         /// Makes the cell in the given row and column the current one and selects its row.
         /// </summary>
-        public static void EpH_SetSpecificRow(this DataGridView dgv, int red, int kolona)
+        public static void EpH_SetSpecificRow(this DataGridView dgv, int row, int col)
         {
-            dgv.CurrentCell = dgv.Rows[red].Cells[kolona];
-            dgv.Rows[red].Selected = true;
+            dgv.CurrentCell = dgv.Rows[row].Cells[col];
+            dgv.Rows[row].Selected = true;
         }
 
         /// <summary>
@@ -515,6 +515,22 @@ namespace BibliotekaKlasa
         public static void EpH_TextBoxCellPaintingColored(this DataGridView dgv, DataGridViewCellPaintingEventArgs e, string nazivKolone, Color pozadina)
         {
             dgv.EpH_CellPaintingCustomColor(e, nazivKolone, pozadina, e.CellStyle.ForeColor);
+        }
+
+        /// <summary>
+        /// As above; with okvir the cell is framed in a darker shade of its background.
+        /// </summary>
+        public static void EpH_TextBoxCellPaintingColored(this DataGridView dgv, DataGridViewCellPaintingEventArgs e, string nazivKolone, Color pozadina, bool okvir)
+        {
+            if (!JeKolona(dgv, e, nazivKolone)) return;
+            dgv.EpH_TextBoxCellPaintingColored(e, nazivKolone, pozadina);
+            if (okvir)
+            {
+                using (Pen p = new Pen(ControlPaint.Dark(pozadina, 0.1F)))
+                {
+                    e.Graphics.DrawRectangle(p, e.CellBounds.X + 1, e.CellBounds.Y + 1, e.CellBounds.Width - 3, e.CellBounds.Height - 3);
+                }
+            }
         }
 
         public static void EpH_TextBoxCellPaintingColoredWithToolTipMarker(this DataGridView dgv, DataGridViewCellPaintingEventArgs e, string nazivKolone, Color pozadina, bool marker, Color bojaMarkera)

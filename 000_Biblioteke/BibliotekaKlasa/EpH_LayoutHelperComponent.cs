@@ -52,10 +52,10 @@ namespace BibliotekaKlasa
         }
 
         /// <summary>
-        /// Applies the saved layout to grid number indeks and saves its layout when the owner
+        /// Applies the saved layout to grid number indeks (0 for a screen's only grid) and saves its layout when the owner
         /// closes.
         /// </summary>
-        public void EpH_SetDGVColumns(DataGridView dgv, int indeks)
+        public void EpH_SetDGVColumns(DataGridView dgv, int indeks = 0)
         {
             EpH_LayoutAlternateColumnsListEventArgs e = new EpH_LayoutAlternateColumnsListEventArgs(dgv, indeks);
             EpAlternateLayoutColumnsList?.Invoke(this, e);

@@ -34,14 +34,12 @@ namespace BibliotekaKlasa
         }
 
         /// <summary>
-        /// The report of a goods document: the built-in report, or the file nazivReporta (or the
-        /// database's model) from the ExternalReports folder when there is one.
+        /// The report of a goods document from the folder putanja (empty for ExternalReports) in
+        /// the program's folder.
         /// </summary>
-        public static ReportDocument KreirajReportRobniDokument(ReportClass report, string nazivReporta, bool gledamBazuZaModele, ErrorHandling greske)
+        public static ReportDocument KreirajReportRobniDokument(string nazivReporta, string putanja, bool gledamBazuZaModele, ErrorHandling greske)
         {
-            string model = nazivReporta.EpH_IsNullOrWhiteSpace() ? string.Empty : Model(nazivReporta, gledamBazuZaModele);
-            if (model.Length == 0) return report;
-            return KreirajReportSaPutanje("ExternalReports", model, false, greske);
+            return KreirajReportSaPutanje(putanja.EpH_IsNullOrWhiteSpace() ? "ExternalReports" : putanja, nazivReporta, gledamBazuZaModele, greske);
         }
 
         private static string Model(string nazivReporta, bool gledamBazuZaModele)

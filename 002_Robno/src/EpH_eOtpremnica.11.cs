@@ -279,7 +279,7 @@ namespace Robno
             #region Safety
             // A zero or negative header key means no document is selected. The procedure is then
             // never called.
-            if (CURRENT_ULO.fk_header.EpAspToInt64() <= 0)
+            if (CURRENT_ULO.fk_header.AspToInt64() <= 0)
             {
                 Albeno.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(base.GetTekstPoruke(2));
                 return;
@@ -307,7 +307,7 @@ namespace Robno
                     {
                    {"@sifra_preduzeca",Init.AktivnoPreduzece.Sifra},
                    {"@jezik_id",Init.AktivanJezik.ID},
-                   {"@FK_Header",CURRENT_ULO.fk_header > 0? CURRENT_ULO.fk_header.EpAspToInt64():Convert.DBNull},
+                   {"@FK_Header",CURRENT_ULO.fk_header > 0? CURRENT_ULO.fk_header.AspToInt64():Convert.DBNull},
                    {"@kor_id",Init.AktivanKorisnik.ID}
                    };
             }
@@ -317,7 +317,7 @@ namespace Robno
                 {
                    {"@sifra_preduzeca",Init.AktivnoPreduzece.Sifra},
                    {"@jezik_id",Init.AktivanJezik.ID},
-                   {"@FK_Header",CURRENT_ULO.fk_header > 0? CURRENT_ULO.fk_header.EpAspToInt64():Convert.DBNull},
+                   {"@FK_Header",CURRENT_ULO.fk_header > 0? CURRENT_ULO.fk_header.AspToInt64():Convert.DBNull},
                    {"@Stavke_Ulaza",ENTRY_POINT_DATA.PODACI_ULAZA},
                    {"@kor_id",Init.AktivanKorisnik.ID}
                    };

@@ -217,7 +217,7 @@ namespace Robno
 
             try
             {
-                xReport = ExternalReportsHelper.KreirajReportRobniDokument(rKatalogPredpopisnaLista, "", GledamBazuZaModele, ErrorHandling.MessageBox);
+                xReport = BibliotekaKlasa.ExternalReportsHelper.KreirajReportRobniDokument(rKatalogPredpopisnaLista, "", GledamBazuZaModele, BibliotekaKlasa.ErrorHandling.MessageBox);
                 
                 xReport.SetDataSource(ds);
                 // The caption is wrapped in single quotes so Crystal reads it as a string literal.

@@ -148,7 +148,7 @@ namespace Robno
             }
             else
             {
-                EpUtil.EpMessageBox.Show(BazneFunkcije.dajTextPoruke("4"), "Morate generisati izveštaj na taster EKRAN !", true, EpMessageBoxType.Warning, EpMessageBoxIcon.Warning);
+                EpMessageBox.Show(BazneFunkcije.dajTextPoruke("4"), "Morate generisati izveštaj na taster EKRAN !", true, EpMessageBoxType.Warning, EpMessageBoxIcon.Warning);
             }
         }
     }
