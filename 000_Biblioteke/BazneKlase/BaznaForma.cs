@@ -12,8 +12,8 @@ namespace BazneKlase
     /// report model, rights, help), the form's mode, its caption, captions and messages by number
     /// in its language, the lenient conversions the screens use on field text, and the parts every
     /// screen's designer code finds in place: the tool tip and help providers, the grid layout,
-    /// export and log preview helpers, the data sets, the active grid and tab control, and the
-    /// multi-row grid header.
+    /// export and log preview helpers, the data sets, the active grid and tab control, the
+    /// multi-row grid header, and the export grid's context menu.
     /// </summary>
     public class BaznaForma : Albeno.Forme.BaznaFormaApstract, IBaznaForma
     {
@@ -58,6 +58,11 @@ namespace BazneKlase
         /// The multi-row header of the screen's main grid.
         /// </summary>
         public EpH_DGV_MultiHeaderList EpH_HEADERS = new EpH_DGV_MultiHeaderList();
+        /// <summary>
+        /// The context menu of the export grid (EXPORT.DGV) with the standard export items; a
+        /// screen may change and add items in its OnLoad.
+        /// </summary>
+        public EpH_ContextStripMenuBase DGV_ContextMenu;
 
         public BaznaForma()
         {
@@ -65,6 +70,7 @@ namespace BazneKlase
             LAYOUT = new EpH_LayoutHelperComponent(components);
             LOG_PREVIEW = new EpH_LogPreviewHelperComponent(components);
             EXPORT = new EpH_ExportHelperComponent(components);
+            DGV_ContextMenu = new EpH_ContextStripMenuBase(components);
             pTrenutniJezik = Setuj.pGlavniJezik;
             DefaultJezik = Setuj.pGlavniJezik;
         }
@@ -80,8 +86,80 @@ namespace BazneKlase
             {
                 Text = GetTextLekseme((int)pIdLexeme);
             }
+            if (!DesignMode)
+            {
+                FormatDGV_ContextMenu();
+            }
             base.OnLoad(e);
         }
+
+        #region DGV_ContextMenu
+        /// <summary>
+        /// The export items (Excel raw values, text, CSV, XML) under their caption; the menu goes
+        /// on the export grid unless that grid has a menu of its own.
+        /// </summary>
+        private void FormatDGV_ContextMenu()
+        {
+            DGV_ContextMenu.Items.Add(new EpH_ContextStripMenuHeaderBase(2066));
+            DGV_ContextMenu.Items.Add(new ToolStripSeparator());
+            foreach (int id in new int[] { 166431, 16641, 16642, 16644 })
+            {
+                EpH_CustomPodatak podatak = new EpH_CustomPodatak();
+                podatak.ID = id;
+                podatak.Naziv = id == 166431 ? GetTextLekseme(16643) + "-RAW" : GetTextLekseme(id);
+                DGV_ContextMenu.Items.Add(new EpH_ContextStripMenuItemBase(podatak));
+            }
+            DGV_ContextMenu.ItemClicked += DGV_ContextMenu_StandardnaStavka_ItemClicked;
+
+            if (EXPORT.DGV != null && EXPORT.DGV.ContextMenuStrip == null)
+            {
+                EXPORT.DGV.ContextMenuStrip = DGV_ContextMenu;
+            }
+        }
+
+        /// <summary>
+        /// Exports the export grid the menu was opened on; with no rows, message 5522 is shown instead.
+        /// Items of other IDs are left to the screen.
+        /// </summary>
+        private void DGV_ContextMenu_StandardnaStavka_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            EpH_ContextStripMenuItemBase stavka = e.ClickedItem as EpH_ContextStripMenuItemBase;
+            if (stavka == null || stavka.CUSTOM_PODATAK == null)
+                return;
+
+            string metod = string.Empty;
+            EpH_ExportType tip;
+            switch (stavka.CUSTOM_PODATAK.ID)
+            {
+                case 166431:
+                    metod = "EpH_ExportExcel_UNI_DGV_RAW";
+                    tip = EpH_ExportType.ExportToExcel;
+                    break;
+                case 16641:
+                    tip = EpH_ExportType.ExportToTxt;
+                    break;
+                case 16642:
+                    tip = EpH_ExportType.ExportToCSV;
+                    break;
+                case 16644:
+                    tip = EpH_ExportType.ExportToXML;
+                    break;
+                default:
+                    return;
+            }
+
+            DGV_ContextMenu.Close(ToolStripDropDownCloseReason.ItemClicked);
+            if (DGV_ContextMenu.DGV_OWNER_ROWS_COUNT > 0)
+            {
+                EXPORT.EpH_ExportMethodName = metod;
+                EXPORT.EpH_ExportMethod(tip);
+            }
+            else
+            {
+                Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziGresku(GetTekstPoruke(5522));
+            }
+        }
+        #endregion
 
         protected override void Dispose(bool disposing)
         {

@@ -1,14 +1,16 @@
 using System.Drawing;
 using System.Windows.Forms;
+using BibliotekaKlasa;
 
 namespace evveVel
 {
     /// <summary>
     /// Text column of the EpH_ grids, built in one call from its header, width, read-only flag and
     /// data property. It can carry a group header drawn over a span of columns
-    /// (EpDGV_TextBoxColumnHeader) and a comment shown as its tooltip.
+    /// (EpDGV_TextBoxColumnHeader, read by the multi-row header painting and the exports through
+    /// IEpDGV_TextBoxColumnHeader) and a comment shown as its tooltip.
     /// </summary>
-    public class EpDGV_TextBoxColumn : DataGridViewTextBoxColumn
+    public class EpDGV_TextBoxColumn : DataGridViewTextBoxColumn, IEpDGV_TextBoxColumnHeader
     {
         public EpDGV_TextBoxColumn()
         {
@@ -45,27 +47,35 @@ namespace evveVel
         /// </summary>
         public string[] XHeaderTexts { get; private set; }
 
-        public bool XHeaderBold { get; private set; }
+        /// <summary>
+        /// True when the header shows the box that collapses the other columns of the group.
+        /// </summary>
+        public bool CollapseExpandBox { get; private set; }
 
         /// <summary>
         /// First and last index of the columns the group header spans.
         /// </summary>
-        public int XHeaderFromIndex { get; private set; }
+        public int XPrvaKolona { get; private set; }
 
-        public int XHeaderToIndex { get; private set; }
+        public int XPoslednjaKolona { get; private set; }
 
         public Color XHeaderColor { get; private set; }
 
         /// <summary>
+        /// True while the other columns of the group are hidden by the collapse box.
+        /// </summary>
+        public bool XCollapsed { get; set; }
+
+        /// <summary>
         /// Sets a group header over the columns fromIndex..toIndex, with the texts of its rows.
         /// </summary>
-        public void EpDGV_TextBoxColumnHeader(int index, string[] headerTexts, bool bold, int fromIndex, int toIndex, Color color)
+        public void EpDGV_TextBoxColumnHeader(int index, string[] headerTexts, bool collapseExpandBox, int fromIndex, int toIndex, Color color)
         {
             XHeaderIndex = index;
             XHeaderTexts = headerTexts;
-            XHeaderBold = bold;
-            XHeaderFromIndex = fromIndex;
-            XHeaderToIndex = toIndex;
+            CollapseExpandBox = collapseExpandBox;
+            XPrvaKolona = fromIndex;
+            XPoslednjaKolona = toIndex;
             XHeaderColor = color;
         }
 
@@ -82,7 +92,7 @@ namespace evveVel
         public override object Clone()
         {
             EpDGV_TextBoxColumn kopija = (EpDGV_TextBoxColumn)base.Clone();
-            kopija.EpDGV_TextBoxColumnHeader(XHeaderIndex, XHeaderTexts, XHeaderBold, XHeaderFromIndex, XHeaderToIndex, XHeaderColor);
+            kopija.EpDGV_TextBoxColumnHeader(XHeaderIndex, XHeaderTexts, CollapseExpandBox, XPrvaKolona, XPoslednjaKolona, XHeaderColor);
             return kopija;
         }
     }

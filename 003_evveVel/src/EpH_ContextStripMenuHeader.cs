@@ -1,24 +1,22 @@
 using System.Drawing;
 using System.Windows.Forms;
-using BibliotekaKlasa;
+using BazneKlase;
 
 namespace evveVel
 {
     /// <summary>
-    /// Bold, unclickable caption that heads a group of menu items. The caption is given as text
-    /// or as a lexeme number; XBackColor, XForeColor and XDrawBorder colour and frame it.
+    /// Caption that heads a group of menu items (EpH_ContextStripMenuHeaderBase), given as text or
+    /// as a lexeme number; XBackColor, XForeColor and XDrawBorder colour and frame it.
     /// </summary>
-    public class EpH_ContextStripMenuHeader : ToolStripLabel
+    public class EpH_ContextStripMenuHeader : EpH_ContextStripMenuHeaderBase
     {
         public EpH_ContextStripMenuHeader(string text)
             : base(text)
         {
-            Font = new Font(SystemFonts.MenuFont, FontStyle.Bold);
-            ForeColor = SystemColors.GrayText;
         }
 
         public EpH_ContextStripMenuHeader(int idLexeme)
-            : this(Class1.EpH_GetTekstLekseme(idLexeme))
+            : base(idLexeme)
         {
         }
 

@@ -1,18 +1,17 @@
 using System;
 using System.Windows.Forms;
+using BazneKlase;
 using BibliotekaKlasa;
 
 namespace evveVel
 {
     /// <summary>
-    /// Menu item built from a data item: its text is the item's Naziv. A click, besides the
-    /// item's own Click handlers, goes to the owning EpH_ContextStripMenu. XMenu items (saved
-    /// presets) also hold the data item as CUSTOM_PODATAK_I.
+    /// Menu item built from a data item (EpH_ContextStripMenuItemBase) of a split button's menu. A
+    /// click, besides the item's own Click handlers, goes to the owning EpH_ContextStripMenu. XMenu
+    /// items (saved presets) also hold the data item as CUSTOM_PODATAK_I.
     /// </summary>
-    public class EpH_ContextStripMenuItem : ToolStripMenuItem
+    public class EpH_ContextStripMenuItem : EpH_ContextStripMenuItemBase
     {
-        public EpH_CustomPodatak CUSTOM_PODATAK = null;
-
         public IEpH_CustomPodatak CUSTOM_PODATAK_I = null;
 
         private EpH_MenuItemDisplayStyle xDisplayStyle = EpH_MenuItemDisplayStyle.Standard;
@@ -23,13 +22,11 @@ namespace evveVel
         }
 
         public EpH_ContextStripMenuItem(EpH_CustomPodatak podatak, EpH_MenuItemDisplayStyle displayStyle)
+            : base(podatak)
         {
             xDisplayStyle = displayStyle;
-            CUSTOM_PODATAK = podatak;
             if (displayStyle == EpH_MenuItemDisplayStyle.XMenu)
                 CUSTOM_PODATAK_I = podatak;
-            if (podatak != null)
-                Text = podatak.Naziv;
         }
 
         public EpH_MenuItemDisplayStyle XDisplayStyle

@@ -637,11 +637,11 @@ namespace evveVel
                             break;
                         //CHECK ALL
                         case 4794:
-                            this.DGV.EpH_SelectAll(this.kDGV_Opis.DataPropertyName);
+                            this.DGV.EpH_SelectAll(this.kDGV_Oznaci.DataPropertyName);
                             break;
                         //UNCHECK ALL
                         case 7505:
-                            this.DGV.EpH_UnselectAll(this.kDGV_Opis.DataPropertyName);
+                            this.DGV.EpH_UnselectAll(this.kDGV_Oznaci.DataPropertyName);
                             break;
                     }
                 }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using BazneKlase;
 using BibliotekaKlasa;
@@ -103,6 +104,43 @@ namespace Tests.evvevel
                 EpH_MS_ACP_Custom_Konsult oj = (EpH_MS_ACP_Custom_Konsult)dijalog.Controls.Find("MS_OJ_FLT", true)[0];
                 Assert.Equal(9, oj.CUSTOM_PODATAK.ID);
                 Assert.Equal("Magacin", oj.XNaziv);
+            }
+        }
+    }
+    /// <summary>
+    /// The grid context menu of the mass price change summary: the standard menu of the screen's
+    /// base with the screen's own items, through the SQL Server stand-in.
+    /// </summary>
+    [Collection("Baza")]
+    public class EvveVelMasovnaPromenaCenaTests
+    {
+        [Fact]
+        public void MeniGridaOznacavaSveRedove()
+        {
+            DataTable podaci = new DataTable();
+            foreach (string kolona in new[] { "id", "fk_artikal", "sifra", "naziv", "opis" })
+                podaci.Columns.Add(kolona);
+            podaci.Columns.Add("Oznaci", typeof(bool));
+            podaci.Rows.Add("1", "11", "A1", "Artikal 1", "opis 1", false);
+            podaci.Rows.Add("2", "12", "A2", "Artikal 2", "opis 2", false);
+
+            using (EpH_Kalkulacija_MasovnaPromenaCenaSummary forma = new EpH_Kalkulacija_MasovnaPromenaCenaSummary(podaci, "", ""))
+            {
+                forma.Show();
+                DataGridView dgv = (DataGridView)forma.Controls.Find("DGV", true)[0];
+                EpH_ContextStripMenuBase meni = forma.DGV_ContextMenu;
+
+                Assert.Same(meni, dgv.ContextMenuStrip);
+                Assert.Equal(-1, meni.EpH_GetContextStripMenuItemIndex(166431));
+                Assert.Equal(meni.EpH_GetContextStripMenuItemIndex(47451) - 1, meni.EpH_GetContextStripMenuItemIndex(166438));
+
+                // A click on a menu item reaches the handlers through ToolStrip.OnItemClicked.
+                ToolStripItem oznaciSve = meni.Items[meni.EpH_GetContextStripMenuItemIndex(4794)];
+                typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(meni, new object[] { new ToolStripItemClickedEventArgs(oznaciSve) });
+
+                Assert.All(podaci.Rows.Cast<DataRow>(), r => Assert.True((bool)r["Oznaci"]));
+                Assert.Equal("opis 1", podaci.Rows[0]["opis"]);
             }
         }
     }

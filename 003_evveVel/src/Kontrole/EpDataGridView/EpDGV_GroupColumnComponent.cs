@@ -6,8 +6,8 @@ namespace evveVel.Kontrole.EpDataGridView
 {
     /// <summary>
     /// Collapses and expands the column groups of a grid. A group is what an EpDGV_TextBoxColumn
-    /// heads through EpDGV_TextBoxColumnHeader: the columns from XHeaderFromIndex to
-    /// XHeaderToIndex. With COLLAPSE only the heading column of each group stays shown; clearing
+    /// heads through EpDGV_TextBoxColumnHeader: the columns from XPrvaKolona to
+    /// XPoslednjaKolona. With COLLAPSE only the heading column of each group stays shown; clearing
     /// it shows the columns that were shown before.
     /// </summary>
     public class EpDGV_GroupColumnComponent : Component, ISupportInitialize
@@ -62,7 +62,7 @@ namespace evveVel.Kontrole.EpDataGridView
                 EpDGV_TextBoxColumn glava = c as EpDGV_TextBoxColumn;
                 if (glava == null || glava.XHeaderTexts == null)
                     continue;
-                for (int i = glava.XHeaderFromIndex; i <= glava.XHeaderToIndex && i < dGV.Columns.Count; i++)
+                for (int i = glava.XPrvaKolona; i <= glava.XPoslednjaKolona && i < dGV.Columns.Count; i++)
                 {
                     DataGridViewColumn kolona = dGV.Columns[i];
                     if (i < 0 || kolona == glava || !kolona.Visible)
