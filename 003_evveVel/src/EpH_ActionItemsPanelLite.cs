@@ -266,8 +266,9 @@ namespace evveVel
                 ehResized = (object s, EventArgs e) =>
                 {
                     // On each resize, the horizontal bar is forced off and the vertical bar keeps
-                    // its current visibility.
-                    funcSetVisibleScrollbars.Invoke(s, new object[] { false, (s as ScrollableControl).VerticalScroll.Visible });
+                    // its current visibility. Mono's ScrollableControl has no such method: there the
+                    // bars stay as the layout sets them.
+                    funcSetVisibleScrollbars?.Invoke(s, new object[] { false, (s as ScrollableControl).VerticalScroll.Visible });
                 };
             }
             // Removing before adding means repeated calls never attach the handler twice.
