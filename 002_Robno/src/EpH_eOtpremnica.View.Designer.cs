@@ -692,7 +692,7 @@ namespace Robno
             this.SPLT_MAIN.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SPLT_MAIN.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.SPLT_MAIN.Name = "SPLT_MAIN";
-            this.SPLT_MAIN.Size = new System.Drawing.Size(1400, 800);
+            this.SPLT_MAIN.Size = new System.Drawing.Size(1300, 760);
             this.SPLT_MAIN.SplitterDistance = 150;
             // 
             // TLP_AKCIJE
@@ -916,7 +916,7 @@ namespace Robno
             this.SPLT_IZO.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SPLT_IZO.Name = "SPLT_IZO";
             this.SPLT_IZO.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.SPLT_IZO.Size = new System.Drawing.Size(1240, 740);
+            this.SPLT_IZO.Size = new System.Drawing.Size(1140, 700);
             this.SPLT_IZO.SplitterDistance = 150;
             // 
             // panFilter_IZO
@@ -990,7 +990,7 @@ namespace Robno
             this.SPLT_IZP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SPLT_IZP.Name = "SPLT_IZP";
             this.SPLT_IZP.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.SPLT_IZP.Size = new System.Drawing.Size(1240, 740);
+            this.SPLT_IZP.Size = new System.Drawing.Size(1140, 700);
             this.SPLT_IZP.SplitterDistance = 150;
             // 
             // panFilter_IZP
@@ -1049,7 +1049,7 @@ namespace Robno
             this.SPLT_ULO.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SPLT_ULO.Name = "SPLT_ULO";
             this.SPLT_ULO.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.SPLT_ULO.Size = new System.Drawing.Size(1240, 740);
+            this.SPLT_ULO.Size = new System.Drawing.Size(1140, 700);
             this.SPLT_ULO.SplitterDistance = 150;
             // 
             // panFilter_ULO
@@ -1112,7 +1112,7 @@ namespace Robno
             this.SPLT_ULP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SPLT_ULP.Name = "SPLT_ULP";
             this.SPLT_ULP.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.SPLT_ULP.Size = new System.Drawing.Size(1240, 740);
+            this.SPLT_ULP.Size = new System.Drawing.Size(1140, 700);
             this.SPLT_ULP.SplitterDistance = 150;
             // 
             // panFilter_ULP
@@ -4872,7 +4872,7 @@ namespace Robno
             this.Controls.Add(this.SPLT_MAIN);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1400, 800);
+            this.ClientSize = new System.Drawing.Size(1300, 760);
             this.Name = "EpH_eOtpremnica";
             this.Text = "EpH_eOtpremnica";
             this.SPLT_MAIN.Panel1.ResumeLayout(false);

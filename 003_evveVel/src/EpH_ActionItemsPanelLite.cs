@@ -266,8 +266,8 @@ namespace evveVel
                 ehResized = (object s, EventArgs e) =>
                 {
                     // On each resize, the horizontal bar is forced off and the vertical bar keeps
-                    // its current visibility.
-                    funcSetVisibleScrollbars.Invoke(s, new object[] { false, (s as ScrollableControl).VerticalScroll.Visible });
+                    // its current visibility; a runtime without the method (Mono) leaves the bars.
+                    funcSetVisibleScrollbars?.Invoke(s, new object[] { false, (s as ScrollableControl).VerticalScroll.Visible });
                 };
             }
             // Removing before adding means repeated calls never attach the handler twice.

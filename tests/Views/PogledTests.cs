@@ -35,5 +35,17 @@ namespace Tests.Views
                 Assert.Equal(0, kartice.SelectedIndex);
             }
         }
+
+        [Fact]
+        public void EOtpremnicaBezUcitanihOtpremnicaNeOtvaraDetalje()
+        {
+            using (Form forma = new Robno.EpH_eOtpremnica())
+            {
+                TabControl kartice = Kartice(forma, "TAB_CTRL_IZO");
+                kartice.SelectedIndex = 1;
+
+                Assert.Equal(0, kartice.SelectedIndex);
+            }
+        }
     }
 }
