@@ -266,8 +266,7 @@ namespace evveVel
                 ehResized = (object s, EventArgs e) =>
                 {
                     // On each resize, the horizontal bar is forced off and the vertical bar keeps
-                    // its current visibility. Mono's ScrollableControl has no such method: there the
-                    // bars stay as the layout sets them.
+                    // its current visibility; a runtime without the method (Mono) leaves the bars.
                     funcSetVisibleScrollbars?.Invoke(s, new object[] { false, (s as ScrollableControl).VerticalScroll.Visible });
                 };
             }
