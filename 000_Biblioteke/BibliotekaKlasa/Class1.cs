@@ -40,7 +40,7 @@ namespace BibliotekaKlasa
         private static readonly Dictionary<int, Dictionary<int, string>> poruke = new Dictionary<int, Dictionary<int, string>>();
 
         /// <summary>
-        /// The text of lexeme idLekseme in the program's language; empty when there is none.
+        /// The text of lexeme idLekseme in the program's language; its number when there is none.
         /// </summary>
         public static string EpH_GetTekstLekseme(int idLekseme)
         {
@@ -48,7 +48,7 @@ namespace BibliotekaKlasa
         }
 
         /// <summary>
-        /// The text of message idPoruke in the program's language; empty when there is none.
+        /// The text of message idPoruke in the program's language; its number when there is none.
         /// </summary>
         public static string EpH_GetTekstPoruke(int idPoruke)
         {
@@ -89,7 +89,7 @@ namespace BibliotekaKlasa
                 kes[jezik] = tekstovi;
             }
             string tekst;
-            return tekstovi.TryGetValue(id, out tekst) ? tekst : string.Empty;
+            return tekstovi.TryGetValue(id, out tekst) ? tekst : id.ToString();
         }
         #endregion
 

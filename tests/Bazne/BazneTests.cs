@@ -69,14 +69,15 @@ namespace Tests.Bazne
         }
 
         /// <summary>
-        /// A caption the database does not have is empty, not the number.
+        /// A caption the database does not have shows its number, so screens that cut captions
+        /// (their first letter as a narrow column's header) still open.
         /// </summary>
         [Fact]
-        public void LeksemaKojuBazaNemaJePrazna()
+        public void LeksemaKojuBazaNemaJeNjenBroj()
         {
             Setuj.epConn.ConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE");
 
-            Assert.Equal(string.Empty, BazneFunkcije.bfMojCaption("10"));
+            Assert.Equal("10", BazneFunkcije.bfMojCaption("10"));
             Assert.Equal(0, BazneFunkcije.GetStaticneStavkeKonfiguracijaPodatakInt(4838));
         }
     }
