@@ -1362,6 +1362,7 @@ namespace Robno
             // 
             this.MS_Analitika_IZO_FLT.Location = new System.Drawing.Point(590, 4);
             this.MS_Analitika_IZO_FLT.Name = "MS_Analitika_IZO_FLT";
+            this.MS_Analitika_IZO_FLT.XAssociatedLabel = this.labMS_Analitika_IZO_FLT;
             this.MS_Analitika_IZO_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_OJ_IZO_FLT
@@ -1375,6 +1376,7 @@ namespace Robno
             // 
             this.MS_OJ_IZO_FLT.Location = new System.Drawing.Point(590, 30);
             this.MS_OJ_IZO_FLT.Name = "MS_OJ_IZO_FLT";
+            this.MS_OJ_IZO_FLT.XAssociatedLabel = this.labMS_OJ_IZO_FLT;
             this.MS_OJ_IZO_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_STAT_EDI_IZO_FLT
@@ -1388,6 +1390,7 @@ namespace Robno
             // 
             this.MS_STAT_EDI_IZO_FLT.Location = new System.Drawing.Point(590, 56);
             this.MS_STAT_EDI_IZO_FLT.Name = "MS_STAT_EDI_IZO_FLT";
+            this.MS_STAT_EDI_IZO_FLT.XAssociatedLabel = this.labMS_STAT_EDI_IZO_FLT;
             this.MS_STAT_EDI_IZO_FLT.Size = new System.Drawing.Size(280, 22);
             this.MS_STAT_EDI_IZO_FLT.EpDataSourceChangeCheckedListBoxMS += new evveVel.EpH_CheckedListBoxMS_DataSourceChangeEventHandler(this.MS_STAT_EDI_IZO_FLT_EpDataSourceChangeCheckedListBoxMS);
             // 
@@ -1402,6 +1405,7 @@ namespace Robno
             // 
             this.MS_VSL_EDI_IZO_FLT.Location = new System.Drawing.Point(590, 82);
             this.MS_VSL_EDI_IZO_FLT.Name = "MS_VSL_EDI_IZO_FLT";
+            this.MS_VSL_EDI_IZO_FLT.XAssociatedLabel = this.labMS_VSL_EDI_IZO_FLT;
             this.MS_VSL_EDI_IZO_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_ST_28_IZO_FLT
@@ -1415,6 +1419,7 @@ namespace Robno
             // 
             this.MS_ST_28_IZO_FLT.Location = new System.Drawing.Point(590, 108);
             this.MS_ST_28_IZO_FLT.Name = "MS_ST_28_IZO_FLT";
+            this.MS_ST_28_IZO_FLT.XAssociatedLabel = this.labMS_ST_28_IZO_FLT;
             this.MS_ST_28_IZO_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // chkSamoDokumentiJavnihPreduzeca_IZO
@@ -1591,6 +1596,7 @@ namespace Robno
             // 
             this.MS_Analitika_IZP_FLT.Location = new System.Drawing.Point(590, 4);
             this.MS_Analitika_IZP_FLT.Name = "MS_Analitika_IZP_FLT";
+            this.MS_Analitika_IZP_FLT.XAssociatedLabel = this.labMS_Analitika_IZP_FLT;
             this.MS_Analitika_IZP_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_OJ_IZP_FLT
@@ -1604,6 +1610,7 @@ namespace Robno
             // 
             this.MS_OJ_IZP_FLT.Location = new System.Drawing.Point(590, 30);
             this.MS_OJ_IZP_FLT.Name = "MS_OJ_IZP_FLT";
+            this.MS_OJ_IZP_FLT.XAssociatedLabel = this.labMS_OJ_IZP_FLT;
             this.MS_OJ_IZP_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_STAT_EDI_IZP_FLT
@@ -1617,6 +1624,7 @@ namespace Robno
             // 
             this.MS_STAT_EDI_IZP_FLT.Location = new System.Drawing.Point(590, 56);
             this.MS_STAT_EDI_IZP_FLT.Name = "MS_STAT_EDI_IZP_FLT";
+            this.MS_STAT_EDI_IZP_FLT.XAssociatedLabel = this.labMS_STAT_EDI_IZP_FLT;
             this.MS_STAT_EDI_IZP_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // TLP_DATUMI_ULO_FLT
@@ -1739,6 +1747,7 @@ namespace Robno
             // 
             this.MS_Analitika_ULO_FLT.Location = new System.Drawing.Point(590, 4);
             this.MS_Analitika_ULO_FLT.Name = "MS_Analitika_ULO_FLT";
+            this.MS_Analitika_ULO_FLT.XAssociatedLabel = this.labMS_Analitika_ULO_FLT;
             this.MS_Analitika_ULO_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_OJ_ULO_FLT
@@ -1752,6 +1761,7 @@ namespace Robno
             // 
             this.MS_OJ_ULO_FLT.Location = new System.Drawing.Point(590, 30);
             this.MS_OJ_ULO_FLT.Name = "MS_OJ_ULO_FLT";
+            this.MS_OJ_ULO_FLT.XAssociatedLabel = this.labMS_OJ_ULO_FLT;
             this.MS_OJ_ULO_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_STAT_EDI_ULO_FLT
@@ -1765,6 +1775,7 @@ namespace Robno
             // 
             this.MS_STAT_EDI_ULO_FLT.Location = new System.Drawing.Point(590, 56);
             this.MS_STAT_EDI_ULO_FLT.Name = "MS_STAT_EDI_ULO_FLT";
+            this.MS_STAT_EDI_ULO_FLT.XAssociatedLabel = this.labMS_STAT_EDI_ULO_FLT;
             this.MS_STAT_EDI_ULO_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labtbBrojDokumenta_ULO_FLT
@@ -1778,6 +1789,7 @@ namespace Robno
             // 
             this.tbBrojDokumenta_ULO_FLT.Location = new System.Drawing.Point(590, 82);
             this.tbBrojDokumenta_ULO_FLT.Name = "tbBrojDokumenta_ULO_FLT";
+            this.tbBrojDokumenta_ULO_FLT.XAssociatedLabel = this.labtbBrojDokumenta_ULO_FLT;
             this.tbBrojDokumenta_ULO_FLT.Size = new System.Drawing.Size(160, 22);
             // 
             // chkSamoDokSaNeprepoznatimStavkama_ULO_FLT
@@ -1914,6 +1926,7 @@ namespace Robno
             // 
             this.MS_Analitika_ULP_FLT.Location = new System.Drawing.Point(590, 4);
             this.MS_Analitika_ULP_FLT.Name = "MS_Analitika_ULP_FLT";
+            this.MS_Analitika_ULP_FLT.XAssociatedLabel = this.labMS_Analitika_ULP_FLT;
             this.MS_Analitika_ULP_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_OJ_ULP_FLT
@@ -1927,6 +1940,7 @@ namespace Robno
             // 
             this.MS_OJ_ULP_FLT.Location = new System.Drawing.Point(590, 30);
             this.MS_OJ_ULP_FLT.Name = "MS_OJ_ULP_FLT";
+            this.MS_OJ_ULP_FLT.XAssociatedLabel = this.labMS_OJ_ULP_FLT;
             this.MS_OJ_ULP_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_STAT_EDI_ULP_FLT
@@ -1940,6 +1954,7 @@ namespace Robno
             // 
             this.MS_STAT_EDI_ULP_FLT.Location = new System.Drawing.Point(590, 56);
             this.MS_STAT_EDI_ULP_FLT.Name = "MS_STAT_EDI_ULP_FLT";
+            this.MS_STAT_EDI_ULP_FLT.XAssociatedLabel = this.labMS_STAT_EDI_ULP_FLT;
             this.MS_STAT_EDI_ULP_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labMS_VSL_EDI_ULP_FLT
@@ -1953,6 +1968,7 @@ namespace Robno
             // 
             this.MS_VSL_EDI_ULP_FLT.Location = new System.Drawing.Point(590, 82);
             this.MS_VSL_EDI_ULP_FLT.Name = "MS_VSL_EDI_ULP_FLT";
+            this.MS_VSL_EDI_ULP_FLT.XAssociatedLabel = this.labMS_VSL_EDI_ULP_FLT;
             this.MS_VSL_EDI_ULP_FLT.Size = new System.Drawing.Size(280, 22);
             // 
             // labtbBrojDokumenta_ULP_FLT
@@ -1966,6 +1982,7 @@ namespace Robno
             // 
             this.tbBrojDokumenta_ULP_FLT.Location = new System.Drawing.Point(590, 108);
             this.tbBrojDokumenta_ULP_FLT.Name = "tbBrojDokumenta_ULP_FLT";
+            this.tbBrojDokumenta_ULP_FLT.XAssociatedLabel = this.labtbBrojDokumenta_ULP_FLT;
             this.tbBrojDokumenta_ULP_FLT.Size = new System.Drawing.Size(160, 22);
             // 
             // chkSamoDokSaNeprepoznatimStavkama_ULP_FLT
@@ -2593,6 +2610,7 @@ namespace Robno
             // 
             this.tbBrojOtpreminice_IZO_DET_1.Location = new System.Drawing.Point(178, 8);
             this.tbBrojOtpreminice_IZO_DET_1.Name = "tbBrojOtpreminice_IZO_DET_1";
+            this.tbBrojOtpreminice_IZO_DET_1.XAssociatedLabel = this.labtbBrojOtpreminice_IZO_DET_1;
             this.tbBrojOtpreminice_IZO_DET_1.Size = new System.Drawing.Size(200, 22);
             // 
             // labtbTipOtpremnice_IZO_DET_1
@@ -2606,6 +2624,7 @@ namespace Robno
             // 
             this.tbTipOtpremnice_IZO_DET_1.Location = new System.Drawing.Point(178, 34);
             this.tbTipOtpremnice_IZO_DET_1.Name = "tbTipOtpremnice_IZO_DET_1";
+            this.tbTipOtpremnice_IZO_DET_1.XAssociatedLabel = this.labtbTipOtpremnice_IZO_DET_1;
             this.tbTipOtpremnice_IZO_DET_1.Size = new System.Drawing.Size(300, 22);
             // 
             // labtbBrojPonude_IZO_DET_1
@@ -2619,6 +2638,7 @@ namespace Robno
             // 
             this.tbBrojPonude_IZO_DET_1.Location = new System.Drawing.Point(178, 60);
             this.tbBrojPonude_IZO_DET_1.Name = "tbBrojPonude_IZO_DET_1";
+            this.tbBrojPonude_IZO_DET_1.XAssociatedLabel = this.labtbBrojPonude_IZO_DET_1;
             this.tbBrojPonude_IZO_DET_1.Size = new System.Drawing.Size(200, 22);
             // 
             // labtbBrojOkvirnogSporazuma_IZO_DET_1
@@ -2632,6 +2652,7 @@ namespace Robno
             // 
             this.tbBrojOkvirnogSporazuma_IZO_DET_1.Location = new System.Drawing.Point(178, 86);
             this.tbBrojOkvirnogSporazuma_IZO_DET_1.Name = "tbBrojOkvirnogSporazuma_IZO_DET_1";
+            this.tbBrojOkvirnogSporazuma_IZO_DET_1.XAssociatedLabel = this.labtbBrojOkvirnogSporazuma_IZO_DET_1;
             this.tbBrojOkvirnogSporazuma_IZO_DET_1.Size = new System.Drawing.Size(200, 22);
             // 
             // labtbBrojUgovora_IZO_DET_1
@@ -2645,6 +2666,7 @@ namespace Robno
             // 
             this.tbBrojUgovora_IZO_DET_1.Location = new System.Drawing.Point(178, 112);
             this.tbBrojUgovora_IZO_DET_1.Name = "tbBrojUgovora_IZO_DET_1";
+            this.tbBrojUgovora_IZO_DET_1.XAssociatedLabel = this.labtbBrojUgovora_IZO_DET_1;
             this.tbBrojUgovora_IZO_DET_1.Size = new System.Drawing.Size(200, 22);
             // 
             // panIsporukaHeader_IZO_DET_1
@@ -2665,6 +2687,7 @@ namespace Robno
             // 
             this.tbPlaniraniDatumPocetkaOtpreme_IZO_DET_1.Location = new System.Drawing.Point(178, 164);
             this.tbPlaniraniDatumPocetkaOtpreme_IZO_DET_1.Name = "tbPlaniraniDatumPocetkaOtpreme_IZO_DET_1";
+            this.tbPlaniraniDatumPocetkaOtpreme_IZO_DET_1.XAssociatedLabel = this.labtbPlaniraniDatumPocetkaOtpreme_IZO_DET_1;
             this.tbPlaniraniDatumPocetkaOtpreme_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             this.tbPlaniraniDatumPocetkaOtpreme_IZO_DET_1.XEpDataType = BibliotekaKlasa.EpDataTypes.EP_DATE;
             // 
@@ -2686,6 +2709,7 @@ namespace Robno
             // 
             this.tbPlaniraniDatumZavrsetkaOtpreme_IZO_DET_1.Location = new System.Drawing.Point(178, 190);
             this.tbPlaniraniDatumZavrsetkaOtpreme_IZO_DET_1.Name = "tbPlaniraniDatumZavrsetkaOtpreme_IZO_DET_1";
+            this.tbPlaniraniDatumZavrsetkaOtpreme_IZO_DET_1.XAssociatedLabel = this.labtbPlaniraniDatumZavrsetkaOtpreme_IZO_DET_1;
             this.tbPlaniraniDatumZavrsetkaOtpreme_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             this.tbPlaniraniDatumZavrsetkaOtpreme_IZO_DET_1.XEpDataType = BibliotekaKlasa.EpDataTypes.EP_DATE;
             // 
@@ -2707,6 +2731,7 @@ namespace Robno
             // 
             this.tbStvarniDatumOtpreme_IZO_DET_1.Location = new System.Drawing.Point(178, 216);
             this.tbStvarniDatumOtpreme_IZO_DET_1.Name = "tbStvarniDatumOtpreme_IZO_DET_1";
+            this.tbStvarniDatumOtpreme_IZO_DET_1.XAssociatedLabel = this.labtbStvarniDatumOtpreme_IZO_DET_1;
             this.tbStvarniDatumOtpreme_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             this.tbStvarniDatumOtpreme_IZO_DET_1.XEpDataType = BibliotekaKlasa.EpDataTypes.EP_DATE;
             // 
@@ -2728,6 +2753,7 @@ namespace Robno
             // 
             this.tbBrojPaketa_IZO_DET_1.Location = new System.Drawing.Point(178, 242);
             this.tbBrojPaketa_IZO_DET_1.Name = "tbBrojPaketa_IZO_DET_1";
+            this.tbBrojPaketa_IZO_DET_1.XAssociatedLabel = this.labtbBrojPaketa_IZO_DET_1;
             this.tbBrojPaketa_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             // 
             // labtbZapremina_IZO_DET_1
@@ -2741,6 +2767,7 @@ namespace Robno
             // 
             this.tbZapremina_IZO_DET_1.Location = new System.Drawing.Point(178, 268);
             this.tbZapremina_IZO_DET_1.Name = "tbZapremina_IZO_DET_1";
+            this.tbZapremina_IZO_DET_1.XAssociatedLabel = this.labtbZapremina_IZO_DET_1;
             this.tbZapremina_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             // 
             // cboJME_Zapremina_IZO_DET_1
@@ -2760,6 +2787,7 @@ namespace Robno
             // 
             this.tbTezina_IZO_DET_1.Location = new System.Drawing.Point(178, 294);
             this.tbTezina_IZO_DET_1.Name = "tbTezina_IZO_DET_1";
+            this.tbTezina_IZO_DET_1.XAssociatedLabel = this.labtbTezina_IZO_DET_1;
             this.tbTezina_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             // 
             // cboJME_Tezina_IZO_DET_1
@@ -2779,6 +2807,7 @@ namespace Robno
             // 
             this.tbNapomena_IZO_DET_1.Location = new System.Drawing.Point(178, 320);
             this.tbNapomena_IZO_DET_1.Name = "tbNapomena_IZO_DET_1";
+            this.tbNapomena_IZO_DET_1.XAssociatedLabel = this.labtbNapomena_IZO_DET_1;
             this.tbNapomena_IZO_DET_1.Size = new System.Drawing.Size(330, 22);
             // 
             // labtbNapomenaRobaTreceStrane_IZO_DET_1
@@ -2792,6 +2821,7 @@ namespace Robno
             // 
             this.tbNapomenaRobaTreceStrane_IZO_DET_1.Location = new System.Drawing.Point(178, 346);
             this.tbNapomenaRobaTreceStrane_IZO_DET_1.Name = "tbNapomenaRobaTreceStrane_IZO_DET_1";
+            this.tbNapomenaRobaTreceStrane_IZO_DET_1.XAssociatedLabel = this.labtbNapomenaRobaTreceStrane_IZO_DET_1;
             this.tbNapomenaRobaTreceStrane_IZO_DET_1.Size = new System.Drawing.Size(330, 22);
             // 
             // labcboJME_IZO_DET_1
@@ -2954,6 +2984,7 @@ namespace Robno
             // 
             this.tbNaziv_Posiljalac_IZO_DET_2.Location = new System.Drawing.Point(168, 8);
             this.tbNaziv_Posiljalac_IZO_DET_2.Name = "tbNaziv_Posiljalac_IZO_DET_2";
+            this.tbNaziv_Posiljalac_IZO_DET_2.XAssociatedLabel = this.labtbNaziv_Posiljalac_IZO_DET_2;
             this.tbNaziv_Posiljalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbAdresa_Posiljalac_IZO_DET_2
@@ -2967,6 +2998,7 @@ namespace Robno
             // 
             this.tbAdresa_Posiljalac_IZO_DET_2.Location = new System.Drawing.Point(168, 34);
             this.tbAdresa_Posiljalac_IZO_DET_2.Name = "tbAdresa_Posiljalac_IZO_DET_2";
+            this.tbAdresa_Posiljalac_IZO_DET_2.XAssociatedLabel = this.labtbAdresa_Posiljalac_IZO_DET_2;
             this.tbAdresa_Posiljalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbPIB_Posiljalac_IZO_DET_2
@@ -2980,6 +3012,7 @@ namespace Robno
             // 
             this.tbPIB_Posiljalac_IZO_DET_2.Location = new System.Drawing.Point(168, 60);
             this.tbPIB_Posiljalac_IZO_DET_2.Name = "tbPIB_Posiljalac_IZO_DET_2";
+            this.tbPIB_Posiljalac_IZO_DET_2.XAssociatedLabel = this.labtbPIB_Posiljalac_IZO_DET_2;
             this.tbPIB_Posiljalac_IZO_DET_2.Size = new System.Drawing.Size(140, 22);
             // 
             // labtbMaticniBroj_Posiljalac_IZO_DET_2
@@ -2993,6 +3026,7 @@ namespace Robno
             // 
             this.tbMaticniBroj_Posiljalac_IZO_DET_2.Location = new System.Drawing.Point(168, 86);
             this.tbMaticniBroj_Posiljalac_IZO_DET_2.Name = "tbMaticniBroj_Posiljalac_IZO_DET_2";
+            this.tbMaticniBroj_Posiljalac_IZO_DET_2.XAssociatedLabel = this.labtbMaticniBroj_Posiljalac_IZO_DET_2;
             this.tbMaticniBroj_Posiljalac_IZO_DET_2.Size = new System.Drawing.Size(140, 22);
             // 
             // labHeaderKO_Posiljalac_IZO_DET_2
@@ -3013,6 +3047,7 @@ namespace Robno
             // 
             this.tbImePrezimeKO_Posiljalac_IZO_DET_2.Location = new System.Drawing.Point(168, 138);
             this.tbImePrezimeKO_Posiljalac_IZO_DET_2.Name = "tbImePrezimeKO_Posiljalac_IZO_DET_2";
+            this.tbImePrezimeKO_Posiljalac_IZO_DET_2.XAssociatedLabel = this.labtbImePrezimeKO_Posiljalac_IZO_DET_2;
             this.tbImePrezimeKO_Posiljalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbeMailKO_Posiljalac_IZO_DET_2
@@ -3026,6 +3061,7 @@ namespace Robno
             // 
             this.tbeMailKO_Posiljalac_IZO_DET_2.Location = new System.Drawing.Point(168, 164);
             this.tbeMailKO_Posiljalac_IZO_DET_2.Name = "tbeMailKO_Posiljalac_IZO_DET_2";
+            this.tbeMailKO_Posiljalac_IZO_DET_2.XAssociatedLabel = this.labtbeMailKO_Posiljalac_IZO_DET_2;
             this.tbeMailKO_Posiljalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbTelefonKO_Posiljalac_IZO_DET_2
@@ -3039,6 +3075,7 @@ namespace Robno
             // 
             this.tbTelefonKO_Posiljalac_IZO_DET_2.Location = new System.Drawing.Point(168, 190);
             this.tbTelefonKO_Posiljalac_IZO_DET_2.Name = "tbTelefonKO_Posiljalac_IZO_DET_2";
+            this.tbTelefonKO_Posiljalac_IZO_DET_2.XAssociatedLabel = this.labtbTelefonKO_Posiljalac_IZO_DET_2;
             this.tbTelefonKO_Posiljalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // butPronadjiPosiljalac_IZO_DET_2
@@ -3061,6 +3098,7 @@ namespace Robno
             // 
             this.tbNaziv_Primalac_IZO_DET_2.Location = new System.Drawing.Point(168, 8);
             this.tbNaziv_Primalac_IZO_DET_2.Name = "tbNaziv_Primalac_IZO_DET_2";
+            this.tbNaziv_Primalac_IZO_DET_2.XAssociatedLabel = this.labtbNaziv_Primalac_IZO_DET_2;
             this.tbNaziv_Primalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbAdresa_Primalac_IZO_DET_2
@@ -3074,6 +3112,7 @@ namespace Robno
             // 
             this.tbAdresa_Primalac_IZO_DET_2.Location = new System.Drawing.Point(168, 34);
             this.tbAdresa_Primalac_IZO_DET_2.Name = "tbAdresa_Primalac_IZO_DET_2";
+            this.tbAdresa_Primalac_IZO_DET_2.XAssociatedLabel = this.labtbAdresa_Primalac_IZO_DET_2;
             this.tbAdresa_Primalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbPIB_Primalac_IZO_DET_2
@@ -3087,6 +3126,7 @@ namespace Robno
             // 
             this.tbPIB_Primalac_IZO_DET_2.Location = new System.Drawing.Point(168, 60);
             this.tbPIB_Primalac_IZO_DET_2.Name = "tbPIB_Primalac_IZO_DET_2";
+            this.tbPIB_Primalac_IZO_DET_2.XAssociatedLabel = this.labtbPIB_Primalac_IZO_DET_2;
             this.tbPIB_Primalac_IZO_DET_2.Size = new System.Drawing.Size(140, 22);
             // 
             // labtbMaticniBroj_Primalac_IZO_DET_2
@@ -3100,6 +3140,7 @@ namespace Robno
             // 
             this.tbMaticniBroj_Primalac_IZO_DET_2.Location = new System.Drawing.Point(168, 86);
             this.tbMaticniBroj_Primalac_IZO_DET_2.Name = "tbMaticniBroj_Primalac_IZO_DET_2";
+            this.tbMaticniBroj_Primalac_IZO_DET_2.XAssociatedLabel = this.labtbMaticniBroj_Primalac_IZO_DET_2;
             this.tbMaticniBroj_Primalac_IZO_DET_2.Size = new System.Drawing.Size(140, 22);
             // 
             // labHeaderKO_Primalac_IZO_DET_2
@@ -3120,6 +3161,7 @@ namespace Robno
             // 
             this.tbImePrezimeKO_Primalac_IZO_DET_2.Location = new System.Drawing.Point(168, 138);
             this.tbImePrezimeKO_Primalac_IZO_DET_2.Name = "tbImePrezimeKO_Primalac_IZO_DET_2";
+            this.tbImePrezimeKO_Primalac_IZO_DET_2.XAssociatedLabel = this.labtbImePrezimeKO_Primalac_IZO_DET_2;
             this.tbImePrezimeKO_Primalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbeMailKO_Primalac_IZO_DET_2
@@ -3133,6 +3175,7 @@ namespace Robno
             // 
             this.tbeMailKO_Primalac_IZO_DET_2.Location = new System.Drawing.Point(168, 164);
             this.tbeMailKO_Primalac_IZO_DET_2.Name = "tbeMailKO_Primalac_IZO_DET_2";
+            this.tbeMailKO_Primalac_IZO_DET_2.XAssociatedLabel = this.labtbeMailKO_Primalac_IZO_DET_2;
             this.tbeMailKO_Primalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbTelefonKO_Primalac_IZO_DET_2
@@ -3146,6 +3189,7 @@ namespace Robno
             // 
             this.tbTelefonKO_Primalac_IZO_DET_2.Location = new System.Drawing.Point(168, 190);
             this.tbTelefonKO_Primalac_IZO_DET_2.Name = "tbTelefonKO_Primalac_IZO_DET_2";
+            this.tbTelefonKO_Primalac_IZO_DET_2.XAssociatedLabel = this.labtbTelefonKO_Primalac_IZO_DET_2;
             this.tbTelefonKO_Primalac_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // butPronadjiPrimaoc_IZO_DET_2
@@ -3168,6 +3212,7 @@ namespace Robno
             // 
             this.tbSifraObjekta_AdrOtp_IZO_DET_2.Location = new System.Drawing.Point(168, 8);
             this.tbSifraObjekta_AdrOtp_IZO_DET_2.Name = "tbSifraObjekta_AdrOtp_IZO_DET_2";
+            this.tbSifraObjekta_AdrOtp_IZO_DET_2.XAssociatedLabel = this.labtbSifraObjekta_AdrOtp_IZO_DET_2;
             this.tbSifraObjekta_AdrOtp_IZO_DET_2.Size = new System.Drawing.Size(140, 22);
             // 
             // labtbUlica_AdrOtp_IZO_DET_2
@@ -3181,6 +3226,7 @@ namespace Robno
             // 
             this.tbUlica_AdrOtp_IZO_DET_2.Location = new System.Drawing.Point(168, 34);
             this.tbUlica_AdrOtp_IZO_DET_2.Name = "tbUlica_AdrOtp_IZO_DET_2";
+            this.tbUlica_AdrOtp_IZO_DET_2.XAssociatedLabel = this.labtbUlica_AdrOtp_IZO_DET_2;
             this.tbUlica_AdrOtp_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbBroj_AdrOtp_IZO_DET_2
@@ -3194,6 +3240,7 @@ namespace Robno
             // 
             this.tbBroj_AdrOtp_IZO_DET_2.Location = new System.Drawing.Point(168, 60);
             this.tbBroj_AdrOtp_IZO_DET_2.Name = "tbBroj_AdrOtp_IZO_DET_2";
+            this.tbBroj_AdrOtp_IZO_DET_2.XAssociatedLabel = this.labtbBroj_AdrOtp_IZO_DET_2;
             this.tbBroj_AdrOtp_IZO_DET_2.Size = new System.Drawing.Size(80, 22);
             // 
             // labtbPostanskiBroj_AdrOtp_IZO_DET_2
@@ -3207,6 +3254,7 @@ namespace Robno
             // 
             this.tbPostanskiBroj_AdrOtp_IZO_DET_2.Location = new System.Drawing.Point(168, 86);
             this.tbPostanskiBroj_AdrOtp_IZO_DET_2.Name = "tbPostanskiBroj_AdrOtp_IZO_DET_2";
+            this.tbPostanskiBroj_AdrOtp_IZO_DET_2.XAssociatedLabel = this.labtbPostanskiBroj_AdrOtp_IZO_DET_2;
             this.tbPostanskiBroj_AdrOtp_IZO_DET_2.Size = new System.Drawing.Size(80, 22);
             // 
             // labMS_Mesto_AdrOtp_IZO_DET_2
@@ -3220,6 +3268,7 @@ namespace Robno
             // 
             this.MS_Mesto_AdrOtp_IZO_DET_2.Location = new System.Drawing.Point(168, 112);
             this.MS_Mesto_AdrOtp_IZO_DET_2.Name = "MS_Mesto_AdrOtp_IZO_DET_2";
+            this.MS_Mesto_AdrOtp_IZO_DET_2.XAssociatedLabel = this.labMS_Mesto_AdrOtp_IZO_DET_2;
             this.MS_Mesto_AdrOtp_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbSifraObjekta_AdrOdr_IZO_DET_2
@@ -3233,6 +3282,7 @@ namespace Robno
             // 
             this.tbSifraObjekta_AdrOdr_IZO_DET_2.Location = new System.Drawing.Point(168, 8);
             this.tbSifraObjekta_AdrOdr_IZO_DET_2.Name = "tbSifraObjekta_AdrOdr_IZO_DET_2";
+            this.tbSifraObjekta_AdrOdr_IZO_DET_2.XAssociatedLabel = this.labtbSifraObjekta_AdrOdr_IZO_DET_2;
             this.tbSifraObjekta_AdrOdr_IZO_DET_2.Size = new System.Drawing.Size(140, 22);
             // 
             // labtbUlica_AdrOdr_IZO_DET_2
@@ -3246,6 +3296,7 @@ namespace Robno
             // 
             this.tbUlica_AdrOdr_IZO_DET_2.Location = new System.Drawing.Point(168, 34);
             this.tbUlica_AdrOdr_IZO_DET_2.Name = "tbUlica_AdrOdr_IZO_DET_2";
+            this.tbUlica_AdrOdr_IZO_DET_2.XAssociatedLabel = this.labtbUlica_AdrOdr_IZO_DET_2;
             this.tbUlica_AdrOdr_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbBroj_AdrOdr_IZO_DET_2
@@ -3259,6 +3310,7 @@ namespace Robno
             // 
             this.tbBroj_AdrOdr_IZO_DET_2.Location = new System.Drawing.Point(168, 60);
             this.tbBroj_AdrOdr_IZO_DET_2.Name = "tbBroj_AdrOdr_IZO_DET_2";
+            this.tbBroj_AdrOdr_IZO_DET_2.XAssociatedLabel = this.labtbBroj_AdrOdr_IZO_DET_2;
             this.tbBroj_AdrOdr_IZO_DET_2.Size = new System.Drawing.Size(80, 22);
             // 
             // labtbPostanskiBroj_AdrOdr_IZO_DET_2
@@ -3272,6 +3324,7 @@ namespace Robno
             // 
             this.tbPostanskiBroj_AdrOdr_IZO_DET_2.Location = new System.Drawing.Point(168, 86);
             this.tbPostanskiBroj_AdrOdr_IZO_DET_2.Name = "tbPostanskiBroj_AdrOdr_IZO_DET_2";
+            this.tbPostanskiBroj_AdrOdr_IZO_DET_2.XAssociatedLabel = this.labtbPostanskiBroj_AdrOdr_IZO_DET_2;
             this.tbPostanskiBroj_AdrOdr_IZO_DET_2.Size = new System.Drawing.Size(80, 22);
             // 
             // labMS_Mesto_AdrOdr_IZO_DET_2
@@ -3285,6 +3338,7 @@ namespace Robno
             // 
             this.MS_Mesto_AdrOdr_IZO_DET_2.Location = new System.Drawing.Point(168, 112);
             this.MS_Mesto_AdrOdr_IZO_DET_2.Name = "MS_Mesto_AdrOdr_IZO_DET_2";
+            this.MS_Mesto_AdrOdr_IZO_DET_2.XAssociatedLabel = this.labMS_Mesto_AdrOdr_IZO_DET_2;
             this.MS_Mesto_AdrOdr_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // labtbNapomenaAdresaOdredista_AdrOdr_IZO_DET_2
@@ -3298,6 +3352,7 @@ namespace Robno
             // 
             this.tbNapomenaAdresaOdredista_AdrOdr_IZO_DET_2.Location = new System.Drawing.Point(168, 138);
             this.tbNapomenaAdresaOdredista_AdrOdr_IZO_DET_2.Name = "tbNapomenaAdresaOdredista_AdrOdr_IZO_DET_2";
+            this.tbNapomenaAdresaOdredista_AdrOdr_IZO_DET_2.XAssociatedLabel = this.labtbNapomenaAdresaOdredista_AdrOdr_IZO_DET_2;
             this.tbNapomenaAdresaOdredista_AdrOdr_IZO_DET_2.Size = new System.Drawing.Size(260, 22);
             // 
             // TLP_NacinOtpreme_IZO_DET_3
@@ -3433,6 +3488,7 @@ namespace Robno
             // 
             this.tbImePrezime_LDP_IZO_DET_3.Location = new System.Drawing.Point(130, 8);
             this.tbImePrezime_LDP_IZO_DET_3.Name = "tbImePrezime_LDP_IZO_DET_3";
+            this.tbImePrezime_LDP_IZO_DET_3.XAssociatedLabel = this.labtbImePrezime_LDP_IZO_DET_3;
             this.tbImePrezime_LDP_IZO_DET_3.Size = new System.Drawing.Size(220, 22);
             this.tbImePrezime_LDP_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3447,6 +3503,7 @@ namespace Robno
             // 
             this.tbBrojLicneKarte_LDP_IZO_DET_3.Location = new System.Drawing.Point(492, 8);
             this.tbBrojLicneKarte_LDP_IZO_DET_3.Name = "tbBrojLicneKarte_LDP_IZO_DET_3";
+            this.tbBrojLicneKarte_LDP_IZO_DET_3.XAssociatedLabel = this.labtbBrojLicneKarte_LDP_IZO_DET_3;
             this.tbBrojLicneKarte_LDP_IZO_DET_3.Size = new System.Drawing.Size(150, 22);
             this.tbBrojLicneKarte_LDP_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3506,6 +3563,7 @@ namespace Robno
             // 
             this.tbNazivPrevoznika_IZO_DET_3.Location = new System.Drawing.Point(168, 34);
             this.tbNazivPrevoznika_IZO_DET_3.Name = "tbNazivPrevoznika_IZO_DET_3";
+            this.tbNazivPrevoznika_IZO_DET_3.XAssociatedLabel = this.labtbNazivPrevoznika_IZO_DET_3;
             this.tbNazivPrevoznika_IZO_DET_3.Size = new System.Drawing.Size(260, 22);
             this.tbNazivPrevoznika_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3520,6 +3578,7 @@ namespace Robno
             // 
             this.tbAdresaPrevoznika_IZO_DET_3.Location = new System.Drawing.Point(168, 60);
             this.tbAdresaPrevoznika_IZO_DET_3.Name = "tbAdresaPrevoznika_IZO_DET_3";
+            this.tbAdresaPrevoznika_IZO_DET_3.XAssociatedLabel = this.labtbAdresaPrevoznika_IZO_DET_3;
             this.tbAdresaPrevoznika_IZO_DET_3.Size = new System.Drawing.Size(260, 22);
             this.tbAdresaPrevoznika_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3534,6 +3593,7 @@ namespace Robno
             // 
             this.tbGradPrevoznika_IZO_DET_3.Location = new System.Drawing.Point(168, 86);
             this.tbGradPrevoznika_IZO_DET_3.Name = "tbGradPrevoznika_IZO_DET_3";
+            this.tbGradPrevoznika_IZO_DET_3.XAssociatedLabel = this.labtbGradPrevoznika_IZO_DET_3;
             this.tbGradPrevoznika_IZO_DET_3.Size = new System.Drawing.Size(260, 22);
             this.tbGradPrevoznika_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3548,6 +3608,7 @@ namespace Robno
             // 
             this.tbPIB_Prevoznika_IZO_DET_3.Location = new System.Drawing.Point(168, 112);
             this.tbPIB_Prevoznika_IZO_DET_3.Name = "tbPIB_Prevoznika_IZO_DET_3";
+            this.tbPIB_Prevoznika_IZO_DET_3.XAssociatedLabel = this.labtbPIB_Prevoznika_IZO_DET_3;
             this.tbPIB_Prevoznika_IZO_DET_3.Size = new System.Drawing.Size(140, 22);
             this.tbPIB_Prevoznika_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3562,6 +3623,7 @@ namespace Robno
             // 
             this.tbMaticniBrojPrevoznika_IZO_DET_3.Location = new System.Drawing.Point(168, 138);
             this.tbMaticniBrojPrevoznika_IZO_DET_3.Name = "tbMaticniBrojPrevoznika_IZO_DET_3";
+            this.tbMaticniBrojPrevoznika_IZO_DET_3.XAssociatedLabel = this.labtbMaticniBrojPrevoznika_IZO_DET_3;
             this.tbMaticniBrojPrevoznika_IZO_DET_3.Size = new System.Drawing.Size(140, 22);
             this.tbMaticniBrojPrevoznika_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3576,6 +3638,7 @@ namespace Robno
             // 
             this.tbJBKJS_Prevoznika_IZO_DET_3.Location = new System.Drawing.Point(168, 164);
             this.tbJBKJS_Prevoznika_IZO_DET_3.Name = "tbJBKJS_Prevoznika_IZO_DET_3";
+            this.tbJBKJS_Prevoznika_IZO_DET_3.XAssociatedLabel = this.labtbJBKJS_Prevoznika_IZO_DET_3;
             this.tbJBKJS_Prevoznika_IZO_DET_3.Size = new System.Drawing.Size(140, 22);
             this.tbJBKJS_Prevoznika_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3626,6 +3689,7 @@ namespace Robno
             // 
             this.tbBrojVozackeDozvoleVozaca_IZO_DET_3.Location = new System.Drawing.Point(188, 60);
             this.tbBrojVozackeDozvoleVozaca_IZO_DET_3.Name = "tbBrojVozackeDozvoleVozaca_IZO_DET_3";
+            this.tbBrojVozackeDozvoleVozaca_IZO_DET_3.XAssociatedLabel = this.labtbBrojVozackeDozvoleVozaca_IZO_DET_3;
             this.tbBrojVozackeDozvoleVozaca_IZO_DET_3.Size = new System.Drawing.Size(160, 22);
             this.tbBrojVozackeDozvoleVozaca_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3640,6 +3704,7 @@ namespace Robno
             // 
             this.tbRegistarskiBroj_Vozac_IZO_DET_3.Location = new System.Drawing.Point(188, 86);
             this.tbRegistarskiBroj_Vozac_IZO_DET_3.Name = "tbRegistarskiBroj_Vozac_IZO_DET_3";
+            this.tbRegistarskiBroj_Vozac_IZO_DET_3.XAssociatedLabel = this.labtbRegistarskiBroj_Vozac_IZO_DET_3;
             this.tbRegistarskiBroj_Vozac_IZO_DET_3.Size = new System.Drawing.Size(160, 22);
             this.tbRegistarskiBroj_Vozac_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3654,6 +3719,7 @@ namespace Robno
             // 
             this.tbTelefonVozaca_IZO_DET_3.Location = new System.Drawing.Point(188, 112);
             this.tbTelefonVozaca_IZO_DET_3.Name = "tbTelefonVozaca_IZO_DET_3";
+            this.tbTelefonVozaca_IZO_DET_3.XAssociatedLabel = this.labtbTelefonVozaca_IZO_DET_3;
             this.tbTelefonVozaca_IZO_DET_3.Size = new System.Drawing.Size(160, 22);
             this.tbTelefonVozaca_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3668,6 +3734,7 @@ namespace Robno
             // 
             this.tbEmailVozaca_IZO_DET_3.Location = new System.Drawing.Point(188, 138);
             this.tbEmailVozaca_IZO_DET_3.Name = "tbEmailVozaca_IZO_DET_3";
+            this.tbEmailVozaca_IZO_DET_3.XAssociatedLabel = this.labtbEmailVozaca_IZO_DET_3;
             this.tbEmailVozaca_IZO_DET_3.Size = new System.Drawing.Size(260, 22);
             this.tbEmailVozaca_IZO_DET_3.Leave += new System.EventHandler(this.tb_IZO_DET_3_ALL_Leave);
             // 
@@ -3846,6 +3913,7 @@ namespace Robno
             // 
             this.tbNaziv_OM_IZO_DET_5.Location = new System.Drawing.Point(130, 8);
             this.tbNaziv_OM_IZO_DET_5.Name = "tbNaziv_OM_IZO_DET_5";
+            this.tbNaziv_OM_IZO_DET_5.XAssociatedLabel = this.labtbNaziv_OM_IZO_DET_5;
             this.tbNaziv_OM_IZO_DET_5.Size = new System.Drawing.Size(400, 22);
             this.tbNaziv_OM_IZO_DET_5.Leave += new System.EventHandler(this.tb_IZO_DET_5_ALL_Leave);
             // 
