@@ -2,8 +2,11 @@
 // procedures and tables are not in this repository). A small TDS 7.4 listener on a loopback port that
 // System.Data.SqlClient logs in to; it answers every batch, procedure call, transaction request and
 // bulk load with an empty answer (one unnamed column, no rows), so that the program's reads come back
-// with nothing found instead of a connection error.
+// with nothing found instead of a connection error. Given a data folder, a procedure call named like a
+// file <procedure>.tsv there returns that file's rows: its first line names the columns, a column named
+// @<parameter> is a key that a row's value must equal the call's parameter in, the others are returned.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -15,19 +18,21 @@ namespace Stubs.SqlServer
     public class SqlServerStandIn : IDisposable
     {
         private readonly TcpListener listener;
+        private readonly string podaci;
         private long transakcija;
 
-        public SqlServerStandIn(int port)
+        public SqlServerStandIn(int port, string podaci = null)
         {
             listener = new TcpListener(IPAddress.Loopback, port);
+            this.podaci = podaci;
         }
 
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
-        /// <summary>Runs the stand-in until the process ends: Stubs.exe [port].</summary>
+        /// <summary>Runs the stand-in until the process ends: Stubs.exe [port] [data folder].</summary>
         public static void Main(string[] args)
         {
-            var server = new SqlServerStandIn(args.Length > 0 ? int.Parse(args[0]) : 14330);
+            var server = new SqlServerStandIn(args.Length > 0 ? int.Parse(args[0]) : 14330, args.Length > 1 ? args[1] : null);
             server.Start();
             Console.WriteLine("SQL Server stand-in listening on 127.0.0.1:" + server.Port);
             Thread.Sleep(Timeout.Infinite);
@@ -76,7 +81,7 @@ namespace Stubs.SqlServer
                         {
                             case 0x12: odgovor = PreLogin(); break;
                             case 0x10: odgovor = Login(); break;
-                            case 0x03: odgovor = Spoji(PrazanSkup(), Done(0xFF, 0x11), ReturnStatus(), Done(0xFE, 0x00)); break;
+                            case 0x03: odgovor = Spoji(Procedura(poruka), Done(0xFF, 0x11), ReturnStatus(), Done(0xFE, 0x00)); break;
                             case 0x0E: odgovor = Transakcija(poruka); break;
                             case 0x06: odgovor = Done(0xFD, 0x20); break;
                             case 0x07: odgovor = Done(0xFD, 0x10); break;
@@ -215,6 +220,93 @@ namespace Stubs.SqlServer
             }
             byte[] done = Done(0xFD, 0x00);
             m.Write(done, 0, done.Length);
+            return m.ToArray();
+        }
+
+        /// <summary>
+        /// The answer to a procedure call: the rows of the data folder's file for the procedure whose
+        /// keys equal the call's parameters, or the empty answer when there is no such file. Parameters
+        /// are read while their types are int, bit or nvarchar; a key after another type never matches.
+        /// </summary>
+        private byte[] Procedura(byte[] poruka)
+        {
+            int p = BitConverter.ToInt32(poruka, 0);
+            int duzina = BitConverter.ToUInt16(poruka, p);
+            string ime = duzina == 0xFFFF ? string.Empty : Encoding.Unicode.GetString(poruka, p + 2, duzina * 2);
+            string datoteka = podaci == null || ime.Length == 0 ? null : Path.Combine(podaci, Path.GetFileName(ime.Substring(ime.LastIndexOf('.') + 1).Trim('[', ']')) + ".tsv");
+            if (datoteka == null || !File.Exists(datoteka))
+            {
+                return PrazanSkup();
+            }
+            var parametri = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            p += 2 + duzina * 2 + 2;
+            while (p < poruka.Length)
+            {
+                string naziv = Encoding.Unicode.GetString(poruka, p + 1, poruka[p] * 2);
+                p += 1 + poruka[p] * 2 + 1;
+                byte tip = poruka[p++];
+                if (tip == 0x26 || tip == 0x68)
+                {
+                    int velicina = poruka[p + 1];
+                    long broj = 0;
+                    for (int i = velicina - 1; i >= 0; i--)
+                    {
+                        broj = (broj << 8) | poruka[p + 2 + i];
+                    }
+                    parametri[naziv] = velicina == 0 ? null : (velicina == 4 ? (int)broj : broj).ToString();
+                    p += 2 + velicina;
+                }
+                else if (tip == 0xE7 && BitConverter.ToUInt16(poruka, p) != 0xFFFF)
+                {
+                    int velicina = BitConverter.ToUInt16(poruka, p + 7);
+                    parametri[naziv] = velicina == 0xFFFF ? null : Encoding.Unicode.GetString(poruka, p + 9, velicina);
+                    p += 9 + (velicina == 0xFFFF ? 0 : velicina);
+                }
+                else
+                {
+                    break;
+                }
+            }
+            string[] redovi = File.ReadAllLines(datoteka);
+            string[] kolone = redovi[0].Split('\t');
+            var m = new MemoryStream();
+            var zaglavlje = new MemoryStream();
+            int vracene = 0;
+            for (int k = 0; k < kolone.Length; k++)
+            {
+                if (!kolone[k].StartsWith("@"))
+                {
+                    zaglavlje.Write(new byte[] { 0, 0, 0, 0, 0x01, 0x00, 0xE7, 0x40, 0x1F, 0x09, 0x04, 0xD0, 0x00, 0x34 }, 0, 14);
+                    BVarchar(zaglavlje, kolone[k]);
+                    vracene++;
+                }
+            }
+            m.WriteByte(0x81);
+            m.Write(BitConverter.GetBytes((ushort)vracene), 0, 2);
+            zaglavlje.WriteTo(m);
+            for (int r = 1; r < redovi.Length; r++)
+            {
+                string[] vrednosti = redovi[r].Split('\t');
+                string vrednost;
+                bool odgovara = redovi[r].Length > 0;
+                for (int k = 0; k < kolone.Length && odgovara; k++)
+                {
+                    odgovara = !kolone[k].StartsWith("@") || (parametri.TryGetValue(kolone[k], out vrednost) && vrednost == vrednosti[k]);
+                }
+                if (odgovara)
+                {
+                    m.WriteByte(0xD1);
+                    for (int k = 0; k < kolone.Length; k++)
+                    {
+                        if (!kolone[k].StartsWith("@"))
+                        {
+                            byte[] b = Encoding.Unicode.GetBytes(vrednosti[k]);
+                            m.Write(BitConverter.GetBytes((ushort)b.Length), 0, 2);
+                            m.Write(b, 0, b.Length);
+                        }
+                    }
+                }
+            }
             return m.ToArray();
         }
 

@@ -11,11 +11,12 @@ namespace Tests.Europos
 {
     /// <summary>
     /// Starts the SQL Server stand-in on the port that the tests' settings file (App.config) gives
-    /// the program, as the start does with its own settings.
+    /// the program, with the start's data (Start/Baza), as the start does with its own settings.
     /// </summary>
     public class SqlStandInFixture : IDisposable
     {
-        private readonly SqlServerStandIn server = new SqlServerStandIn(int.Parse(ConfigurationManager.AppSettings["SqlServer"].Split(',')[1]));
+        private readonly SqlServerStandIn server = new SqlServerStandIn(int.Parse(ConfigurationManager.AppSettings["SqlServer"].Split(',')[1]),
+            System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Baza"));
 
         public SqlStandInFixture()
         {

@@ -41,6 +41,16 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void PredUtovarSeOtvaraKadGaPodesavanjeBazeDozvoljava()
+        {
+            // Item 6284 is 1 in the start's data (Start/Baza), which the stand-in serves.
+            using (FrmPredUtovar forma = new FrmPredUtovar())
+            {
+                Assert.True(forma.IspunjenPreduslovZaStartovanje);
+            }
+        }
+
+        [Fact]
         public void DokumentBezModelaStampeSeNeNudiZaStampu()
         {
             using (RptStampaDokumenata forma = new RptStampaDokumenata())
