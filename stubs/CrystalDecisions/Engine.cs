@@ -16,7 +16,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         /// <summary>The .rpt file the report was loaded from.</summary>
         public string FileName { get; private set; }
 
-        /// <summary>The data last given with <see cref="SetDataSource"/>.</summary>
+        /// <summary>A copy of the data last given with <see cref="SetDataSource"/>.</summary>
         public object DataSource { get; private set; }
 
         public DataDefinition DataDefinition { get; } = new DataDefinition();
@@ -31,10 +31,10 @@ namespace CrystalDecisions.CrystalReports.Engine
             FileName = filename;
         }
 
-        /// <summary>Takes the report's data: a DataSet, a DataTable or a list.</summary>
+        /// <summary>Takes a copy of the report's data (a DataSet, a DataTable or a list), as the renderer does.</summary>
         public void SetDataSource(object dataSet)
         {
-            DataSource = dataSet;
+            DataSource = dataSet is DataSet ds ? ds.Copy() : dataSet is DataTable dt ? dt.Copy() : dataSet;
         }
 
         public void Refresh()

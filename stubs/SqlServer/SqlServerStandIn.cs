@@ -1,16 +1,16 @@
 // Stand-in for Microsoft SQL Server (not rebuilt: SQL Server doesn't run here and the product's
 // procedures and tables are not in this repository). A small TDS 7.4 listener on a loopback port that
-// System.Data.SqlClient logs in to; it answers every batch, procedure call, transaction request and
-// bulk load with an empty answer (one unnamed column, no rows), so that the program's reads come back
-// with nothing found instead of a connection error. Given a data folder, a procedure call named like a
-// file <procedure>.tsv there returns that file's rows: its first line names the columns, a column named
-// @<parameter> is a key that a row's value must equal the call's parameter in, the others are returned.
+// System.Data.SqlClient logs in to. Given a data folder, a procedure call, a statement or a bulk copy
+// is answered from the file there named after the procedure, or the first function, procedure or table
+// that the statement names (DatotekaPodataka.cs says the format); everything else gets an empty answer
+// (one unnamed column, no rows), so that the program's reads come back with nothing found.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Stubs.SqlServer
@@ -81,7 +81,8 @@ namespace Stubs.SqlServer
                         {
                             case 0x12: odgovor = PreLogin(); break;
                             case 0x10: odgovor = Login(); break;
-                            case 0x03: odgovor = Spoji(Procedura(poruka), Done(0xFF, 0x11), ReturnStatus(), Done(0xFE, 0x00)); break;
+                            case 0x01: odgovor = Naredba(poruka); break;
+                            case 0x03: odgovor = Procedura(poruka); break;
                             case 0x0E: odgovor = Transakcija(poruka); break;
                             case 0x06: odgovor = Done(0xFD, 0x20); break;
                             case 0x07: odgovor = Done(0xFD, 0x10); break;
@@ -224,88 +225,101 @@ namespace Stubs.SqlServer
         }
 
         /// <summary>
-        /// The answer to a procedure call: the rows of the data folder's file for the procedure whose
-        /// keys equal the call's parameters, or the empty answer when there is no such file. Parameters
-        /// are read while their types are int, bit or nvarchar; a key after another type never matches.
+        /// The answer to a procedure call: the result sets of the data folder's file for the procedure
+        /// (for sp_executesql, for the statement), each with the rows whose keys equal the call's
+        /// parameters, or the empty answer when there is no such file. DeriveParameters' question is
+        /// answered with the parameters that the procedure's file names.
         /// </summary>
         private byte[] Procedura(byte[] poruka)
         {
             int p = BitConverter.ToInt32(poruka, 0);
             int duzina = BitConverter.ToUInt16(poruka, p);
             string ime = duzina == 0xFFFF ? string.Empty : Encoding.Unicode.GetString(poruka, p + 2, duzina * 2);
-            string datoteka = podaci == null || ime.Length == 0 ? null : Path.Combine(podaci, Path.GetFileName(ime.Substring(ime.LastIndexOf('.') + 1).Trim('[', ']')) + ".tsv");
-            if (datoteka == null || !File.Exists(datoteka))
+            p += 2 + (duzina == 0xFFFF ? 2 : duzina * 2) + 2;
+            var parametri = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            List<KeyValuePair<string, object>> redom = TdsParametri.Procitaj(poruka, p);
+            foreach (KeyValuePair<string, object> parametar in redom)
             {
-                return PrazanSkup();
+                parametri[parametar.Key] = parametar.Value;
             }
-            var parametri = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            p += 2 + duzina * 2 + 2;
-            while (p < poruka.Length)
+            ime = ime.Substring(ime.LastIndexOf('.') + 1).Trim('[', ']');
+            DatotekaPodataka datoteka;
+            if (ime.StartsWith("sp_procedure_params_", StringComparison.OrdinalIgnoreCase))
             {
-                string naziv = Encoding.Unicode.GetString(poruka, p + 1, poruka[p] * 2);
-                p += 1 + poruka[p] * 2 + 1;
-                byte tip = poruka[p++];
-                if (tip == 0x26 || tip == 0x68)
+                object procedura;
+                datoteka = DatotekaPodataka.Nadji(podaci, parametri.TryGetValue("@procedure_name", out procedura) ? procedura as string : null);
+                return Skupovi(datoteka == null ? new List<byte[]> { PrazanSkup() } : new List<byte[]> { datoteka.Parametri() }, 0xFF);
+            }
+            datoteka = duzina == 0xFFFF && redom.Count > 0 ? Naredbom(redom[0].Value as string) : DatotekaPodataka.Nadji(podaci, ime);
+            return Skupovi(datoteka == null ? new List<byte[]> { PrazanSkup() } : datoteka.Odgovor(parametri), 0xFF);
+        }
+
+        /// <summary>
+        /// The answer to a statement (SQL batch): from the file of the first function, procedure or
+        /// table it names. A bulk copy's question for its destination's columns is answered with the
+        /// columns of that table's file, and the rows it loads after are taken.
+        /// </summary>
+        private byte[] Naredba(byte[] poruka)
+        {
+            int p = BitConverter.ToInt32(poruka, 0);
+            string tekst = Encoding.Unicode.GetString(poruka, p, poruka.Length - p);
+            Match tabela = Regex.Match(tekst, @"FMTONLY ON select \* from (\S+)", RegexOptions.IgnoreCase);
+            if (tabela.Success)
+            {
+                DatotekaPodataka datoteka = Naredbom(tabela.Groups[1].Value);
+                if (datoteka != null)
                 {
-                    int velicina = poruka[p + 1];
-                    long broj = 0;
-                    for (int i = velicina - 1; i >= 0; i--)
+                    byte[] kolone = datoteka.Kolone();
+                    int broj = BitConverter.ToUInt16(kolone, 1);
+                    var kolacije = new List<string[]>();
+                    for (int k = 0; k < broj; k++)
                     {
-                        broj = (broj << 8) | poruka[p + 2 + i];
+                        kolacije.Add(new[] { (k + 1).ToString(), string.Empty, string.Empty, string.Empty });
                     }
-                    parametri[naziv] = velicina == 0 ? null : (velicina == 4 ? (int)broj : broj).ToString();
-                    p += 2 + velicina;
-                }
-                else if (tip == 0xE7 && BitConverter.ToUInt16(poruka, p) != 0xFFFF)
-                {
-                    int velicina = BitConverter.ToUInt16(poruka, p + 7);
-                    parametri[naziv] = velicina == 0xFFFF ? null : Encoding.Unicode.GetString(poruka, p + 9, velicina);
-                    p += 9 + (velicina == 0xFFFF ? 0 : velicina);
-                }
-                else
-                {
-                    break;
+                    return Skupovi(new List<byte[]>
+                    {
+                        DatotekaPodataka.Rezultat(new[] { "" }, new[] { "int" }, new List<string[]> { new[] { "0" } }),
+                        kolone,
+                        DatotekaPodataka.Rezultat(new[] { "colid", "name", "tds_collation", "collation_name" }, new[] { "int", "nvarchar", "nvarchar", "nvarchar" }, kolacije)
+                    }, 0xFD);
                 }
             }
-            string[] redovi = File.ReadAllLines(datoteka);
-            string[] kolone = redovi[0].Split('\t');
+            if (tekst.TrimStart().StartsWith("insert bulk", StringComparison.OrdinalIgnoreCase))
+            {
+                return Done(0xFD, 0x00);
+            }
+            DatotekaPodataka odgovor = Naredbom(tekst);
+            return Skupovi(odgovor == null ? new List<byte[]> { PrazanSkup() } : odgovor.Odgovor(new Dictionary<string, object>()), 0xFD);
+        }
+
+        /// <summary>The file of the first name in the statement that the data folder has one for.</summary>
+        private DatotekaPodataka Naredbom(string tekst)
+        {
+            foreach (Match naziv in Regex.Matches(tekst ?? string.Empty, @"(?<![@\w])[A-Za-z_#][\w#$]*"))
+            {
+                DatotekaPodataka datoteka = DatotekaPodataka.Nadji(podaci, naziv.Value);
+                if (datoteka != null)
+                {
+                    return datoteka;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The result sets one after another, each closed by a DONE token; a call's end after them.</summary>
+        private static byte[] Skupovi(List<byte[]> skupovi, byte token)
+        {
             var m = new MemoryStream();
-            var zaglavlje = new MemoryStream();
-            int vracene = 0;
-            for (int k = 0; k < kolone.Length; k++)
+            for (int i = 0; i < skupovi.Count; i++)
             {
-                if (!kolone[k].StartsWith("@"))
-                {
-                    zaglavlje.Write(new byte[] { 0, 0, 0, 0, 0x01, 0x00, 0xE7, 0x40, 0x1F, 0x09, 0x04, 0xD0, 0x00, 0x34 }, 0, 14);
-                    BVarchar(zaglavlje, kolone[k]);
-                    vracene++;
-                }
+                m.Write(skupovi[i], 0, skupovi[i].Length);
+                byte[] done = Done(token, (ushort)(token == 0xFF || i < skupovi.Count - 1 ? 0x11 : 0x10));
+                m.Write(done, 0, done.Length);
             }
-            m.WriteByte(0x81);
-            m.Write(BitConverter.GetBytes((ushort)vracene), 0, 2);
-            zaglavlje.WriteTo(m);
-            for (int r = 1; r < redovi.Length; r++)
+            if (token == 0xFF)
             {
-                string[] vrednosti = redovi[r].Split('\t');
-                string vrednost;
-                bool odgovara = redovi[r].Length > 0;
-                for (int k = 0; k < kolone.Length && odgovara; k++)
-                {
-                    odgovara = !kolone[k].StartsWith("@") || (parametri.TryGetValue(kolone[k], out vrednost) && vrednost == vrednosti[k]);
-                }
-                if (odgovara)
-                {
-                    m.WriteByte(0xD1);
-                    for (int k = 0; k < kolone.Length; k++)
-                    {
-                        if (!kolone[k].StartsWith("@"))
-                        {
-                            byte[] b = Encoding.Unicode.GetBytes(vrednosti[k]);
-                            m.Write(BitConverter.GetBytes((ushort)b.Length), 0, 2);
-                            m.Write(b, 0, b.Length);
-                        }
-                    }
-                }
+                byte[] kraj = Spoji(ReturnStatus(), Done(0xFE, 0x00));
+                m.Write(kraj, 0, kraj.Length);
             }
             return m.ToArray();
         }
@@ -358,7 +372,7 @@ namespace Stubs.SqlServer
             m.Write(telo, 0, telo.Length);
         }
 
-        private static void BVarchar(Stream m, string tekst)
+        internal static void BVarchar(Stream m, string tekst)
         {
             byte[] b = Encoding.Unicode.GetBytes(tekst);
             m.WriteByte((byte)tekst.Length);

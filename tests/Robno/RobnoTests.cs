@@ -96,5 +96,22 @@ namespace Tests.RobnoEkrani
                 forma.Close();
             }
         }
+
+        [Fact]
+        public void PretragaFaktureNalaziFakturuPoBrojuSaNjenimOtpremnicama()
+        {
+            // tests/Baza: invoice 15 of type 217001 is locked and has two delivery notes.
+            using (Dok6_FakturaPretragaOtpremnica forma = new Dok6_FakturaPretragaOtpremnica())
+            {
+                forma.Show();
+                Kontrola<Control>(forma, "EdBroj").Text = "15";
+                Kontrola<Button>(forma, "butPrimeni").PerformClick();
+
+                Assert.Equal("Faktura VP 15/2026", Kontrola<Label>(forma, "labOpisFakture").Text);
+                Assert.Equal("Zaključana", Kontrola<Label>(forma, "labZakljucan").Text);
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridNormativi").Rows.Count);
+                forma.Close();
+            }
+        }
     }
 }
