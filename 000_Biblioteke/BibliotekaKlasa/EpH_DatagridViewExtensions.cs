@@ -336,12 +336,13 @@ namespace BibliotekaKlasa
         }
 
         /// <summary>
-        /// Sets the grid up as a master-detail grid: the technical columns are hidden and the
-        /// detail columns get their colours.
+        /// Sets the grid up as a master-detail grid: the technical columns are hidden (the
+        /// has-details column stays, it holds a group's expand box) and the detail columns get
+        /// their colours.
         /// </summary>
         public static void EpH_MasterDetailInitialize(this DataGridView dgv, EpH_MasterDetailInitializeEventArgs e)
         {
-            foreach (DataGridViewColumn k in new[] { e.XHasDetailsColumn, e.XIsExpandedColumn, e.XTipRedaColumn, e.XMAIN_FILTER_COLUMN, e.XID_MAIN_FILTER_COLUMN })
+            foreach (DataGridViewColumn k in new[] { e.XIsExpandedColumn, e.XTipRedaColumn, e.XMAIN_FILTER_COLUMN, e.XID_MAIN_FILTER_COLUMN })
             {
                 if (k != null) k.Visible = false;
             }

@@ -225,6 +225,46 @@ namespace Robno
 
         #endregion
 
+        #region DUGMAD FILTERA I IZMENE
+
+        /// <summary>
+        /// Loads the list of the open tab by its filter.
+        /// </summary>
+        private void butPrimeniFilter_Click(object sender, EventArgs e)
+        {
+            switch (TAB_CTRL_MAIN.SelectedTab.Name)
+            {
+                case "TP_IZLAZNE_OTP": Fill_DGV_IZO(false); break;
+                case "TP_IZLAZNE_PRI": Fill_DGV_IZP(false); break;
+                case "TP_ULAZNE_OTP": Fill_DGV_ULO(false); break;
+                case "TP_ULAZNE_PRI": Fill_DGV_ULP(false); break;
+            }
+        }
+
+        /// <summary>
+        /// Outgoing notes: while notes are chosen for copying, keeps the choice; on a note's
+        /// details, saves them.
+        /// </summary>
+        private void butSacuvaj_Click(object sender, EventArgs e)
+        {
+            if (TAB_CTRL_MAIN.SelectedTab.Name != "TP_IZLAZNE_OTP") return;
+            if (_copyHelper.IsActive) SacuvajIzborDokumenta_IZO();
+            else if (TAB_CTRL_IZO.SelectedTab == TP_DETALJI_IZO) SacuvajUnetePodatke_IZO();
+        }
+
+        /// <summary>
+        /// Outgoing notes: while notes are chosen for copying, drops the choice; on a note's
+        /// details, reads the note again.
+        /// </summary>
+        private void butPonisti_Click(object sender, EventArgs e)
+        {
+            if (TAB_CTRL_MAIN.SelectedTab.Name != "TP_IZLAZNE_OTP") return;
+            if (_copyHelper.IsActive) PonistiIzborDokumenta_IZO();
+            else if (TAB_CTRL_IZO.SelectedTab == TP_DETALJI_IZO) Fill_IZO_Konkretan();
+        }
+
+        #endregion
+
         #region PONISTAVANJE ULO, ULP
 
         /// <summary>

@@ -353,12 +353,13 @@ namespace Robno
         }
 
         /// <summary>
-        /// Off the head office: the procedure through the head office web server, without a wait
-        /// display or messages.
+        /// A silent reload: the procedure directly on the database, without a wait display or
+        /// messages.
         /// </summary>
         private EpH_SQLReturnValue IzvrsiProceduruSilent(string Procedura, object[,] Parametri)
         {
-            return IzvrsiPrekoWebServisa(WebServerSedista, Procedura, Parametri);
+            DataSetErrorInfo info = epDataObjects.KreirajDatasetErrorInfoPodaci(Procedura, Parametri);
+            return new EpH_SQLReturnValue { DATA_SET = info, ERROR_MESSAGE = info.ErrorMessage };
         }
 
         /// <summary>
@@ -368,7 +369,7 @@ namespace Robno
         private EpH_SQLReturnValue VratiPrekoToolboxHelper(string Procedura, object[,] Parametri)
         {
             molimSacekajte1.Visible = true;
-            EpH_SQLReturnValue rezultat = IzvrsiProceduruSilent(Procedura, Parametri);
+            EpH_SQLReturnValue rezultat = IzvrsiPrekoWebServisa(WebServerSedista, Procedura, Parametri);
             molimSacekajte1.Visible = false;
             if (!EpExtendedMethodes.EpH_IsNullOrWhiteSpace(rezultat.ERROR_MESSAGE))
             {
@@ -417,29 +418,32 @@ namespace Robno
         }
 
         /// <summary>
-        /// The outgoing notes read from every back office server, joined into one list; the first
-        /// error is kept.
+        /// A silent reload of the outgoing notes: the procedure directly on the database, as
+        /// IzvrsiProceduruSilent; the back office servers are read only by the toolbox path.
         /// </summary>
         private EpH_SQLReturnValue IzvrsiProceduruIzlazneOtpremniceSilent(string Procedura, object[,] Parametri, List<string> Serveri)
         {
-            EpH_SQLReturnValue ukupno = new EpH_SQLReturnValue();
-            foreach (string server in Serveri)
-            {
-                EpH_SQLReturnValue rezultat = IzvrsiPrekoWebServisa(server, Procedura, Parametri);
-                if (!EpExtendedMethodes.EpH_IsNullOrWhiteSpace(rezultat.ERROR_MESSAGE))
-                {
-                    if (EpExtendedMethodes.EpH_IsNullOrWhiteSpace(ukupno.ERROR_MESSAGE)) ukupno.ERROR_MESSAGE = rezultat.ERROR_MESSAGE;
-                    continue;
-                }
-                ukupno.DATA_SET.Merge(rezultat.DATA_SET);
-            }
-            return ukupno;
+            return IzvrsiProceduruSilent(Procedura, Parametri);
         }
 
+        /// <summary>
+        /// Off the head office: the outgoing notes read from every back office server, joined
+        /// into one list, with the wait display; the first error is kept and shown.
+        /// </summary>
         private EpH_SQLReturnValue VratiPrekoToolboxHelperIzlazneOtpremnice(object[,] Parametri, List<string> Serveri)
         {
             molimSacekajte1.Visible = true;
-            EpH_SQLReturnValue rezultat = IzvrsiProceduruIzlazneOtpremniceSilent("sp_PregledDokumenataEOtpremnica", Parametri, Serveri);
+            EpH_SQLReturnValue rezultat = new EpH_SQLReturnValue();
+            foreach (string server in Serveri)
+            {
+                EpH_SQLReturnValue sasServera = IzvrsiPrekoWebServisa(server, "sp_PregledDokumenataEOtpremnica", Parametri);
+                if (!EpExtendedMethodes.EpH_IsNullOrWhiteSpace(sasServera.ERROR_MESSAGE))
+                {
+                    if (EpExtendedMethodes.EpH_IsNullOrWhiteSpace(rezultat.ERROR_MESSAGE)) rezultat.ERROR_MESSAGE = sasServera.ERROR_MESSAGE;
+                    continue;
+                }
+                rezultat.DATA_SET.Merge(sasServera.DATA_SET);
+            }
             molimSacekajte1.Visible = false;
             if (!EpExtendedMethodes.EpH_IsNullOrWhiteSpace(rezultat.ERROR_MESSAGE))
             {

@@ -109,13 +109,14 @@ namespace Robno
 
         /// <summary>
         /// On opening: the EDI connection, the columns the Format_ methods make on their grids,
-        /// and the default filter of the outgoing notes.
+        /// the master-detail of a note's data, and the default filter of the outgoing notes.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             if (!DesignMode)
             {
                 Get_CURRENT_EDI_OPERACIJA_ID_konekcije();
+                MD_IZO_KON.ForceMasterDetailInit();
                 Format_DGV_IZO_KON_ART_4();
                 Format_DGV_ATT_IZO_DET_1();
                 Format_DGV_FAZ_IZO_DET_3();

@@ -799,6 +799,7 @@ namespace Robno
             this.butPrimeniFilter.Name = "butPrimeniFilter";
             this.butPrimeniFilter.Text = "Primeni filter";
             this.butPrimeniFilter.XDropMenuStyle = BibliotekaKlasa.EpH_DropMenuStyle.None;
+            this.butPrimeniFilter.Click += new System.EventHandler(this.butPrimeniFilter_Click);
             // 
             // butFunkcije
             // 
@@ -819,6 +820,7 @@ namespace Robno
             this.butSacuvaj.Name = "butSacuvaj";
             this.butSacuvaj.Text = "Sacuvaj";
             this.butSacuvaj.XDropMenuStyle = BibliotekaKlasa.EpH_DropMenuStyle.None;
+            this.butSacuvaj.Click += new System.EventHandler(this.butSacuvaj_Click);
             // 
             // butPonisti
             // 
@@ -826,6 +828,7 @@ namespace Robno
             this.butPonisti.Name = "butPonisti";
             this.butPonisti.Text = "Ponisti";
             this.butPonisti.XDropMenuStyle = BibliotekaKlasa.EpH_DropMenuStyle.None;
+            this.butPonisti.Click += new System.EventHandler(this.butPonisti_Click);
             // 
             // butIzlaz
             // 
@@ -2035,6 +2038,7 @@ namespace Robno
             this.kIZO_StatusIdExt,
             this.kIZO_pk_id});
             this.DGV_IZO.AllowUserToAddRows = false;
+            this.DGV_IZO.RowHeadersVisible = false;
             this.DGV_IZO.AllowUserToDeleteRows = false;
             this.DGV_IZO.AutoGenerateColumns = false;
             this.DGV_IZO.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -2545,6 +2549,7 @@ namespace Robno
             this.kIZO_KMD_fk_NazivZaglavljaPodatka,
             this.kIZO_KMD_sort});
             this.DGV_IZO_KON.AllowUserToAddRows = false;
+            this.DGV_IZO_KON.RowHeadersVisible = false;
             this.DGV_IZO_KON.AllowUserToDeleteRows = false;
             this.DGV_IZO_KON.AutoGenerateColumns = false;
             this.DGV_IZO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -2598,6 +2603,7 @@ namespace Robno
             // MD_IZO_KON
             // 
             this.MD_IZO_KON.DGV = this.DGV_IZO_KON;
+            this.MD_IZO_KON.EpDGV_MasterDetailInit += new evveVel.EpDGV_MasterDetailComponent_InitializationEventHandler(this.MD_IZO_KON_EpDGV_MasterDetailInit);
             // 
             // labtbBrojOtpreminice_IZO_DET_1
             // 
@@ -3461,6 +3467,7 @@ namespace Robno
             // DGV_FAZ_IZO_DET_3
             // 
             this.DGV_FAZ_IZO_DET_3.AllowUserToAddRows = false;
+            this.DGV_FAZ_IZO_DET_3.RowHeadersVisible = false;
             this.DGV_FAZ_IZO_DET_3.AllowUserToDeleteRows = false;
             this.DGV_FAZ_IZO_DET_3.AutoGenerateColumns = false;
             this.DGV_FAZ_IZO_DET_3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -3761,6 +3768,7 @@ namespace Robno
             // DGV_IZO_KON_ART_4
             // 
             this.DGV_IZO_KON_ART_4.AllowUserToAddRows = false;
+            this.DGV_IZO_KON_ART_4.RowHeadersVisible = false;
             this.DGV_IZO_KON_ART_4.AllowUserToDeleteRows = false;
             this.DGV_IZO_KON_ART_4.AutoGenerateColumns = false;
             this.DGV_IZO_KON_ART_4.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -3895,6 +3903,7 @@ namespace Robno
             // DGV_OPM_IZO_DET_5
             // 
             this.DGV_OPM_IZO_DET_5.AllowUserToAddRows = false;
+            this.DGV_OPM_IZO_DET_5.RowHeadersVisible = false;
             this.DGV_OPM_IZO_DET_5.AllowUserToDeleteRows = false;
             this.DGV_OPM_IZO_DET_5.AutoGenerateColumns = false;
             this.DGV_OPM_IZO_DET_5.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -3983,6 +3992,7 @@ namespace Robno
             this.kIZP_KMD_fk_NazivPodatka,
             this.kIZP_KMD_fk_NazivZaglavljaPodatka});
             this.DGV_IZP_KON.AllowUserToAddRows = false;
+            this.DGV_IZP_KON.RowHeadersVisible = false;
             this.DGV_IZP_KON.AllowUserToDeleteRows = false;
             this.DGV_IZP_KON.AutoGenerateColumns = false;
             this.DGV_IZP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -4053,6 +4063,7 @@ namespace Robno
             // DGV_IZP_KON_ART_1
             // 
             this.DGV_IZP_KON_ART_1.AllowUserToAddRows = false;
+            this.DGV_IZP_KON_ART_1.RowHeadersVisible = false;
             this.DGV_IZP_KON_ART_1.AllowUserToDeleteRows = false;
             this.DGV_IZP_KON_ART_1.AutoGenerateColumns = false;
             this.DGV_IZP_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -4217,6 +4228,7 @@ namespace Robno
             // DGV_ULP_KON
             // 
             this.DGV_ULP_KON.AllowUserToAddRows = false;
+            this.DGV_ULP_KON.RowHeadersVisible = false;
             this.DGV_ULP_KON.AllowUserToDeleteRows = false;
             this.DGV_ULP_KON.AutoGenerateColumns = false;
             this.DGV_ULP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -4369,6 +4381,7 @@ namespace Robno
             // DGV_ULP_KON_ART_1
             // 
             this.DGV_ULP_KON_ART_1.AllowUserToAddRows = false;
+            this.DGV_ULP_KON_ART_1.RowHeadersVisible = false;
             this.DGV_ULP_KON_ART_1.AllowUserToDeleteRows = false;
             this.DGV_ULP_KON_ART_1.AutoGenerateColumns = false;
             this.DGV_ULP_KON_ART_1.Dock = System.Windows.Forms.DockStyle.Fill;

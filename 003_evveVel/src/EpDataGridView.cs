@@ -36,6 +36,34 @@ namespace evveVel
             }
         }
 
+        /// <summary>
+        /// The cell shown at the grid's top left: the first visible row from the first one scrolled
+        /// to, in the first visible column by display order; null when there is none. Mono's grid
+        /// returns only a cell that was set to it, never the one it shows.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new DataGridViewCell FirstDisplayedCell
+        {
+            get
+            {
+                if (base.FirstDisplayedCell != null)
+                    return base.FirstDisplayedCell;
+                DataGridViewColumn kolona = null;
+                foreach (DataGridViewColumn c in Columns)
+                {
+                    if (c.Visible && (kolona == null || c.DisplayIndex < kolona.DisplayIndex))
+                        kolona = c;
+                }
+                for (int red = System.Math.Max(FirstDisplayedScrollingRowIndex, 0); kolona != null && red < Rows.Count; red++)
+                {
+                    if (Rows[red].Visible)
+                        return Rows[red].Cells[kolona.Index];
+                }
+                return null;
+            }
+            set { base.FirstDisplayedCell = value; }
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             EpDatagridViewCmdKeyEventArgs e = new EpDatagridViewCmdKeyEventArgs(keyData);
