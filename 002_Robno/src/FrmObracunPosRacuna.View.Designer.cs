@@ -134,6 +134,9 @@ namespace Robno
             // 
             // tabObracun
             // 
+            this.tabObracun.Controls.Add(this.butIzlaz);
+            this.tabObracun.Controls.Add(this.chIDKolone);
+            this.tabObracun.Controls.Add(this.butPrimeniPonistiObracun);
             this.tabObracun.Controls.Add(this.grupaPodaci);
             this.tabObracun.Controls.Add(this.grupaFilteri);
             this.tabObracun.Name = "tabObracun";
@@ -193,9 +196,6 @@ namespace Robno
             // 
             // grupaFilteri
             // 
-            this.grupaFilteri.Controls.Add(this.butIzlaz);
-            this.grupaFilteri.Controls.Add(this.chIDKolone);
-            this.grupaFilteri.Controls.Add(this.butPrimeniPonistiObracun);
             this.grupaFilteri.Controls.Add(this.cboZakljucan);
             this.grupaFilteri.Controls.Add(this.cbo756);
             this.grupaFilteri.Controls.Add(this.konsOrgJed);
@@ -345,6 +345,7 @@ namespace Robno
             this.gridObracun.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridObracun.Name = "gridObracun";
             this.gridObracun.ReadOnly = true;
+            this.gridObracun.RowHeadersVisible = false;
             this.gridObracun.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridObracun.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gridObracun_CellPainting);
             // 
@@ -725,6 +726,7 @@ namespace Robno
             this.gridDokumenta.Location = new System.Drawing.Point(0, 34);
             this.gridDokumenta.Name = "gridDokumenta";
             this.gridDokumenta.ReadOnly = true;
+            this.gridDokumenta.RowHeadersVisible = false;
             this.gridDokumenta.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridDokumenta.Size = new System.Drawing.Size(912, 330);
             this.gridDokumenta.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gridDokumenta_CellPainting);
@@ -767,6 +769,7 @@ namespace Robno
             this.gridOJ.Location = new System.Drawing.Point(0, 370);
             this.gridOJ.Name = "gridOJ";
             this.gridOJ.ReadOnly = true;
+            this.gridOJ.RowHeadersVisible = false;
             this.gridOJ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridOJ.Size = new System.Drawing.Size(450, 270);
             this.gridOJ.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gridOJ_CellPainting);
@@ -795,6 +798,7 @@ namespace Robno
             this.gridKartice.Location = new System.Drawing.Point(456, 370);
             this.gridKartice.Name = "gridKartice";
             this.gridKartice.ReadOnly = true;
+            this.gridKartice.RowHeadersVisible = false;
             this.gridKartice.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridKartice.Size = new System.Drawing.Size(456, 270);
             this.gridKartice.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gridKartice_CellPainting);

@@ -41,6 +41,27 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void ObracunPosRacunaCrtaUcitaneObracuneIIzlazZatvaraEkran()
+        {
+            // tests/Baza: unit 12 (id 120) has two settlements.
+            FrmObracunPosRacuna forma = new FrmObracunPosRacuna();
+            forma.Show();
+            RControls.UI.Controls.WConsult.WConsult orgJed = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed");
+            orgJed.wEditBox1.Text = "12";
+            orgJed.Popuni();
+            Kontrola<Button>(forma, "butPrimeniPonistiObracun").PerformClick();
+            DataGridView obracuni = Kontrola<DataGridView>(forma, "gridObracun");
+
+            Assert.Equal(2, obracuni.Rows.Count);
+            using (System.Drawing.Bitmap slika = new System.Drawing.Bitmap(obracuni.Width, obracuni.Height))
+            {
+                obracuni.DrawToBitmap(slika, new System.Drawing.Rectangle(0, 0, obracuni.Width, obracuni.Height));
+            }
+            Kontrola<Button>(forma, "butIzlaz").PerformClick();
+            Assert.True(forma.IsDisposed);
+        }
+
+        [Fact]
         public void PredUtovarSeOtvaraKadGaPodesavanjeBazeDozvoljava()
         {
             // Item 6284 is 1 in the start's data (Start/Baza), which the stand-in serves.
