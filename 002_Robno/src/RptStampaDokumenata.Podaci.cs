@@ -275,6 +275,20 @@ namespace Robno
                 this.Close();
             }
         }
+
+        private void wPrintButtonsVertical1_WPrintButtonsVerticalPreviewClick(object sender, RControls.UI.Controls.WPrintButtonsVertical.WPrintButtonsVertical.WPrintButtonsVerticalPreviewEventArgs e)
+        {
+            molimSacekajte1.Visible = true;
+            preview_Metod(xFkDokument, false, false, 3, false);
+            molimSacekajte1.Visible = false;
+        }
+
+        private void wPrintButtonsVertical1_WPrintButtonsVerticalPrintClick(object sender, RControls.UI.Controls.WPrintButtonsVertical.WPrintButtonsVertical.WPrintButtonsVerticalPrintEventArgs e)
+        {
+            molimSacekajte1.Visible = true;
+            preview_Metod(xFkDokument, true, true, 0, false);
+            molimSacekajte1.Visible = false;
+        }
         #endregion
     }
 }

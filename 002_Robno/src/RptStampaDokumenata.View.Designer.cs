@@ -36,6 +36,8 @@ namespace Robno
             this.wPrintButtonsVertical1.Dock = System.Windows.Forms.DockStyle.Right;
             this.wPrintButtonsVertical1.Name = "wPrintButtonsVertical1";
             this.wPrintButtonsVertical1.Size = new System.Drawing.Size(120, 260);
+            this.wPrintButtonsVertical1.WPrintButtonsVerticalPreviewClick += new RControls.UI.Controls.WPrintButtonsVertical.WPrintButtonsVertical.WPrintButtonsVerticalPreviewEventHandler(this.wPrintButtonsVertical1_WPrintButtonsVerticalPreviewClick);
+            this.wPrintButtonsVertical1.WPrintButtonsVerticalPrintClick += new RControls.UI.Controls.WPrintButtonsVertical.WPrintButtonsVertical.WPrintButtonsVerticalPrintEventHandler(this.wPrintButtonsVertical1_WPrintButtonsVerticalPrintClick);
             this.wPrintButtonsVertical1.WPrintButtonsVerticalRawExcelClick += new RControls.UI.Controls.WPrintButtonsVertical.WPrintButtonsVertical.WPrintButtonsVerticalRawExcelEventHandler(this.wPrintButtonsVertical1_WPrintButtonsVerticalRawExcelClick);
             // 
             // TbDatumOdDo

@@ -83,6 +83,36 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void StampaDokumentaNaEkranuPrikazujeRedoveDokumenta()
+        {
+            // tests/Baza: document 77 is of kind 6, whose print model is PrijemnicaTest, and has two rows.
+            string rpt = System.IO.Path.Combine(Application.StartupPath, "ExternalReports", "PrijemnicaTest.rpt");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(rpt));
+            System.IO.File.WriteAllText(rpt, string.Empty);
+            int redova = -1;
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form pregled = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
+                if (pregled == null) return;
+                redova = pregled.Controls[0].Controls[0].Controls[0].Controls[0].Controls.OfType<DataGridView>().First().Rows.Count;
+                pregled.Close();
+            };
+            using (RptStampaDokumenata forma = new RptStampaDokumenata())
+            {
+                forma.SetDopunskePodatke("", 0, 0, 77L, 0, "");
+                forma.Show();
+                t.Start();
+                // The first of the print buttons is the screen.
+                ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
+                t.Stop();
+                forma.Close();
+            }
+
+            Assert.Equal(2, redova);
+        }
+
+        [Fact]
         public void RabatnaPolitikaSeOtvaraBezVrstaRabata()
         {
             using (ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2 forma = new ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2())
