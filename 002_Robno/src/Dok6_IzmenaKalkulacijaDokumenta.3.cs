@@ -298,5 +298,29 @@ namespace Robno
         {
             this.Close();
         }
+
+        /// <summary>
+        /// Once Validacija passes, writes the items whose prices changed (GetPodaciZaUpisTabela1)
+        /// and closes; the caller then finds zDaliPromena set.
+        /// </summary>
+        private void butSacuvaj_Click(object sender, EventArgs e)
+        {
+            if (!gridNormativi.EndEdit() || !Validacija()) return;
+            string Greska = EpControls.Data.epDataObjects.AzurirajPodatakBezGreske("sp_UpdateKalkulacijaDokumentaStavke", new object[,]
+                {
+                    { "@sifra_preduzeca", Europos.Init.AktivnoPreduzece.Sifra },
+                    { "@jezik_id", Europos.Init.AktivanJezik.ID },
+                    { "@kor_id", Europos.Init.AktivanKorisnik.ID },
+                    { "@Model", Model },
+                    { "@Podaci", GetPodaciZaUpisTabela1() }
+                });
+            if (Greska.Length > 0)
+            {
+                Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziGresku(Greska);
+                return;
+            }
+            DaliPromena = true;
+            this.Close();
+        }
     }
 }

@@ -117,5 +117,51 @@ namespace Robno
             gridNormativi.DataSource = Podaci == null ? null : Podaci.DefaultView;
             Zabrana_PromeneReda = false;
         }
+
+        /// <summary>
+        /// An edited value is first checked by Preracunavanje (check only): a rejected one keeps the
+        /// cell in edit; an accepted one is remembered for the recalculation when the edit ends.
+        /// </summary>
+        private void gridNormativi_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (Zabrana_preracunavanja || !gridNormativi.IsCurrentCellInEditMode) return;
+            bool DaliZadnjiRed = false;
+            int Red = -1, Kolona = -1;
+            long Fk_ZSD = 0;
+            try { Fk_ZSD = meConvert2Int64(((DataRowView)gridNormativi.Rows[e.RowIndex].DataBoundItem)["ZSDID"]); } catch { }
+            decimal Broj = meConvert2Decimal(e.FormattedValue);
+            string NazivKolone = gridNormativi.Columns[e.ColumnIndex].Name;
+            if (!Preracunavanje(e.RowIndex, e.ColumnIndex, NazivKolone, Fk_ZSD, Broj, true, ref DaliZadnjiRed, ref Red, ref Kolona))
+            {
+                e.Cancel = true;
+                return;
+            }
+            ZaPreracunavanje_FK_ZSD = Fk_ZSD;
+            ZaPeracunavanje_BrojDecimal = Broj;
+            ZaPreracunavanje_Kolona = NazivKolone;
+            ZaPreracunavanje_Red = e.RowIndex;
+            ZaPreracunavanje_Celija = e.ColumnIndex;
+        }
+
+        /// <summary>
+        /// Recalculates the edited row and the totals with the value the grid took, once the grid
+        /// has finished moving off the cell (the recalculation rewrites the bound rows).
+        /// </summary>
+        private void gridNormativi_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (ZaPreracunavanje_Red < 0) return;
+            BeginInvoke(new Action(() =>
+            {
+                bool DaliZadnjiRed = false;
+                int Red = ZaPreracunavanje_Red, Kolona = ZaPreracunavanje_Celija;
+                ZaPreracunavanje_Red = ZaPreracunavanje_Celija = -1;
+                Preracunavanje(Red, Kolona, ZaPreracunavanje_Kolona, ZaPreracunavanje_FK_ZSD, ZaPeracunavanje_BrojDecimal, false, ref DaliZadnjiRed, ref Red, ref Kolona);
+            }));
+        }
+
+        private void gridNormativi_SelectionChanged(object sender, EventArgs e)
+        {
+            if (!Zabrana_PromeneReda) PromenaReda();
+        }
     }
 }

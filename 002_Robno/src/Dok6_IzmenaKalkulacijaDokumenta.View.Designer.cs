@@ -268,6 +268,10 @@ namespace Robno
             this.gridNormativi.AllowUserToDeleteRows = false;
             this.gridNormativi.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridNormativi.Name = "gridNormativi";
+            this.gridNormativi.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gridNormativi.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.gridNormativi_CellValidating);
+            this.gridNormativi.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridNormativi_CellEndEdit);
+            this.gridNormativi.SelectionChanged += new System.EventHandler(this.gridNormativi_SelectionChanged);
             // 
             // grupaKumulativiNabavka
             // 
@@ -359,6 +363,7 @@ namespace Robno
             this.butSacuvaj.Name = "butSacuvaj";
             this.butSacuvaj.Size = new System.Drawing.Size(80, 34);
             this.butSacuvaj.Text = "Sačuvaj";
+            this.butSacuvaj.Click += new System.EventHandler(this.butSacuvaj_Click);
             // 
             // butPonisti
             // 

@@ -149,6 +149,39 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void IzmenaKalkulacijePreracunavaIzmenjenuCenuIUpisuje()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("Rb", typeof(int));
+            podaci.Columns.Add("ZSDID", typeof(long));
+            podaci.Columns.Add("Fk_ZSD", typeof(long));
+            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_217 Cena_220 Cena_275 Cena_410 Cena_411 "
+                + "Cena_2404 CenaDokument_2404 Cena_2405 Cena_2406 Cena_2407 CenaDokument_2407 Cena_2408 Cena_2409 Cena_ProdajnaBezPDV Cena_IRUC Cena_PRUC "
+                + "Vrednost_218 Vrednost_275 Vrednost_410 Vrednost_411").Split(' '))
+            {
+                podaci.Columns.Add(kolona, typeof(decimal));
+            }
+            podaci.Rows.Add(1, 11L, 11L, 10m, 100m, 100m, 100m, 100m, 20m, 20m);
+            podaci.Rows.Add(2, 12L, 12L, 5m, 40m, 40m, 40m, 40m, 10m, 10m);
+
+            using (Dok6_IzmenaKalkulacijaDokumenta forma = new Dok6_IzmenaKalkulacijaDokumenta(null, podaci, new DataTable(), new BibliotekaKlasa.EpDok6_VSL { KlasaDokumentaProdaje = "m0" }, null, "n1"))
+            {
+                forma.Show();
+                DataGridView stavke = Kontrola<DataGridView>(forma, "gridNormativi");
+                stavke.CurrentCell = stavke.Rows[0].Cells["kCena_216"];
+                stavke.BeginEdit(true);
+                stavke.EditingControl.Text = "120";
+                stavke.EndEdit();
+                Application.DoEvents();
+
+                // The invoice price 120 leaves a purchase price of 120 (no producer share): 10 x 120 + 5 x 40.
+                Assert.Equal(1400m.ToString("N2"), Kontrola<Label>(forma, "ed218").Text);
+                Kontrola<Button>(forma, "butSacuvaj").PerformClick();
+                Assert.True(forma.zDaliPromena);
+            }
+        }
+
+        [Fact]
         public void PretragaFaktureNalaziFakturuPoBrojuSaNjenimOtpremnicama()
         {
             // tests/Baza: invoice 15 of type 217001 is locked and has two delivery notes.
