@@ -37,6 +37,10 @@ namespace Robno
         /// True when the order's vehicle has no capacity, so no weights are tracked.
         /// </summary>
         private bool DaliBezTezine = false;
+        /// <summary>
+        /// The pre-loading order (its document), which the print-order button prints.
+        /// </summary>
+        private long Fk_NalogaZaUtovar = 0;
         #endregion
 
         #region Filter i brojaci
@@ -117,6 +121,24 @@ namespace Robno
 
         #region Podaci
         /// <summary>
+        /// A call of a pre-loading procedure with the company, language and user, and the chosen
+        /// warehouse, route and date.
+        /// </summary>
+        private SqlDataAdapter PredUtovarAdapter(string Procedura)
+        {
+            SqlDataAdapter myAdapter = new SqlDataAdapter(Procedura, Setuj.epConn);
+            myAdapter.SelectCommand.CommandType = CommandType.StoredProcedure;
+            myAdapter.SelectCommand.CommandTimeout = 0x7ffffffe;
+            myAdapter.SelectCommand.Parameters.Add("@Sifra_Preduzeca", SqlDbType.Int).Value = Europos.Init.AktivnoPreduzece.Sifra;
+            myAdapter.SelectCommand.Parameters.Add("@Jezik_Id", SqlDbType.Int).Value = Europos.Init.AktivanJezik.ID;
+            myAdapter.SelectCommand.Parameters.Add("@Kor_Id", SqlDbType.Int).Value = Europos.Init.AktivanKorisnik.ID;
+            myAdapter.SelectCommand.Parameters.Add("@Fk_OrgJed", SqlDbType.Int).Value = Fk_OrgJed;
+            myAdapter.SelectCommand.Parameters.Add("@Fk_Linija", SqlDbType.Int).Value = Fk_Linija;
+            myAdapter.SelectCommand.Parameters.Add("@Datum", SqlDbType.DateTime).Value = meConvert2DateTime(wDatum.Text).Date;
+            return myAdapter;
+        }
+
+        /// <summary>
         /// Reads the pre-loading order of the chosen warehouse, route and date: its number, driver,
         /// vehicle and capacity go to the header labels, and the expected weight, lock and printed
         /// flags come back through the refs. False when the order could not be read.
@@ -127,15 +149,7 @@ namespace Robno
             OcekivanaTezina = 0;
             Zakljucan = PrethodnoSeStampala = PrethodnoSeStampalaKomisioniranje = false;
 
-            SqlDataAdapter myAdapter = new SqlDataAdapter("sp_PredUtovar_OsnovniPodaci", Setuj.epConn);
-            myAdapter.SelectCommand.CommandType = CommandType.StoredProcedure;
-            myAdapter.SelectCommand.CommandTimeout = 0x7ffffffe;
-            myAdapter.SelectCommand.Parameters.Add("@Sifra_Preduzeca", SqlDbType.Int).Value = Europos.Init.AktivnoPreduzece.Sifra;
-            myAdapter.SelectCommand.Parameters.Add("@Jezik_Id", SqlDbType.Int).Value = Europos.Init.AktivanJezik.ID;
-            myAdapter.SelectCommand.Parameters.Add("@Kor_Id", SqlDbType.Int).Value = Europos.Init.AktivanKorisnik.ID;
-            myAdapter.SelectCommand.Parameters.Add("@Fk_OrgJed", SqlDbType.Int).Value = Fk_OrgJed;
-            myAdapter.SelectCommand.Parameters.Add("@Fk_Linija", SqlDbType.Int).Value = Fk_Linija;
-            myAdapter.SelectCommand.Parameters.Add("@Datum", SqlDbType.DateTime).Value = meConvert2DateTime(wDatum.Text).Date;
+            SqlDataAdapter myAdapter = PredUtovarAdapter("sp_PredUtovar_OsnovniPodaci");
             DataSet ds = new DataSet();
             try
             {
@@ -148,6 +162,7 @@ namespace Robno
                     K_InsOdstampan = meConvert2Int32(r["K_InsOdstampan"]);
                     PrethodnoSeStampala = K_InsOdstampan > 0;
                     PrethodnoSeStampalaKomisioniranje = meConvert2Int32(r["K_InsOdstampanKomisioniranje"]) > 0;
+                    Fk_NalogaZaUtovar = meConvert2Int64(r["Fk_NalogaZaUtovar"]);
                     NosivostKamiona = meConvert2Decimal(r["Nosivost"]);
                     DaliBezTezine = NosivostKamiona <= 0;
                     labBrojNaloga.Text = r["BrojNaloga"].ToString();
@@ -180,15 +195,7 @@ namespace Robno
         {
             molimSacekajte1.Visible = true;
             gridStavke.DataSource = null;
-            SqlDataAdapter myAdapter = new SqlDataAdapter("sp_PredUtovar_Stavke", Setuj.epConn);
-            myAdapter.SelectCommand.CommandType = CommandType.StoredProcedure;
-            myAdapter.SelectCommand.CommandTimeout = 0x7ffffffe;
-            myAdapter.SelectCommand.Parameters.Add("@Sifra_Preduzeca", SqlDbType.Int).Value = Europos.Init.AktivnoPreduzece.Sifra;
-            myAdapter.SelectCommand.Parameters.Add("@Jezik_Id", SqlDbType.Int).Value = Europos.Init.AktivanJezik.ID;
-            myAdapter.SelectCommand.Parameters.Add("@Kor_Id", SqlDbType.Int).Value = Europos.Init.AktivanKorisnik.ID;
-            myAdapter.SelectCommand.Parameters.Add("@Fk_OrgJed", SqlDbType.Int).Value = Fk_OrgJed;
-            myAdapter.SelectCommand.Parameters.Add("@Fk_Linija", SqlDbType.Int).Value = Fk_Linija;
-            myAdapter.SelectCommand.Parameters.Add("@Datum", SqlDbType.DateTime).Value = meConvert2DateTime(wDatum.Text).Date;
+            SqlDataAdapter myAdapter = PredUtovarAdapter("sp_PredUtovar_Stavke");
             DataTable dt = new DataTable();
             try
             {
@@ -204,6 +211,73 @@ namespace Robno
                 myAdapter.Dispose();
             }
             molimSacekajte1.Visible = false;
+        }
+
+        /// <summary>
+        /// Loads the documents of the chosen warehouse, route and date of the document types ticked
+        /// in TabelaVSL (read first); only their tick may be changed in the grid.
+        /// </summary>
+        private void PuniGridDokumenta()
+        {
+            string ParamVSL = string.Empty, ParamVSL1 = string.Empty, Greska = string.Empty;
+            gridDokumenta.DataSource = null;
+            TabelaVSL = new DataTable();
+            DataTable dt = new DataTable();
+            molimSacekajte1.Visible = true;
+            try
+            {
+                using (SqlDataAdapter myAdapter = PredUtovarAdapter("sp_PredUtovar_VrsteDokumenata"))
+                {
+                    myAdapter.Fill(TabelaVSL);
+                }
+                if (UpakujParametreVSL(ref ParamVSL, ref ParamVSL1, ref Greska))
+                {
+                    using (SqlDataAdapter myAdapter = PredUtovarAdapter("sp_PredUtovar_Dokumenta"))
+                    {
+                        myAdapter.SelectCommand.Parameters.Add("@ParamVSL", SqlDbType.NVarChar).Value = ParamVSL;
+                        myAdapter.SelectCommand.Parameters.Add("@ParamVSL1", SqlDbType.NVarChar).Value = ParamVSL1;
+                        myAdapter.Fill(dt);
+                    }
+                    gridDokumenta.DataSource = dt.DefaultView;
+                    foreach (DataGridViewColumn Kolona in gridDokumenta.Columns)
+                    {
+                        Kolona.ReadOnly = Kolona.DataPropertyName != "Oznaci";
+                    }
+                }
+                else
+                {
+                    PorukaDlg.PrikaziGresku(Greska);
+                }
+            }
+            catch (Exception ex)
+            {
+                PorukaDlg.PrikaziGresku(ex.Message);
+            }
+            molimSacekajte1.Visible = false;
+        }
+
+        /// <summary>
+        /// Puts the ticked documents (their Fk_Dokument, "~^"-separated) on the pre-loading order.
+        /// False, after the error, when they could not be written.
+        /// </summary>
+        private bool UpisDokumenata()
+        {
+            string ParamDokumenti = string.Join("~^", ((DataView)gridDokumenta.DataSource).Table.Rows.Cast<DataRow>()
+                .Where(r => meConvert2Bool(r["Oznaci"])).Select(r => meConvert2Int64(r["Fk_Dokument"]).ToString("0")));
+            try
+            {
+                using (SqlDataAdapter myAdapter = PredUtovarAdapter("sp_PredUtovar_Upis"))
+                {
+                    myAdapter.SelectCommand.Parameters.Add("@ParamDokumenti", SqlDbType.NVarChar).Value = ParamDokumenti;
+                    myAdapter.Fill(new DataTable());
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                PorukaDlg.PrikaziGresku(ex.Message);
+                return false;
+            }
         }
 
         /// <summary>

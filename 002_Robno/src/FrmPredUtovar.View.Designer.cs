@@ -69,6 +69,8 @@ namespace Robno
             this.tabControl1.Controls.Add(this.tabStavke);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControl1_Selecting);
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabDokumenta
             // 
@@ -130,8 +132,12 @@ namespace Robno
             // 
             this.konsLinija.Location = new System.Drawing.Point(8, 64);
             this.konsLinija.Name = "konsLinija";
+            this.konsLinija.ParameterID = "4";
             this.konsLinija.Size = new System.Drawing.Size(500, 24);
+            this.konsLinija.SPGetData = "sp_VratiNaziv";
+            this.konsLinija.Table = "m_Linija";
             this.konsLinija.TextID = "2272";
+            this.konsLinija.PoslePopunjavanjaPodataka += new RControls.UI.Controls.WConsult.WConsult.PoslePopunjavanjaPodatakaDelegat(this.konsLinija_PoslePopunjavanjaPodataka);
             // 
             // labNaslovBroj
             // 
@@ -238,9 +244,12 @@ namespace Robno
             this.gridDokumenta.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
             this.gridDokumenta.Location = new System.Drawing.Point(0, 130);
             this.gridDokumenta.Name = "gridDokumenta";
+            this.gridDokumenta.RowHeadersVisible = false;
             this.gridDokumenta.Size = new System.Drawing.Size(912, 540);
             this.gridDokumenta.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDokumenta_CellDoubleClick);
             this.gridDokumenta.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gridDokumenta_CellPainting);
+            this.gridDokumenta.CurrentCellDirtyStateChanged += new System.EventHandler(this.gridDokumenta_CurrentCellDirtyStateChanged);
+            this.gridDokumenta.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDokumenta_CellValueChanged);
             // 
             // kKomentar
             // 
@@ -303,6 +312,7 @@ namespace Robno
             this.butStampaNaloga.Name = "butStampaNaloga";
             this.butStampaNaloga.Size = new System.Drawing.Size(120, 40);
             this.butStampaNaloga.Text = "Štampa naloga";
+            this.butStampaNaloga.Click += new System.EventHandler(this.butStampaNaloga_Click);
             // 
             // gridStavke
             // 

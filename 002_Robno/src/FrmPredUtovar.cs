@@ -581,6 +581,65 @@ namespace Robno
             }
         }
 
+        /// <summary>
+        /// Once the route is chosen (after the warehouse), the order is read and its documents
+        /// listed.
+        /// </summary>
+        private void konsLinija_PoslePopunjavanjaPodataka(object source, RControls.UI.Controls.WConsult.WConsultEventArgs ea)
+        {
+            if (ValidacijaFiltera())
+            {
+                OsveziPodatkeONalogu();
+                PuniGridDokumenta();
+            }
+        }
+
+        private void gridDokumenta_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // A tick is taken at once, so the free capacity follows it.
+            if (gridDokumenta.IsCurrentCellDirty) gridDokumenta.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        private void gridDokumenta_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && DaliBezTezine == false) PisiNosivost();
+        }
+
+        /// <summary>
+        /// Moving on to the items puts the ticked documents on the order, once Validacija passes.
+        /// </summary>
+        private void tabControl1_Selecting(object sender, TabControlCancelEventArgs e)
+        {
+            if (e.TabPageIndex == (int)Enum_StatusUnosa.UnosDokumenata)
+            {
+                e.Cancel = !(Validacija() && UpisDokumenata());
+            }
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == (int)Enum_StatusUnosa.UnosDokumenata) PrikazStavki();
+        }
+
+        /// <summary>
+        /// Prints the pre-loading order as its document; the order is read again after, so that
+        /// once printed the focus moves on to the items.
+        /// </summary>
+        private void butStampaNaloga_Click(object sender, EventArgs e)
+        {
+            if (Fk_NalogaZaUtovar < 1)
+            {
+                PorukaDlg.PrikaziGresku(base.GetTekstPoruke(5522)); //"Nema podataka."
+                return;
+            }
+            using (Form Stampa = Europos.Factory.FormFactory.KreirajFormu("Robno", "Robno.RptStampaDokumenata", "", 0, 0, Fk_NalogaZaUtovar, 0, ""))
+            {
+                Stampa.ShowDialog(this);
+            }
+            OsveziPodatkeONalogu();
+            PrikazStavki();
+        }
+
         //Export xls
         private int CURRENT_DGV_ROWSCOUNT
         {

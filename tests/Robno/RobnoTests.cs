@@ -72,6 +72,28 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void PredUtovarIzabranomMagacinuILinijiCitaNalogIDokumenta()
+        {
+            // tests/Baza: warehouse 12 (id 120) and route 7 (id 70) have order 44 and two documents
+            // of the ticked document type 31.
+            using (FrmPredUtovar forma = new FrmPredUtovar())
+            {
+                forma.Show();
+                Kontrola<Control>(forma, "wDatum").Text = "2026-03-15";
+                foreach (string naziv in new[] { "konsOrgJed|12", "konsLinija|7" })
+                {
+                    RControls.UI.Controls.WConsult.WConsult kons = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, naziv.Split('|')[0]);
+                    kons.wEditBox1.Text = naziv.Split('|')[1];
+                    kons.Popuni();
+                }
+
+                Assert.Equal("44", Kontrola<Label>(forma, "labBrojNaloga").Text);
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridDokumenta").Rows.Count);
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void DokumentBezModelaStampeSeNeNudiZaStampu()
         {
             using (RptStampaDokumenata forma = new RptStampaDokumenata())
