@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using BazneKlase;
 using BibliotekaKlasa;
 using Europos;
+using Europos.DomenskiModel;
+using Europos.Kontroleri;
 using Europos.Systems.Configurations;
 
 namespace Start
@@ -26,7 +28,17 @@ namespace Start
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            NameValueCollection podesavanja = ConfigurationManager.AppSettings;
+            PostaviSesiju(ConfigurationManager.AppSettings);
+            BazneFunkcije.bfStartujFormu(args[0], args[1]);
+        }
+
+        /// <summary>
+        /// The session from the settings: company, year, user, language, database and whether this
+        /// installation is the head office; then from the database the year's id, the user's rights
+        /// and his organisational unit.
+        /// </summary>
+        public static void PostaviSesiju(NameValueCollection podesavanja)
+        {
             Init.AktivnoPreduzece.Sifra = int.Parse(podesavanja["AktivnoPreduzece"]);
             Init.AktivnaGodina.BrojGodine = int.Parse(podesavanja["AktivnaGodina"]);
             Init.AktivanKorisnik.ID = int.Parse(podesavanja["AktivanKorisnik"]);
@@ -40,7 +52,13 @@ namespace Start
             Setuj.pConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu(Class1.pImeBaze);
             Setuj.epConn.ConnectionString = Setuj.pConnectionString;
 
-            BazneFunkcije.bfStartujFormu(args[0], args[1]);
+            EpAplUtilities.EpDaLiSamHeadOffice = bool.Parse(podesavanja["HeadOffice"]);
+            Init.AktivnaGodina.ID = Administracija.NadjiPoslovnuGodinu(Init.AktivnoPreduzece.Sifra, Init.AktivnaGodina.BrojGodine);
+            Init.AktivanKorisnik.Korisnik.Prava = Administracija.VratiPravaKorisnika(Init.AktivanKorisnik.ID);
+            OrganizacionaJedinica orgJedinica = Init.AktivanKorisnik.AktivanKorisnikRadnik.OrgJedinica;
+            orgJedinica.Id = EpOrgJedinicaDefault.FK_ORGJEDINICA;
+            orgJedinica.Sifra = EpOrgJedinicaDefault.SIFRA_ORGJEDINICA;
+            orgJedinica.Naziv = EpOrgJedinicaDefault.NAZIV_ORGJEDINICA;
         }
     }
 }

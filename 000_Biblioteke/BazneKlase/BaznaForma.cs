@@ -291,12 +291,12 @@ namespace BazneKlase
         }
 
         /// <summary>
-        /// The date in the value's text; DateTime.MinValue when it is not a date.
+        /// The date in the value's text (dd.MM.yyyy as the forms write it, else the current
+        /// culture's); DateTime.MinValue when it is not a date.
         /// </summary>
         public DateTime meConvert2DateTime(object vrednost)
         {
-            DateTime datum;
-            return DateTime.TryParse(Convert.ToString(vrednost), out datum) ? datum : DateTime.MinValue;
+            return vrednost.KonvertujObjekatDatum();
         }
         #endregion
     }

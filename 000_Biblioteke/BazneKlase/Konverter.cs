@@ -5,7 +5,7 @@ namespace BazneKlase
 {
     /// <summary>
     /// Lenient conversions of values and field text: a value that is not of the type gives 0,
-    /// false or DateTime.MinValue. Dates are read in the current culture or as dd.MM.yyyy.
+    /// false or DateTime.MinValue. Dates are read as dd.MM.yyyy or in the current culture.
     /// </summary>
     public static class Konverter
     {
@@ -14,8 +14,8 @@ namespace BazneKlase
             if (vrednost is DateTime) return (DateTime)vrednost;
             string tekst = Convert.ToString(vrednost);
             DateTime datum;
-            if (DateTime.TryParse(tekst, out datum)) return datum;
-            return DateTime.TryParseExact(tekst, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out datum) ? datum : DateTime.MinValue;
+            if (DateTime.TryParseExact(tekst, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out datum)) return datum;
+            return DateTime.TryParse(tekst, out datum) ? datum : DateTime.MinValue;
         }
 
         public static int KonvertujObjekatInt(this object vrednost)

@@ -4,33 +4,33 @@ namespace BibliotekaKlasa
 {
     /// <summary>
     /// Lenient conversions of cell and field values: the value's text is converted, and text that
-    /// is not of the type gives 0, false or DateTime.MinValue. A null value throws, as ToString
-    /// does; DBNull has empty text and so gives the empty value.
+    /// is not of the type gives 0, false or DateTime.MinValue. Null and DBNull have empty text and
+    /// so give the empty value.
     /// </summary>
     public static class AspExt
     {
         public static int AspToInt32(this object vrednost)
         {
             decimal broj;
-            return decimal.TryParse(vrednost.ToString(), out broj) ? Convert.ToInt32(broj) : 0;
+            return decimal.TryParse(Convert.ToString(vrednost), out broj) ? Convert.ToInt32(broj) : 0;
         }
 
         public static short AspToInt16(this object vrednost)
         {
             decimal broj;
-            return decimal.TryParse(vrednost.ToString(), out broj) ? Convert.ToInt16(broj) : (short)0;
+            return decimal.TryParse(Convert.ToString(vrednost), out broj) ? Convert.ToInt16(broj) : (short)0;
         }
 
         public static long AspToInt64(this object vrednost)
         {
             decimal broj;
-            return decimal.TryParse(vrednost.ToString(), out broj) ? Convert.ToInt64(broj) : 0;
+            return decimal.TryParse(Convert.ToString(vrednost), out broj) ? Convert.ToInt64(broj) : 0;
         }
 
         public static decimal AspToDecimal(this object vrednost)
         {
             decimal broj;
-            return decimal.TryParse(vrednost.ToString(), out broj) ? broj : 0;
+            return decimal.TryParse(Convert.ToString(vrednost), out broj) ? broj : 0;
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace BibliotekaKlasa
         /// </summary>
         public static bool AspToBoolean(this object vrednost)
         {
-            string tekst = vrednost.ToString();
+            string tekst = Convert.ToString(vrednost);
             bool da;
             if (bool.TryParse(tekst, out da)) return da;
             decimal broj;
@@ -49,7 +49,7 @@ namespace BibliotekaKlasa
         {
             if (vrednost is DateTime) return (DateTime)vrednost;
             DateTime datum;
-            return DateTime.TryParse(vrednost.ToString(), out datum) ? datum : DateTime.MinValue;
+            return DateTime.TryParse(Convert.ToString(vrednost), out datum) ? datum : DateTime.MinValue;
         }
 
         /// <summary>

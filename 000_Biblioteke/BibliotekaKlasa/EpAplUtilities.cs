@@ -6,7 +6,7 @@ namespace BibliotekaKlasa
     /// <summary>
     /// Settings of the running program the controls and screens read: the colour theme, the
     /// culture of dates and numbers, the active form, and whether the program runs at the head
-    /// office (where it works on the central database directly).
+    /// office (where it works on the central database directly), which the start sets.
     /// </summary>
     public static class EpAplUtilities
     {

@@ -5,8 +5,8 @@ using System.Linq;
 namespace BibliotekaKlasa
 {
     /// <summary>
-    /// The organisational units the active user works in (sp_VratiOrgJediniceKorisnika: key, code,
-    /// name and whether it is the user's default), and the default one: the unit marked as
+    /// The organisational units the active user works in (sp_VratiOrgJediniceKorisnika: key fk_orgjed,
+    /// code, name and whether it is the user's default), and the default one: the unit marked as
     /// default, or the first. With no units the key and code are 0 and the name is empty.
     /// </summary>
     public static class EpOrgJedinicaDefault
@@ -26,7 +26,7 @@ namespace BibliotekaKlasa
 
         public static int FK_ORGJEDINICA
         {
-            get { DataRow r = Podrazumevana(); return r != null ? r["Pk_Id"].AspToInt32() : 0; }
+            get { DataRow r = Podrazumevana(); return r != null ? r["fk_orgjed"].AspToInt32() : 0; }
         }
 
         public static int SIFRA_ORGJEDINICA

@@ -2388,9 +2388,7 @@ namespace Robno
                 myCommand.SelectCommand.CommandTimeout = 2147483646;
                 myCommand.SelectCommand.Parameters.Add("@Sifra_Preduzeca", SqlDbType.Int).Value = Europos.Init.AktivnoPreduzece.Sifra;
 
-                // The value is sent as a bit parameter, so it reaches the procedure only as 0 or
-                // 1.
-                myCommand.SelectCommand.Parameters.Add("@Kor_Id", SqlDbType.Bit).Value = Europos.Init.AktivanKorisnik.ID;
+                myCommand.SelectCommand.Parameters.Add("@Kor_Id", SqlDbType.Int).Value = Europos.Init.AktivanKorisnik.ID;
 
                 DataSet ds = new DataSet();
                 try

@@ -58,14 +58,15 @@ namespace Tests.Bazne
         }
 
         /// <summary>
-        /// Cell values: text that is not a number gives 0, DBNull gives 0, a null cell throws.
+        /// Cell values: text that is not a number gives 0, DBNull gives 0, and so does the missing
+        /// key of an e-delivery note when no row is selected (message 492 instead of a crash).
         /// </summary>
         [Fact]
         public void AspKonverzijaPraznogINepostojecegPodatka()
         {
             Assert.Equal(0, "abc".AspToInt32());
             Assert.Equal(0L, DBNull.Value.AspToInt64());
-            Assert.Throws<NullReferenceException>(() => ((object)null).AspToInt32());
+            Assert.Equal(0L, new Robno.EpH_SEOP_Dokument().Fk_Dokument.AspToInt64());
         }
 
         /// <summary>

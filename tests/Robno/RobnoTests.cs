@@ -1,7 +1,11 @@
+using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BazneKlase;
+using Europos;
 using Europos.Systems.Configurations;
 using Robno;
 using Xunit;
@@ -96,5 +100,44 @@ namespace Tests.RobnoEkrani
                 forma.Close();
             }
         }
-    }
+
+        /// <summary>
+        /// The date the screen writes (dd.MM.yyyy) goes out as that day whatever the culture.
+        /// </summary>
+        [Fact]
+        public void FinalniPrijemniListoviSaljuDatumKakoGaEkranPise()
+        {
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (Dok6_FormiranjeFinalnihPrijemnihListova forma = new Dok6_FormiranjeFinalnihPrijemnihListova(new DateTime(2026, 11, 5), "", false, new DataTable()))
+                {
+                    Assert.Equal(new DateTime(2026, 11, 5), forma.meConvert2DateTime(Kontrola<Control>(forma, "EdDatum").Text));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        /// <summary>
+        /// The document kinds' settings are read for the user's id (user 7 has a row in tests/Baza).
+        /// </summary>
+        [Fact]
+        public void KonfiguracijeVrstaDokumenataSeCitajuZaKorisnika()
+        {
+            int korisnik = Init.AktivanKorisnik.ID;
+            Init.AktivanKorisnik.ID = 7;
+            try
+            {
+                Assert.Single(new UnosDokumenataUtil.UnosDokumenataHelper().VSL_CONFIG_LIST);
+            }
+            finally
+            {
+                Init.AktivanKorisnik.ID = korisnik;
+            }
+        }
+}
 }

@@ -1,13 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using Europos.PoslovneKlase;
 using Europos.Systems.Configurations;
 
 namespace Europos.Kontroleri
 {
     /// <summary>
-    /// Reads the program's administration data (the form registry) from the HUBIE database.
+    /// Reads the program's administration data (the form registry, business years, user rights)
+    /// from the HUBIE database.
     /// </summary>
     public static class Administracija
     {
@@ -16,14 +19,8 @@ namespace Europos.Kontroleri
         /// </summary>
         public static FormaHubie NadjiFormuPoNazivu(string nazivForme)
         {
-            DataTable dt = new DataTable();
-            using (SqlConnection conn = new SqlConnection(AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE")))
-            using (SqlDataAdapter da = new SqlDataAdapter("sp_NadjiFormuPoNazivu", conn))
-            {
-                da.SelectCommand.CommandType = CommandType.StoredProcedure;
-                da.SelectCommand.Parameters.Add("@NazivForme", SqlDbType.NVarChar, 128).Value = nazivForme;
-                da.Fill(dt);
-            }
+            DataTable dt = VratiTabelu("sp_NadjiFormuPoNazivu",
+                new SqlParameter("@NazivForme", SqlDbType.NVarChar, 128) { Value = nazivForme });
 
             if (dt.Rows.Count == 0)
             {
@@ -42,6 +39,40 @@ namespace Europos.Kontroleri
                 NivoPristupZaIzmenu = r["NivoPristupZaIzmenu"] == DBNull.Value ? 0 : Convert.ToInt32(r["NivoPristupZaIzmenu"]),
                 NazivBaze = Convert.ToString(r["NazivBaze"])
             };
+        }
+
+        /// <summary>
+        /// Database id of the company's business year with the given number; 0 when there is none.
+        /// </summary>
+        public static int NadjiPoslovnuGodinu(int sifraPreduzeca, int brojGodine)
+        {
+            DataTable dt = VratiTabelu("sp_NadjiPoslovnuGodinu",
+                new SqlParameter("@Sifra_Preduzeca", SqlDbType.Int) { Value = sifraPreduzeca },
+                new SqlParameter("@Godina", SqlDbType.Int) { Value = brojGodine });
+            return dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0]["Id"]);
+        }
+
+        /// <summary>
+        /// The numbers of the rights the user holds.
+        /// </summary>
+        public static List<int> VratiPravaKorisnika(int korId)
+        {
+            DataTable dt = VratiTabelu("sp_VratiPravaKorisnika",
+                new SqlParameter("@Kor_Id", SqlDbType.Int) { Value = korId });
+            return dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Pravo"])).ToList();
+        }
+
+        private static DataTable VratiTabelu(string procedura, params SqlParameter[] parametri)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection conn = new SqlConnection(AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE")))
+            using (SqlDataAdapter da = new SqlDataAdapter(procedura, conn))
+            {
+                da.SelectCommand.CommandType = CommandType.StoredProcedure;
+                da.SelectCommand.Parameters.AddRange(parametri);
+                da.Fill(dt);
+            }
+            return dt;
         }
     }
 }
