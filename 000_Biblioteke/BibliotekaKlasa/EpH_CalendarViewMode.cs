@@ -2,8 +2,8 @@ namespace BibliotekaKlasa
 {
     /// <summary>
     /// What the planner calendar shows: a day, a work week, a week, a month (also keeping the
-    /// hours), a schedule, or an agenda list. MONTH and Workweek are other names of Month and
-    /// WorkWeek.
+    /// hours), or the schedule of a day. MONTH, Workweek and Agenda are other names of Month,
+    /// WorkWeek and Schedule.
     /// </summary>
     public enum EpH_CalendarViewMode
     {
@@ -15,6 +15,6 @@ namespace BibliotekaKlasa
         MONTH = Month,
         MonthPreserveHours,
         Schedule,
-        Agenda
+        Agenda = Schedule
     }
 }

@@ -1,10 +1,10 @@
 namespace BibliotekaKlasa
 {
     /// <summary>
-    /// Kind of drop-down menu a split button shows.
+    /// Kind of drop-down menu a split button shows. Default is the tool strip menu.
     /// </summary>
     public enum EpH_DropMenuStyle
     {
-        None, Default, ToolStripMenu, ToolStripMenuItemsBold, Bez_Utiecanja
+        None, ToolStripMenu, Default = ToolStripMenu, ToolStripMenuItemsBold, Bez_Utiecanja
     }
 }

@@ -326,6 +326,7 @@ namespace evveVel
 
             // Event handler za otvaranje context menu-a
             contextMenu.Opening += ContextMenu_Opening;
+            ContextMenuStrip = contextMenu;
         }
         /// <summary>
         /// Cut

@@ -244,7 +244,7 @@ namespace evveVel
 
             if (DAY_ITEMS.Count > 0)
             {
-                EpH_CalendarItem item = DAY_ITEMS.OfType<EpH_CalendarItem>().Where(p => p.Event_ID.ToString().ToUpper().Equals(DGV.CurrentRow.Cells["kDGV_Event_ID"].Value.ToString().ToUpper())).First();
+                EpH_CalendarItem item = DAY_ITEMS.OfType<EpH_CalendarItem>().Where(p => p.Event_ID.ToString().ToUpper().Equals(DGV.CurrentRow.Cells[kZAD_Event_ID.Name].Value.ToString().ToUpper())).First();
                 if (item != null)
                 {
                     DialogResult = System.Windows.Forms.DialogResult.Yes;
@@ -265,7 +265,7 @@ namespace evveVel
 
             if (DAY_ITEMS.Count > 0)
             {
-                EpH_CalendarItem item = DAY_ITEMS.OfType<EpH_CalendarItem>().Where(p => p.Event_ID.ToString().ToUpper().Equals(DGV.CurrentRow.Cells["kDGV_Event_ID"].Value.ToString().ToUpper())).First();
+                EpH_CalendarItem item = DAY_ITEMS.OfType<EpH_CalendarItem>().Where(p => p.Event_ID.ToString().ToUpper().Equals(DGV.CurrentRow.Cells[kZAD_Event_ID.Name].Value.ToString().ToUpper())).First();
                 if (item != null)
                 {
                     DialogResult = System.Windows.Forms.DialogResult.Yes;

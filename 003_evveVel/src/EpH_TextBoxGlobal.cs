@@ -12,7 +12,8 @@ namespace evveVel
     /// Text box of the EpH_ controls. XEpDataType decides what it holds: a date (DT), a time (TS),
     /// a number (NumericValue) or text. The typed value is read from the text when the box is
     /// validated and written back in its standard form; a value outside the rules of the box
-    /// (negative, zero, range, digits, empty) is refused and the old value returns. Each new value
+    /// (negative, zero, range, digits) is refused and the old value returns; an empty box is
+    /// left to the form's checks (EpH_RequiredValueChecked). Each new value
     /// is copied into parameter pKojiSamRedniBrojIUParametra of pKojaInsKomanda and
     /// pKojaUpdKomanda.
     /// </summary>
@@ -675,11 +676,6 @@ namespace evveVel
                 return;
             string tekst = Text.Trim();
             bool prazno = tekst.Length == 0;
-            if (prazno && !allowNullValue)
-            {
-                e.Cancel = true;
-                return;
-            }
             if (JeDatum(xEpDataType))
             {
                 DateTime? d = ProcitajDatum(tekst);

@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BazneKlase;
 using BibliotekaKlasa;
@@ -104,6 +108,114 @@ namespace Tests.evvevel
                 EpH_MS_ACP_Custom_Konsult oj = (EpH_MS_ACP_Custom_Konsult)dijalog.Controls.Find("MS_OJ_FLT", true)[0];
                 Assert.Equal(9, oj.CUSTOM_PODATAK.ID);
                 Assert.Equal("Magacin", oj.XNaziv);
+            }
+        }
+
+        private static void Mis(Control kontrola, string metoda, int klikova, int x, int y)
+        {
+            typeof(Control).GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(kontrola, new object[] { new MouseEventArgs(MouseButtons.Left, klikova, x, y, 0) });
+        }
+
+        [Fact]
+        public void KalendarCrtaDanIPrimaMis()
+        {
+            DateTime sutra = DateTime.Today.AddDays(1);
+            EpH_CalendarItem item = new EpH_CalendarItem { NazivEventa = "Popis", Start = sutra.AddHours(10), End = sutra.AddHours(11) };
+            using (Form forma = new Form { ClientSize = new Size(700, 600) })
+            {
+                EpH_CalendarControl kalendar = new EpH_CalendarControl { Size = new Size(700, 600), HourHeight = 20 };
+                forma.Controls.Add(kalendar);
+                kalendar.BeginInit();
+                kalendar.EndInit();
+                kalendar.StartDate = sutra;
+                kalendar.AddItem(item);
+                List<string> dogadjaji = new List<string>();
+                kalendar.ItemClicked += (s, e) => dogadjaji.Add("klik " + e.Item.NazivEventa);
+                kalendar.ItemDoubleClicked += (s, e) => dogadjaji.Add("dupli " + e.Item.NazivEventa);
+                kalendar.EmptyCellDoubleClicked += (s, e) => dogadjaji.Add("prazna " + e.StartDateTime.TimeOfDay);
+                kalendar.ItemMoved += (s, e) => dogadjaji.Add("pomeren " + e.OriginalStart.TimeOfDay + " " + e.Item.Start.TimeOfDay);
+                forma.Show();
+                kalendar.Refresh();
+
+                // Under the day headers and the all-day band (70 px) an hour is 20 px: 10:00 is at y 270.
+                Mis(kalendar, "OnMouseDown", 1, 110, 275);
+                Assert.Same(item, kalendar.GetSelectedItem());
+                Mis(kalendar, "OnMouseMove", 0, 110, 300);
+                Mis(kalendar, "OnMouseUp", 1, 110, 355);
+                kalendar.Refresh();
+                Mis(kalendar, "OnMouseDoubleClick", 2, 110, 355);
+                Mis(kalendar, "OnMouseDown", 1, 110, 395);
+                Mis(kalendar, "OnMouseDoubleClick", 2, 110, 395);
+
+                Assert.Equal(new[] { "klik Popis", "pomeren 10:00:00 14:00:00", "dupli Popis", "prazna 16:00:00" }, dogadjaji);
+                Assert.Equal(sutra.AddHours(15), item.End);
+            }
+        }
+
+        [Fact]
+        public void RasporedIdeDanPoDan()
+        {
+            EpH_CalendarControl kalendar = new EpH_CalendarControl();
+            kalendar.ViewMode = EpH_CalendarViewMode.Schedule;
+            kalendar.StartDate = new DateTime(2026, 5, 6);
+            kalendar.NextPeriod();
+            Assert.Equal(new DateTime(2026, 5, 7), kalendar.StartDate);
+        }
+
+        [Fact]
+        public void MeniRibonaMenjaTemu()
+        {
+            using (Form forma = new Form())
+            {
+                EpH_CalendarControl_Ribbon ribon = new EpH_CalendarControl_Ribbon { ShowCalendarTheme = true };
+                forma.Controls.Add(ribon);
+                ribon.XCALENDAR = new EpH_CalendarControl();
+                forma.Show();
+                try
+                {
+                    Control funkcije = ribon.Controls.Find("btnFunkcije", true)[0];
+                    funkcije.ContextMenuStrip.Items.OfType<EpH_ContextStripMenuItem>().First(i => i.CUSTOM_PODATAK.ID == 222220).PerformClick();
+                    Assert.Equal(EpH_CalendarThemeType.CalendarDarkBlueTheme, CalendarTheme.CurrentType);
+                }
+                finally
+                {
+                    CalendarTheme.SetTheme(EpH_CalendarThemeType.CalendarLightBlueTheme);
+                }
+            }
+        }
+
+        [Fact]
+        public void PregledOtvaraIBriseIzabraniDogadjaj()
+        {
+            DateTime dan = DateTime.Today.AddDays(1);
+            List<EpH_CalendarItem> stavke = new List<EpH_CalendarItem>
+            {
+                new EpH_CalendarItem { NazivEventa = "A", Start = dan.AddHours(9), End = dan.AddHours(10) },
+                new EpH_CalendarItem { NazivEventa = "B", Start = dan.AddHours(9), End = dan.AddHours(10) }
+            };
+            foreach (string dugme in new[] { "btnOpen", "butDelete" })
+            {
+                using (EpH_CalendarEvent_OverflowPreview pregled = new EpH_CalendarEvent_OverflowPreview(dan, stavke))
+                {
+                    pregled.Show();
+                    pregled.DGV.CurrentCell = pregled.DGV.Rows[1].Cells[0];
+                    ((Button)pregled.Controls.Find(dugme, true)[0]).PerformClick();
+                    object[] rezultat = (object[])pregled.RETURN_VALUE;
+                    Assert.Equal(dugme == "btnOpen" ? EpH_CalendarAction.OpenItem : EpH_CalendarAction.DeleteItem, rezultat[0]);
+                    Assert.Same(stavke[1], rezultat[1]);
+                }
+            }
+        }
+
+        [Fact]
+        public void PrazanNazivDogadjajaPustaFokus()
+        {
+            using (EpH_CalendaEvent_InsUpdDel dijalog = new EpH_CalendaEvent_InsUpdDel())
+            {
+                dijalog.Show();
+                // The empty title box lets the focus go; the dialog's OK answers for it (8605).
+                Assert.True(dijalog.ValidateChildren());
             }
         }
     }
