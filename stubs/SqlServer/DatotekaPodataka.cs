@@ -78,7 +78,7 @@ namespace Stubs.SqlServer
         public byte[] Parametri()
         {
             var redovi = new List<string[]> { new[] { "@RETURN_VALUE", "4", "8", string.Empty, string.Empty, string.Empty } };
-            string[] tipovi = { "bigint", "bit", string.Empty, string.Empty, "datetime", "decimal", "float", string.Empty, "int", "money", string.Empty, string.Empty, "nvarchar", string.Empty, "uniqueidentifier", string.Empty, "smallint", string.Empty, string.Empty, string.Empty, "tinyint" };
+            string[] tipovi = { "bigint", string.Empty, "bit", string.Empty, "datetime", "decimal", "float", string.Empty, "int", "money", string.Empty, string.Empty, "nvarchar", string.Empty, "uniqueidentifier", string.Empty, "smallint", string.Empty, string.Empty, string.Empty, "tinyint" };
             var vidjeni = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (Skup skup in skupovi)
             {
