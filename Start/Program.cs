@@ -35,6 +35,9 @@ namespace Start
             Setuj.pPoslovnaGodina = podesavanja["AktivnaGodina"];
             Setuj.pSifraUsera = podesavanja["AktivanKorisnik"];
             Setuj.pGlavniJezik = Init.AktivanJezik.ID;
+            // The program reads and writes dates and numbers in its language's culture.
+            Setuj.pGlavniJezikLcId = int.Parse(podesavanja["AktivanJezikLcId"]);
+            EpControls.Util.Globalizacija.mePromeniKulturu(Setuj.pGlavniJezikLcId.ToString());
 
             Class1.pImeBaze = podesavanja["ImeBaze"];
             Setuj.pConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu(Class1.pImeBaze);

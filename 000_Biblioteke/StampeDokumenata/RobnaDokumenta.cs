@@ -9,10 +9,11 @@ using EpControls.Data;
 namespace StampeDokumenata
 {
     /// <summary>
-    /// Prints goods documents without a screen: the document's data (sp_GetDokumentPodaci) goes
-    /// into its print model, a report in the program's ExternalReports folder, which is sent to a
-    /// printer or exported to PDF. The model is NazivModelaStampe, or, with GledamBazuZaModele, the
-    /// first model of the document's type (sp_VratiModeliStampeVSL).
+    /// Prints goods documents without a screen: the document's print data (sp_RptDokumentStampa)
+    /// goes into its print model, a report in the program's ExternalReports folder, which is sent
+    /// to a printer or exported to PDF. The model is NazivModelaStampe, or, with
+    /// GledamBazuZaModele, the first model of the document's type (sp_GetDokumentPodaci gives the
+    /// type, sp_VratiModeliStampeVSL its models).
     /// </summary>
     public static class RobnaDokumenta
     {
@@ -91,9 +92,15 @@ namespace StampeDokumenata
                 if (string.IsNullOrEmpty(model))
                     throw new InvalidOperationException(parametri.Fk_Dokument.ToString());
 
+                DataSet stampa = Procitaj("sp_RptDokumentStampa", new object[,]
+                    {
+                        { "@sifra_preduzeca", parametri.SifraPreduzeca },
+                        { "@jezik_id", parametri.JezikID },
+                        { "@fk_dokument", parametri.Fk_Dokument }
+                    });
                 ReportDocument report = new ReportDocument();
                 report.Load(Path.Combine(Path.Combine(Path.Combine(Application.StartupPath, "ExternalReports"), modul), model + ".rpt"));
-                report.SetDataSource(podaci);
+                report.SetDataSource(stampa);
                 return report;
             }
             catch

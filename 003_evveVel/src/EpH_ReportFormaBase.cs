@@ -128,7 +128,7 @@ namespace evveVel
         private bool epH_NaDanUmestoPeriod = false;
         /// <summary>
         /// The report is for one day (tbDatumDo_FLT) rather than a period; the "from" date is
-        /// hidden.
+        /// hidden and the day takes its place.
         /// </summary>
         [Category("EuroPos"), DefaultValue(false)]
         public bool EpH_NaDanUmestoPeriod
@@ -138,6 +138,11 @@ namespace evveVel
             {
                 epH_NaDanUmestoPeriod = value;
                 labtbDatumOd_FLT.Visible = tbDatumOd_FLT.Visible = !value;
+                if (value)
+                {
+                    labtbDatumDo_FLT.Location = labtbDatumOd_FLT.Location;
+                    tbDatumDo_FLT.Location = tbDatumOd_FLT.Location;
+                }
             }
         }
 
@@ -209,10 +214,11 @@ namespace evveVel
                 }
                 wDataSet1 = podaci;
                 DGV.AutoGenerateColumns = false;
+                DGV.Columns.Clear();
                 DGV.DataSource = podaci.Tables.Count > 0 ? podaci.Tables[0] : null;
-                tbUcitani.Text = DGV.Rows.Count.ToString();
                 OnEpH_ReportFormaBase_AfterFillDataSet(new EpH_ReportFormaBase_AfterFillDataSetEventArgs(podaci));
                 OnEpH_ReportFormaBase_FormatDgv(new EpH_ReportFormaBase_FormatDgvEventArgs());
+                tbUcitani.Text = DGV.Rows.Count.ToString();
                 GRUPISANJE.PonoviGrupisanje();
             }
             finally
@@ -369,7 +375,9 @@ namespace evveVel
             this.panFilter.Controls.Add(this.butIzlaz);
             this.panFilter.Dock = DockStyle.Fill;
             this.panFilter.EpHeaderHeight = 0;
+            this.panFilter.Location = new Point(0, 0);
             this.panFilter.Name = "panFilter";
+            this.panFilter.Size = new Size(1018, 140);
             this.panFilter.TabIndex = 0;
             // 
             // panPeriod_FLT

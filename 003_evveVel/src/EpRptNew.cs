@@ -8,7 +8,9 @@ namespace evveVel
 {
     /// <summary>
     /// Base of the newer report screens: a BaznaForma with the "please wait" panel and the data
-    /// set, adapter and select command the screen fills its report data with.
+    /// set, adapter and select command the screen fills its report data with. The data set holds
+    /// Lexeme_Report (text columns lex1 to lex100), whose row the screen fills with the report's
+    /// captions and header values.
     /// </summary>
     public class EpRptNew : BaznaForma
     {
@@ -20,6 +22,9 @@ namespace evveVel
         public EpRptNew()
         {
             this.wDataSet1 = new DataSet("wDataSet1");
+            DataTable lekseme = this.wDataSet1.Tables.Add("Lexeme_Report");
+            for (int i = 1; i <= 100; i++)
+                lekseme.Columns.Add("lex" + i, typeof(string));
             this.wSelectCommand1 = new SqlCommand();
             this.wDataAdapter1 = new SqlDataAdapter(this.wSelectCommand1);
             this.molimSacekajte1 = new MolimSacekajte();

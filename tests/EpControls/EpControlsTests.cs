@@ -43,6 +43,20 @@ namespace Tests.EpControls
             parametri.BaciGresku = true;
             Assert.Throws<InvalidOperationException>(() => RobnaDokumenta.ExportPDF_Base64String_RobDok(parametri, null));
         }
+
+        [Fact]
+        public void StampaDokumentaCitaStavkeDokumenta()
+        {
+            // tests/Baza: the print data of document 5012 (a delivery note printed from the FIFO
+            // card) holds two items; the model is a placeholder file in the output.
+            ParametriZaStampu parametri = new ParametriZaStampu { Fk_Dokument = 5012, NazivModelaStampe = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExternalReports", "Robno", "IzlaznaOtpremnica") };
+            int brojKopija;
+
+            using (CrystalDecisions.CrystalReports.Engine.ReportDocument report = RobnaDokumenta.KreirajReport(parametri, "Robno", out brojKopija))
+            {
+                Assert.Equal(new object[] { "1001", "1002" }, ((System.Data.DataSet)report.DataSource).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["SifraArtikla"]));
+            }
+        }
     }
 
     public class EpControlsTests

@@ -1,7 +1,12 @@
+using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BazneKlase;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
 using Europos.Systems.Configurations;
 using Robno;
 using Xunit;
@@ -111,6 +116,103 @@ namespace Tests.RobnoEkrani
                 Assert.Equal("Zaključana", Kontrola<Label>(forma, "labZakljucan").Text);
                 Assert.Equal(2, Kontrola<DataGridView>(forma, "gridNormativi").Rows.Count);
                 forma.Close();
+            }
+        }
+
+        [Fact]
+        public void KnjigaIFPrikazujeRedovePeriodaSaZaglavljemIzveštaja()
+        {
+            // tests/Baza: two invoices of November 2026. The start runs the program in its
+            // language's culture, where the period's dates read dd.MM.yyyy.
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
+            try
+            {
+                using (RptKnjigaIF forma = new RptKnjigaIF())
+                {
+                    forma.Show();
+                    RControls.UI.Controls.WPeriod.WPeriod period = Kontrola<RControls.UI.Controls.WPeriod.WPeriod>(forma, "wPeriod1");
+                    period.DateFrom = "01.11.2026";
+                    period.DateUntil = "30.11.2026";
+                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed").wCheckBox1.Checked = true;
+                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "wConsultPartner").wCheckBox1.Checked = true;
+                    ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
+
+                    DataSet izvestaj = (DataSet)((ReportDocument)Kontrola<CrystalReportViewer>(forma, "crystalReportViewer1").ReportSource).DataSource;
+                    Assert.Equal(new[] { "IF-101", "IF-102" }, izvestaj.Tables["sp_RptKnjigaIFobrazac"].Rows.Cast<DataRow>().Select(r => r["BrojRacuna_3"]));
+                    Assert.Equal("01.11.2026 - 30.11.2026", izvestaj.Tables["Lexeme_Report"].Rows[0]["lex34"]);
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void SpecifikacijaTrebovanjaImaDugmadUProzoruIPrikazujeSabraneStavke()
+        {
+            using (RptSpecifikacijaTrebovanjaKP forma = new RptSpecifikacijaTrebovanjaKP())
+            {
+                forma.Show();
+                Control filter = Kontrola<Control>(forma, "panFilter");
+                Control period = Kontrola<Control>(forma, "panPeriod_FLT");
+
+                Assert.All(new[] { "butPrimeniFilter", "butFunkcije", "butIzlaz", "MS_OJ_FLT" }, n => Assert.True(Kontrola<Control>(forma, n).Right <= filter.ClientSize.Width));
+                Assert.True(Kontrola<Control>(forma, "tbDatumDo_FLT").Right <= period.ClientSize.Width);
+                forma.MS_OJ_FLT.EpH_SelectAll = true;
+                forma.butPrimeniFilter.PerformClick();
+
+                Assert.Equal("3", forma.tbUcitani.Text);
+                Assert.Equal("49.5", Convert.ToDecimal(((DataTable)forma.DGV_TOTAL.DataSource).Rows[0]["BrojStavki"]).ToString(CultureInfo.InvariantCulture));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void OtkljucaniDokumentiZadrzavajuKoloneIBrojeRedovePriPonovnomUpitu()
+        {
+            using (EpPregledOtkljucanihDokumenata_CentralnaEvidencija forma = new EpPregledOtkljucanihDokumenata_CentralnaEvidencija())
+            {
+                forma.Show();
+                forma.butPrimeniFilter.PerformClick();
+                forma.butPrimeniFilter.PerformClick();
+
+                Assert.Equal(35, forma.DGV.Columns.Count);
+                Assert.Equal("2", forma.tbUcitani.Text);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void AnalizaStampiNaVodiOdstampaneDokumente()
+        {
+            // The dates of the filter must fall in the business year.
+            string godina = Setuj.pPoslovnaGodina;
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Setuj.pPoslovnaGodina = DateTime.Now.Year.ToString();
+            try
+            {
+                using (AnalizaStampi forma = new AnalizaStampi())
+                {
+                    forma.Show();
+                    Kontrola<evveVel.EpCheckBox>(forma, "chkSveOrgJedinice").DaLiTrue = true;
+                    Kontrola<Button>(forma, "ButtUpit").PerformClick();
+                    DataGrid grid = Kontrola<DataGrid>(forma, "dgAnaliza");
+
+                    Assert.Equal(new[] { "sifraAlfaDokument", "brojDokumenta", "NazivNosilacZaliha", "datumDokumenta", "BrojStampanja" },
+                        grid.TableStyles["sp_RptOdstampanaDokumenta"].GridColumnStyles.Cast<DataGridColumnStyle>().Select(k => k.MappingName));
+                    Assert.Equal(3, ((DataSet)grid.DataSource).Tables["sp_RptOdstampanaDokumenta"].Rows.Count);
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Setuj.pPoslovnaGodina = godina;
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
             }
         }
     }

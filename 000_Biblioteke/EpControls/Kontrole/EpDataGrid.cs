@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -11,7 +12,8 @@ namespace EpControls.Kontrole
     /// <summary>
     /// The grid of the older screens. When its data client brings new data the grid builds a table
     /// style with a column for each column of the result and raises EpDataGridTableStyleChange, so
-    /// the screen can shape the columns, before it shows the data.
+    /// the screen can shape the columns, before it shows the data. A column the screen adds itself
+    /// takes the place of the result's column of that name.
     /// </summary>
     public class EpDataGrid : DataGrid
     {
@@ -84,16 +86,29 @@ namespace EpControls.Kontrole
             }
             DataGridTableStyle stil = new DataGridTableStyle();
             stil.MappingName = tabela;
+            List<DataGridColumnStyle> kolone = new List<DataGridColumnStyle>();
             foreach (DataColumn kolona in ds.Tables[tabela].Columns)
             {
                 DataGridTextBoxColumn kolonaStila = new DataGridTextBoxColumn();
-                kolonaStila.MappingName = kolona.ColumnName;
                 kolonaStila.HeaderText = kolona.ColumnName;
                 kolonaStila.NullText = string.Empty;
                 stil.GridColumnStyles.Add(kolonaStila);
+                kolone.Add(kolonaStila);
             }
             if (EpDataGridTableStyleChange != null)
                 EpDataGridTableStyleChange(this, new EpDataGridTableStyleEventArgs(stil));
+            // A column the screen did not map gets its result column, unless the screen has put
+            // its own column for that one in the style.
+            for (int i = 0; i < kolone.Count; i++)
+            {
+                if (kolone[i].MappingName.Length > 0)
+                    continue;
+                string naziv = ds.Tables[tabela].Columns[i].ColumnName;
+                if (stil.GridColumnStyles.Contains(naziv))
+                    stil.GridColumnStyles.Remove(kolone[i]);
+                else
+                    kolone[i].MappingName = naziv;
+            }
             if (EpForceTableStylesClear)
                 TableStyles.Clear();
             else if (TableStyles.Contains(tabela))
