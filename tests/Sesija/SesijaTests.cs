@@ -20,11 +20,14 @@ namespace Tests.Sesija
     {
         private readonly bool headOffice = EpAplUtilities.EpDaLiSamHeadOffice;
         private readonly int korisnik = Init.AktivanKorisnik.ID;
+        private readonly System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
 
         public void Dispose()
         {
             EpAplUtilities.EpDaLiSamHeadOffice = headOffice;
             Init.AktivanKorisnik.ID = korisnik;
+            System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = kultura;
         }
 
         private static void PostaviSesijuStarta(string korisnik = null, string headOffice = null)
