@@ -118,7 +118,7 @@ namespace Tests.RobnoEkrani
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(rpt));
             System.IO.File.WriteAllText(rpt, string.Empty);
             int redova = -1;
-            Timer t = new Timer { Interval = 200 };
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
             t.Tick += (s, e) =>
             {
                 Form pregled = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
