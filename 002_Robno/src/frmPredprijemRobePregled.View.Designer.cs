@@ -153,6 +153,7 @@ namespace Robno
             this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.Location = new System.Drawing.Point(1250, 2);
             this.btnClose.Name = "btnClose";
+            this.btnClose.Click += new System.EventHandler(this.btnOdustani_Click);
             this.btnClose.Size = new System.Drawing.Size(20, 20);
             // 
             // label7
@@ -186,18 +187,23 @@ namespace Robno
             // 
             this.tbNazivPretraga.Location = new System.Drawing.Point(8, 92);
             this.tbNazivPretraga.Name = "tbNazivPretraga";
+            this.tbNazivPretraga.TextChanged += new System.EventHandler(this.Birac_TextChanged);
+            this.tbNazivPretraga.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Birac_KeyDown);
             this.tbNazivPretraga.Size = new System.Drawing.Size(254, 20);
             // 
             // btnBrisiListuOJ
             // 
             this.btnBrisiListuOJ.Location = new System.Drawing.Point(266, 92);
             this.btnBrisiListuOJ.Name = "btnBrisiListuOJ";
+            this.btnBrisiListuOJ.Click += new System.EventHandler(this.Birac_Brisi);
             this.btnBrisiListuOJ.Size = new System.Drawing.Size(20, 20);
             // 
             // listBoxNazivPretraga
             // 
             this.listBoxNazivPretraga.Location = new System.Drawing.Point(8, 114);
             this.listBoxNazivPretraga.Name = "listBoxNazivPretraga";
+            this.listBoxNazivPretraga.DoubleClick += new System.EventHandler(this.Birac_Izbor);
+            this.listBoxNazivPretraga.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Birac_KeyDown);
             this.listBoxNazivPretraga.Size = new System.Drawing.Size(280, 43);
             // 
             // dataGridView1
@@ -219,18 +225,23 @@ namespace Robno
             // 
             this.tbNazivPretragaOrgJed.Location = new System.Drawing.Point(8, 262);
             this.tbNazivPretragaOrgJed.Name = "tbNazivPretragaOrgJed";
+            this.tbNazivPretragaOrgJed.TextChanged += new System.EventHandler(this.Birac_TextChanged);
+            this.tbNazivPretragaOrgJed.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Birac_KeyDown);
             this.tbNazivPretragaOrgJed.Size = new System.Drawing.Size(254, 20);
             // 
             // btnBrisiListuOrgJed
             // 
             this.btnBrisiListuOrgJed.Location = new System.Drawing.Point(266, 262);
             this.btnBrisiListuOrgJed.Name = "btnBrisiListuOrgJed";
+            this.btnBrisiListuOrgJed.Click += new System.EventHandler(this.Birac_Brisi);
             this.btnBrisiListuOrgJed.Size = new System.Drawing.Size(20, 20);
             // 
             // listBoxNazivPretragaOrgJEd
             // 
             this.listBoxNazivPretragaOrgJEd.Location = new System.Drawing.Point(8, 284);
             this.listBoxNazivPretragaOrgJEd.Name = "listBoxNazivPretragaOrgJEd";
+            this.listBoxNazivPretragaOrgJEd.DoubleClick += new System.EventHandler(this.Birac_Izbor);
+            this.listBoxNazivPretragaOrgJEd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Birac_KeyDown);
             this.listBoxNazivPretragaOrgJEd.Size = new System.Drawing.Size(280, 43);
             // 
             // dataGridViewOrgJed
@@ -252,18 +263,23 @@ namespace Robno
             // 
             this.tbNazivPretragaStatusi.Location = new System.Drawing.Point(8, 432);
             this.tbNazivPretragaStatusi.Name = "tbNazivPretragaStatusi";
+            this.tbNazivPretragaStatusi.TextChanged += new System.EventHandler(this.Birac_TextChanged);
+            this.tbNazivPretragaStatusi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Birac_KeyDown);
             this.tbNazivPretragaStatusi.Size = new System.Drawing.Size(254, 20);
             // 
             // btnBrisiListuStatusi
             // 
             this.btnBrisiListuStatusi.Location = new System.Drawing.Point(266, 432);
             this.btnBrisiListuStatusi.Name = "btnBrisiListuStatusi";
+            this.btnBrisiListuStatusi.Click += new System.EventHandler(this.Birac_Brisi);
             this.btnBrisiListuStatusi.Size = new System.Drawing.Size(20, 20);
             // 
             // listBoxNazivPretragaStatusi
             // 
             this.listBoxNazivPretragaStatusi.Location = new System.Drawing.Point(8, 454);
             this.listBoxNazivPretragaStatusi.Name = "listBoxNazivPretragaStatusi";
+            this.listBoxNazivPretragaStatusi.DoubleClick += new System.EventHandler(this.Birac_Izbor);
+            this.listBoxNazivPretragaStatusi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Birac_KeyDown);
             this.listBoxNazivPretragaStatusi.Size = new System.Drawing.Size(280, 43);
             // 
             // dataGridViewStatusi
@@ -306,6 +322,7 @@ namespace Robno
             // 
             this.btnUpis.Location = new System.Drawing.Point(8, 674);
             this.btnUpis.Name = "btnUpis";
+            this.btnUpis.Click += new System.EventHandler(this.btnUpis_Click);
             this.btnUpis.Size = new System.Drawing.Size(136, 28);
             this.btnUpis.Text = "Upis";
             // 
@@ -313,6 +330,7 @@ namespace Robno
             // 
             this.btnOdustani.Location = new System.Drawing.Point(152, 674);
             this.btnOdustani.Name = "btnOdustani";
+            this.btnOdustani.Click += new System.EventHandler(this.btnOdustani_Click);
             this.btnOdustani.Size = new System.Drawing.Size(136, 28);
             this.btnOdustani.Text = "Odustani";
             // 
@@ -368,6 +386,7 @@ namespace Robno
             // 
             this.btnObradi.Location = new System.Drawing.Point(3, 0);
             this.btnObradi.Name = "btnObradi";
+            this.btnObradi.Click += new System.EventHandler(this.btnObradi_Click);
             this.btnObradi.Size = new System.Drawing.Size(120, 28);
             this.btnObradi.Text = "Obradi";
             // 
@@ -375,6 +394,7 @@ namespace Robno
             // 
             this.btnStorno.Location = new System.Drawing.Point(127, 0);
             this.btnStorno.Name = "btnStorno";
+            this.btnStorno.Click += new System.EventHandler(this.btnStorno_Click);
             this.btnStorno.Size = new System.Drawing.Size(120, 28);
             this.btnStorno.Text = "Storno";
             // 
@@ -382,6 +402,7 @@ namespace Robno
             // 
             this.btnPotvrdiPredprijem.Location = new System.Drawing.Point(251, 0);
             this.btnPotvrdiPredprijem.Name = "btnPotvrdiPredprijem";
+            this.btnPotvrdiPredprijem.Click += new System.EventHandler(this.btnPotvrdiPredprijem_Click);
             this.btnPotvrdiPredprijem.Size = new System.Drawing.Size(120, 28);
             this.btnPotvrdiPredprijem.Text = "Potvrdi predprijem";
             // 
@@ -396,6 +417,7 @@ namespace Robno
             // 
             this.btnStampaIzvestaja.Location = new System.Drawing.Point(499, 0);
             this.btnStampaIzvestaja.Name = "btnStampaIzvestaja";
+            this.btnStampaIzvestaja.Click += new System.EventHandler(this.btnStampaIzvestaja_Click);
             this.btnStampaIzvestaja.Size = new System.Drawing.Size(120, 28);
             this.btnStampaIzvestaja.Text = "Štampa izveštaja";
             // 
@@ -403,6 +425,7 @@ namespace Robno
             // 
             this.btnFormirajPrijem.Location = new System.Drawing.Point(623, 0);
             this.btnFormirajPrijem.Name = "btnFormirajPrijem";
+            this.btnFormirajPrijem.Click += new System.EventHandler(this.btnFormirajPrijem_Click);
             this.btnFormirajPrijem.Size = new System.Drawing.Size(120, 28);
             this.btnFormirajPrijem.Text = "Formiraj prijem";
             // 
@@ -410,6 +433,7 @@ namespace Robno
             // 
             this.btnStampaZavisnihDokumenata.Location = new System.Drawing.Point(747, 0);
             this.btnStampaZavisnihDokumenata.Name = "btnStampaZavisnihDokumenata";
+            this.btnStampaZavisnihDokumenata.Click += new System.EventHandler(this.btnStampaZavisnihDokumenata_Click);
             this.btnStampaZavisnihDokumenata.Size = new System.Drawing.Size(170, 28);
             this.btnStampaZavisnihDokumenata.Text = "Štampa zavisnih dokumenata";
             // 
@@ -457,6 +481,7 @@ namespace Robno
             this.datagridviewOJ.DataSource = this.bindingSource1;
             this.datagridviewOJ.Location = new System.Drawing.Point(0, 64);
             this.datagridviewOJ.Name = "datagridviewOJ";
+            this.datagridviewOJ.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.datagridviewOJ_CellDoubleClick);
             this.datagridviewOJ.ReadOnly = true;
             this.datagridviewOJ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.datagridviewOJ.Size = new System.Drawing.Size(970, 640);
@@ -570,6 +595,7 @@ namespace Robno
             this.ClientSize = new System.Drawing.Size(1280, 760);
             this.Name = "frmPredprijemRobePregled";
             this.Text = "frmPredprijemRobePregled";
+            this.Load += new System.EventHandler(this.frmPredprijemRobePregled_Load);
             this.panel2.ResumeLayout(false);
             this.tabControl.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

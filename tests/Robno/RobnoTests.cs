@@ -68,6 +68,22 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void PredprijemRobePregledListaPredprijeme()
+        {
+            // tests/Baza: two pre-receipts of unit 12, the second closed by receipt 8801.
+            using (frmPredprijemRobePregled forma = new frmPredprijemRobePregled())
+            {
+                forma.Show();
+                Kontrola<Button>(forma, "btnUpis").PerformClick();
+                DataGridView predprijemi = Kontrola<DataGridView>(forma, "datagridviewOJ");
+
+                Assert.Equal(2, predprijemi.Rows.Count);
+                Assert.Equal("8801", predprijemi.Rows[1].Cells["Fk_DokumentPrijem"].Value.ToString());
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void PredUtovarSeOtvaraKadGaPodesavanjeBazeDozvoljava()
         {
             // Item 6284 is 1 in the start's data (Start/Baza), which the stand-in serves.
