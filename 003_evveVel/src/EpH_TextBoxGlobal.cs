@@ -675,11 +675,6 @@ namespace evveVel
                 return;
             string tekst = Text.Trim();
             bool prazno = tekst.Length == 0;
-            if (prazno && !allowNullValue)
-            {
-                e.Cancel = true;
-                return;
-            }
             if (JeDatum(xEpDataType))
             {
                 DateTime? d = ProcitajDatum(tekst);

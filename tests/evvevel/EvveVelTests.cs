@@ -16,7 +16,7 @@ namespace Tests.evvevel
     [Collection("Baza")]
     public class EvveVelFilterPostavkeTests
     {
-        private class Forma : Albeno.Forme.BaznaFormaApstract
+        internal class Forma : Albeno.Forme.BaznaFormaApstract
         {
         }
 
@@ -81,6 +81,67 @@ namespace Tests.evvevel
 
             Assert.Equal(2, artikli.SELECTED_IDs_DT_0.Rows.Count);
             Assert.Equal(7L, artikli.SELECTED_IDs_DT_0.Rows[1]["t0_bigint_0"]);
+        }
+    }
+
+    /// <summary>
+    /// The sort/filter form of a grid, opened by its component from a column header, and a filter
+    /// preset of the screen that keeps what it showed.
+    /// </summary>
+    [Collection("Baza")]
+    public class EvveVelSortFilterTests
+    {
+        [Fact]
+        public void ZaglavljeFiltriraISortiraGridAPostavkaGaVraca()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("sifra");
+            podaci.Columns.Add("kolicina", typeof(decimal));
+            podaci.Rows.Add("B", 2m);
+            podaci.Rows.Add("A", 5m);
+            podaci.Rows.Add("C", 9m);
+            Panel panel = new Panel { Dock = DockStyle.Fill };
+            DataGridView dgv = new DataGridView { Name = "DGV", Dock = DockStyle.Fill, AllowUserToAddRows = false };
+            panel.Controls.Add(dgv);
+            using (Form ekran = new Form())
+            {
+                ekran.Controls.Add(panel);
+                ekran.Show();
+                dgv.DataSource = podaci;
+                EpH_DGV_Sort_Filter_Component komponenta = new EpH_DGV_Sort_Filter_Component { DGV = dgv };
+                int filtrirano = -1;
+                komponenta.FilterApplied += (s, e) => filtrirano = e.XFiltriranihCount;
+
+                // In the form: untick B, sort descending, apply.
+                Timer tajmer = new Timer { Interval = 50 };
+                tajmer.Tick += (s, e) =>
+                {
+                    Form forma = Application.OpenForms.OfType<EpH_DGV_Sort_Filter_Form>().FirstOrDefault();
+                    if (forma == null) return;
+                    tajmer.Stop();
+                    TreeView tv = (TreeView)forma.Controls.Find("tv", true)[0];
+                    tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => "B".Equals(n.Tag)).StateImageIndex = 0;
+                    ((RadioButton)forma.Controls.Find("rbDesc", true)[0]).Checked = true;
+                    ((Button)forma.Controls.Find("btnApply", true)[0]).PerformClick();
+                };
+                tajmer.Start();
+                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+
+                System.Func<string> redovi = () => string.Join(",", dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sifra"].Value));
+                Assert.Equal(2, filtrirano);
+                Assert.Equal("C,A", redovi());
+
+                EpH_PostavkaFilteraHelper pomocnik = new EpH_PostavkaFilteraHelper { XOwner = new EvveVelFilterPostavkeTests.Forma(), XFilterPanel = panel, XPrimeniFilterButton = new EpH_SplitButton() };
+                pomocnik.BeginInit();
+                pomocnik.EndInit();
+                pomocnik.EpH_SaveFilterSet("bez B", true);
+                podaci.DefaultView.RowFilter = "";
+                podaci.DefaultView.Sort = "";
+                Assert.Equal("B,A,C", redovi());
+                pomocnik.EpH_UcitajDefaultPostavku();
+                Assert.Equal("C,A", redovi());
+            }
         }
     }
 
