@@ -98,7 +98,8 @@ namespace BibliotekaKlasa
                 while (reader.Read())
                 {
                     object[] red = new object[reader.FieldCount];
-                    reader.GetValues(red);
+                    for (int i = 0; i < red.Length; i++)
+                        red[i] = reader.GetValue(i);
                     redovi.Add(red);
                 }
             }

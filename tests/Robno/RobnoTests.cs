@@ -96,5 +96,37 @@ namespace Tests.RobnoEkrani
                 forma.Close();
             }
         }
+
+        [Fact]
+        public void MasovnaStampaUvoziDokumenteIzExcela()
+        {
+            string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".xlsx");
+            using (ClosedXML.Excel.XLWorkbook knjiga = new ClosedXML.Excel.XLWorkbook())
+            {
+                ClosedXML.Excel.IXLWorksheet list = knjiga.AddWorksheet("Dokumenti");
+                list.Cell(1, 1).InsertData(new[] { new object[] { "IDDokumenta", "Sifra_Objekta", "Vrsta_Dokumenta", "Broj_Dokumenta", "Godina" },
+                    new object[] { "D1", 101, "MP", 1001, 2024 }, new object[] { "D2", 102, "MP", 1002, 2024 } });
+                knjiga.SaveAs(fajl);
+            }
+            using (EpMasovnaStampaDokExcImport forma = new EpMasovnaStampaDokExcImport())
+            {
+                forma.Show();
+                // The import button picks the file in a dialog; here the file is given to the screen's import.
+                BibliotekaKlasa.EpH_ImportHelperComponent import = (BibliotekaKlasa.EpH_ImportHelperComponent)typeof(evveVel.EpH_ImportExcelBase)
+                    .GetField("IMPORT", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(forma);
+                DataGridView dgv = Kontrola<DataGridView>(forma, "DGV_IMP");
+                import.DGV = dgv;
+                import.EpH_ImportMethodName = "EpH_ImportFromExcel_UNI";
+                import.USER_DEFINED_IMPORT_PATH = fajl;
+                import.EpH_ImportMethod(BibliotekaKlasa.EpH_ImportType.DefaultMethod);
+
+                Assert.Equal(2, dgv.Rows.Count);
+                DataRowView red = (DataRowView)dgv.Rows[1].DataBoundItem;
+                Assert.Equal("D2", red["IDDokumenta"]);
+                Assert.Equal(102, red["Sifra_Objekta"]);
+                Assert.Equal(1002L, red["Broj_Dokumenta"]);
+                forma.Close();
+            }
+        }
     }
 }

@@ -71,7 +71,8 @@ namespace Europos.Excel
                     while (citac.Read())
                     {
                         object[] red = new object[citac.FieldCount];
-                        citac.GetValues(red);
+                        for (int i = 0; i < red.Length; i++)
+                            red[i] = citac.GetValue(i);
                         tabela.Rows.Add(red);
                     }
                     ds.Tables.Add(tabela);
