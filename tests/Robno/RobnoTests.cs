@@ -1,7 +1,13 @@
+using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BazneKlase;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Europos;
 using Europos.Systems.Configurations;
 using Robno;
 using Xunit;
@@ -94,6 +100,159 @@ namespace Tests.RobnoEkrani
                 Assert.Equal(33m.ToString("N2"), Kontrola<Label>(forma, "ed218").Text);
                 Assert.Equal(2, Kontrola<DataGridView>(forma, "gridNormativi").Rows.Count);
                 forma.Close();
+            }
+        }
+
+        /// <summary>
+        /// The date the screen writes (dd.MM.yyyy) goes out as that day whatever the culture.
+        /// </summary>
+        [Fact]
+        public void FinalniPrijemniListoviSaljuDatumKakoGaEkranPise()
+        {
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (Dok6_FormiranjeFinalnihPrijemnihListova forma = new Dok6_FormiranjeFinalnihPrijemnihListova(new DateTime(2026, 11, 5), "", false, new DataTable()))
+                {
+                    Assert.Equal(new DateTime(2026, 11, 5), forma.meConvert2DateTime(Kontrola<Control>(forma, "EdDatum").Text));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        /// <summary>
+        /// The document kinds' settings are read for the user's id (user 7 has a row in tests/Baza).
+        /// </summary>
+        [Fact]
+        public void KonfiguracijeVrstaDokumenataSeCitajuZaKorisnika()
+        {
+            int korisnik = Init.AktivanKorisnik.ID;
+            Init.AktivanKorisnik.ID = 7;
+            try
+            {
+                Assert.Single(new UnosDokumenataUtil.UnosDokumenataHelper().VSL_CONFIG_LIST);
+            }
+            finally
+            {
+                Init.AktivanKorisnik.ID = korisnik;
+            }
+        }
+
+        [Fact]
+        public void PretragaFaktureNalaziFakturuPoBrojuSaNjenimOtpremnicama()
+        {
+            // tests/Baza: invoice 15 of type 217001 is locked and has two delivery notes.
+            using (Dok6_FakturaPretragaOtpremnica forma = new Dok6_FakturaPretragaOtpremnica())
+            {
+                forma.Show();
+                Kontrola<Control>(forma, "EdBroj").Text = "15";
+                Kontrola<Button>(forma, "butPrimeni").PerformClick();
+
+                Assert.Equal("Faktura VP 15/2026", Kontrola<Label>(forma, "labOpisFakture").Text);
+                Assert.Equal("Zaključana", Kontrola<Label>(forma, "labZakljucan").Text);
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridNormativi").Rows.Count);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void KnjigaIFPrikazujeRedovePeriodaSaZaglavljemIzveštaja()
+        {
+            // tests/Baza: two invoices of November 2026. The start runs the program in its
+            // language's culture, where the period's dates read dd.MM.yyyy.
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
+            try
+            {
+                using (RptKnjigaIF forma = new RptKnjigaIF())
+                {
+                    forma.Show();
+                    RControls.UI.Controls.WPeriod.WPeriod period = Kontrola<RControls.UI.Controls.WPeriod.WPeriod>(forma, "wPeriod1");
+                    period.DateFrom = "01.11.2026";
+                    period.DateUntil = "30.11.2026";
+                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed").wCheckBox1.Checked = true;
+                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "wConsultPartner").wCheckBox1.Checked = true;
+                    ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
+
+                    DataSet izvestaj = (DataSet)((ReportDocument)Kontrola<CrystalReportViewer>(forma, "crystalReportViewer1").ReportSource).DataSource;
+                    Assert.Equal(new[] { "IF-101", "IF-102" }, izvestaj.Tables["sp_RptKnjigaIFobrazac"].Rows.Cast<DataRow>().Select(r => r["BrojRacuna_3"]));
+                    Assert.Equal("01.11.2026 - 30.11.2026", izvestaj.Tables["Lexeme_Report"].Rows[0]["lex34"]);
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void SpecifikacijaTrebovanjaImaDugmadUProzoruIPrikazujeSabraneStavke()
+        {
+            using (RptSpecifikacijaTrebovanjaKP forma = new RptSpecifikacijaTrebovanjaKP())
+            {
+                forma.Show();
+                Control filter = Kontrola<Control>(forma, "panFilter");
+                Control period = Kontrola<Control>(forma, "panPeriod_FLT");
+
+                Assert.All(new[] { "butPrimeniFilter", "butFunkcije", "butIzlaz", "MS_OJ_FLT" }, n => Assert.True(Kontrola<Control>(forma, n).Right <= filter.ClientSize.Width));
+                Assert.True(Kontrola<Control>(forma, "tbDatumDo_FLT").Right <= period.ClientSize.Width);
+                forma.MS_OJ_FLT.EpH_SelectAll = true;
+                forma.butPrimeniFilter.PerformClick();
+
+                Assert.Equal("3", forma.tbUcitani.Text);
+                Assert.Equal("49.5", Convert.ToDecimal(((DataTable)forma.DGV_TOTAL.DataSource).Rows[0]["BrojStavki"]).ToString(CultureInfo.InvariantCulture));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void OtkljucaniDokumentiZadrzavajuKoloneIBrojeRedovePriPonovnomUpitu()
+        {
+            using (EpPregledOtkljucanihDokumenata_CentralnaEvidencija forma = new EpPregledOtkljucanihDokumenata_CentralnaEvidencija())
+            {
+                forma.Show();
+                forma.butPrimeniFilter.PerformClick();
+                forma.butPrimeniFilter.PerformClick();
+
+                Assert.Equal(35, forma.DGV.Columns.Count);
+                Assert.Equal("2", forma.tbUcitani.Text);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void AnalizaStampiNaVodiOdstampaneDokumente()
+        {
+            // The dates of the filter must fall in the business year.
+            string godina = Setuj.pPoslovnaGodina;
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Setuj.pPoslovnaGodina = DateTime.Now.Year.ToString();
+            try
+            {
+                using (AnalizaStampi forma = new AnalizaStampi())
+                {
+                    forma.Show();
+                    Kontrola<evveVel.EpCheckBox>(forma, "chkSveOrgJedinice").DaLiTrue = true;
+                    Kontrola<Button>(forma, "ButtUpit").PerformClick();
+                    DataGrid grid = Kontrola<DataGrid>(forma, "dgAnaliza");
+
+                    Assert.Equal(new[] { "sifraAlfaDokument", "brojDokumenta", "NazivNosilacZaliha", "datumDokumenta", "BrojStampanja" },
+                        grid.TableStyles["sp_RptOdstampanaDokumenta"].GridColumnStyles.Cast<DataGridColumnStyle>().Select(k => k.MappingName));
+                    Assert.Equal(3, ((DataSet)grid.DataSource).Tables["sp_RptOdstampanaDokumenta"].Rows.Count);
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Setuj.pPoslovnaGodina = godina;
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
             }
         }
 
