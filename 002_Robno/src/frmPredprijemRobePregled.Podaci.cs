@@ -471,7 +471,6 @@ namespace Robno
         private void btnStorno_Click(object sender, EventArgs e)
         {
             if (!DaliPredprijemUObradi()) return;
-            if (PorukaDlg.PrikaziDialogPitanjeDaNe("Storno predprijema - Da li ste sigurni ?") != DialogResult.Yes) return;
             PromenaStatusaPredprijema(4, 0L, ID_PREDPRIJEM);
             string status = STATUS_DOKUMENT_PREDPRIJEM_NAZIV;
         }
