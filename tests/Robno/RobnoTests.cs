@@ -1,7 +1,13 @@
+using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BazneKlase;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Europos;
 using Europos.Systems.Configurations;
 using Robno;
 using Xunit;
@@ -41,12 +47,71 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void ObracunPosRacunaCrtaUcitaneObracuneIIzlazZatvaraEkran()
+        {
+            // tests/Baza: unit 12 (id 120) has two settlements.
+            FrmObracunPosRacuna forma = new FrmObracunPosRacuna();
+            forma.Show();
+            RControls.UI.Controls.WConsult.WConsult orgJed = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed");
+            orgJed.wEditBox1.Text = "12";
+            orgJed.Popuni();
+            Kontrola<Button>(forma, "butPrimeniPonistiObracun").PerformClick();
+            DataGridView obracuni = Kontrola<DataGridView>(forma, "gridObracun");
+
+            Assert.Equal(2, obracuni.Rows.Count);
+            using (System.Drawing.Bitmap slika = new System.Drawing.Bitmap(obracuni.Width, obracuni.Height))
+            {
+                obracuni.DrawToBitmap(slika, new System.Drawing.Rectangle(0, 0, obracuni.Width, obracuni.Height));
+            }
+            Kontrola<Button>(forma, "butIzlaz").PerformClick();
+            Assert.True(forma.IsDisposed);
+        }
+
+        [Fact]
+        public void PredprijemRobePregledListaPredprijeme()
+        {
+            // tests/Baza: two pre-receipts of unit 12, the second closed by receipt 8801.
+            using (frmPredprijemRobePregled forma = new frmPredprijemRobePregled())
+            {
+                forma.Show();
+                Kontrola<Button>(forma, "btnUpis").PerformClick();
+                DataGridView predprijemi = Kontrola<DataGridView>(forma, "datagridviewOJ");
+
+                Assert.Equal(2, predprijemi.Rows.Count);
+                Assert.Equal("8801", predprijemi.Rows[1].Cells["Fk_DokumentPrijem"].Value.ToString());
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void PredUtovarSeOtvaraKadGaPodesavanjeBazeDozvoljava()
         {
             // Item 6284 is 1 in the start's data (Start/Baza), which the stand-in serves.
             using (FrmPredUtovar forma = new FrmPredUtovar())
             {
                 Assert.True(forma.IspunjenPreduslovZaStartovanje);
+            }
+        }
+
+        [Fact]
+        public void PredUtovarIzabranomMagacinuILinijiCitaNalogIDokumenta()
+        {
+            // tests/Baza: warehouse 12 (id 120) and route 7 (id 70) have order 44 and two documents
+            // of the ticked document type 31.
+            using (FrmPredUtovar forma = new FrmPredUtovar())
+            {
+                forma.Show();
+                Kontrola<Control>(forma, "wDatum").Text = "2026-03-15";
+                foreach (string naziv in new[] { "konsOrgJed|12", "konsLinija|7" })
+                {
+                    RControls.UI.Controls.WConsult.WConsult kons = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, naziv.Split('|')[0]);
+                    kons.wEditBox1.Text = naziv.Split('|')[1];
+                    kons.Popuni();
+                }
+
+                Assert.Equal("44", Kontrola<Label>(forma, "labBrojNaloga").Text);
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridDokumenta").Rows.Count);
+                forma.Close();
             }
         }
 
@@ -59,6 +124,36 @@ namespace Tests.RobnoEkrani
 
                 Assert.False(forma.ImaModelStampe);
             }
+        }
+
+        [Fact]
+        public void StampaDokumentaNaEkranuPrikazujeRedoveDokumenta()
+        {
+            // tests/Baza: document 5012 is of kind 6, whose print model is PrijemnicaTest, and has two rows.
+            string rpt = System.IO.Path.Combine(Application.StartupPath, "ExternalReports", "PrijemnicaTest.rpt");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(rpt));
+            System.IO.File.WriteAllText(rpt, string.Empty);
+            int redova = -1;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form pregled = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
+                if (pregled == null) return;
+                redova = pregled.Controls[0].Controls[0].Controls[0].Controls[0].Controls.OfType<DataGridView>().First().Rows.Count;
+                pregled.Close();
+            };
+            using (RptStampaDokumenata forma = new RptStampaDokumenata())
+            {
+                forma.SetDopunskePodatke("", 0, 0, 5012L, 0, "");
+                forma.Show();
+                t.Start();
+                // The first of the print buttons is the screen.
+                ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
+                t.Stop();
+                forma.Close();
+            }
+
+            Assert.Equal(2, redova);
         }
 
         [Fact]
@@ -97,6 +192,78 @@ namespace Tests.RobnoEkrani
             }
         }
 
+        /// <summary>
+        /// The date the screen writes (dd.MM.yyyy) goes out as that day whatever the culture.
+        /// </summary>
+        [Fact]
+        public void FinalniPrijemniListoviSaljuDatumKakoGaEkranPise()
+        {
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (Dok6_FormiranjeFinalnihPrijemnihListova forma = new Dok6_FormiranjeFinalnihPrijemnihListova(new DateTime(2026, 11, 5), "", false, new DataTable()))
+                {
+                    Assert.Equal(new DateTime(2026, 11, 5), forma.meConvert2DateTime(Kontrola<Control>(forma, "EdDatum").Text));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        /// <summary>
+        /// The document kinds' settings are read for the user's id (user 7 has a row in tests/Baza).
+        /// </summary>
+        [Fact]
+        public void KonfiguracijeVrstaDokumenataSeCitajuZaKorisnika()
+        {
+            int korisnik = Init.AktivanKorisnik.ID;
+            Init.AktivanKorisnik.ID = 7;
+            try
+            {
+                Assert.Single(new UnosDokumenataUtil.UnosDokumenataHelper().VSL_CONFIG_LIST);
+            }
+            finally
+            {
+                Init.AktivanKorisnik.ID = korisnik;
+            }
+        }
+
+        [Fact]
+        public void IzmenaKalkulacijePreracunavaIzmenjenuCenuIUpisuje()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("Rb", typeof(int));
+            podaci.Columns.Add("ZSDID", typeof(long));
+            podaci.Columns.Add("Fk_ZSD", typeof(long));
+            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_217 Cena_220 Cena_275 Cena_410 Cena_411 "
+                + "Cena_2404 CenaDokument_2404 Cena_2405 Cena_2406 Cena_2407 CenaDokument_2407 Cena_2408 Cena_2409 Cena_ProdajnaBezPDV Cena_IRUC Cena_PRUC "
+                + "Vrednost_218 Vrednost_275 Vrednost_410 Vrednost_411").Split(' '))
+            {
+                podaci.Columns.Add(kolona, typeof(decimal));
+            }
+            podaci.Rows.Add(1, 11L, 11L, 10m, 100m, 100m, 100m, 100m, 20m, 20m);
+            podaci.Rows.Add(2, 12L, 12L, 5m, 40m, 40m, 40m, 40m, 10m, 10m);
+
+            using (Dok6_IzmenaKalkulacijaDokumenta forma = new Dok6_IzmenaKalkulacijaDokumenta(null, podaci, new DataTable(), new BibliotekaKlasa.EpDok6_VSL { KlasaDokumentaProdaje = "m0" }, null, "n1"))
+            {
+                forma.Show();
+                DataGridView stavke = Kontrola<DataGridView>(forma, "gridNormativi");
+                stavke.CurrentCell = stavke.Rows[0].Cells["kCena_216"];
+                stavke.BeginEdit(true);
+                stavke.EditingControl.Text = "120";
+                stavke.EndEdit();
+                Application.DoEvents();
+
+                // The invoice price 120 leaves a purchase price of 120 (no producer share): 10 x 120 + 5 x 40.
+                Assert.Equal(1400m.ToString("N2"), Kontrola<Label>(forma, "ed218").Text);
+                Kontrola<Button>(forma, "butSacuvaj").PerformClick();
+                Assert.True(forma.zDaliPromena);
+            }
+        }
+
         [Fact]
         public void PretragaFaktureNalaziFakturuPoBrojuSaNjenimOtpremnicama()
         {
@@ -110,6 +277,135 @@ namespace Tests.RobnoEkrani
                 Assert.Equal("Faktura VP 15/2026", Kontrola<Label>(forma, "labOpisFakture").Text);
                 Assert.Equal("Zaključana", Kontrola<Label>(forma, "labZakljucan").Text);
                 Assert.Equal(2, Kontrola<DataGridView>(forma, "gridNormativi").Rows.Count);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void KnjigaIFPrikazujeRedovePeriodaSaZaglavljemIzveštaja()
+        {
+            // tests/Baza: two invoices of November 2026. The start runs the program in its
+            // language's culture, where the period's dates read dd.MM.yyyy.
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
+            try
+            {
+                using (RptKnjigaIF forma = new RptKnjigaIF())
+                {
+                    forma.Show();
+                    RControls.UI.Controls.WPeriod.WPeriod period = Kontrola<RControls.UI.Controls.WPeriod.WPeriod>(forma, "wPeriod1");
+                    period.DateFrom = "01.11.2026";
+                    period.DateUntil = "30.11.2026";
+                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed").wCheckBox1.Checked = true;
+                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "wConsultPartner").wCheckBox1.Checked = true;
+                    ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
+
+                    DataSet izvestaj = (DataSet)((ReportDocument)Kontrola<CrystalReportViewer>(forma, "crystalReportViewer1").ReportSource).DataSource;
+                    Assert.Equal(new[] { "IF-101", "IF-102" }, izvestaj.Tables["sp_RptKnjigaIFobrazac"].Rows.Cast<DataRow>().Select(r => r["BrojRacuna_3"]));
+                    Assert.Equal("01.11.2026 - 30.11.2026", izvestaj.Tables["Lexeme_Report"].Rows[0]["lex34"]);
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void SpecifikacijaTrebovanjaImaDugmadUProzoruIPrikazujeSabraneStavke()
+        {
+            using (RptSpecifikacijaTrebovanjaKP forma = new RptSpecifikacijaTrebovanjaKP())
+            {
+                forma.Show();
+                Control filter = Kontrola<Control>(forma, "panFilter");
+                Control period = Kontrola<Control>(forma, "panPeriod_FLT");
+
+                Assert.All(new[] { "butPrimeniFilter", "butFunkcije", "butIzlaz", "MS_OJ_FLT" }, n => Assert.True(Kontrola<Control>(forma, n).Right <= filter.ClientSize.Width));
+                Assert.True(Kontrola<Control>(forma, "tbDatumDo_FLT").Right <= period.ClientSize.Width);
+                forma.MS_OJ_FLT.EpH_SelectAll = true;
+                forma.butPrimeniFilter.PerformClick();
+
+                Assert.Equal("3", forma.tbUcitani.Text);
+                Assert.Equal("49.5", Convert.ToDecimal(((DataTable)forma.DGV_TOTAL.DataSource).Rows[0]["BrojStavki"]).ToString(CultureInfo.InvariantCulture));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void OtkljucaniDokumentiZadrzavajuKoloneIBrojeRedovePriPonovnomUpitu()
+        {
+            using (EpPregledOtkljucanihDokumenata_CentralnaEvidencija forma = new EpPregledOtkljucanihDokumenata_CentralnaEvidencija())
+            {
+                forma.Show();
+                forma.butPrimeniFilter.PerformClick();
+                forma.butPrimeniFilter.PerformClick();
+
+                Assert.Equal(35, forma.DGV.Columns.Count);
+                Assert.Equal("2", forma.tbUcitani.Text);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void AnalizaStampiNaVodiOdstampaneDokumente()
+        {
+            // The dates of the filter must fall in the business year.
+            string godina = Setuj.pPoslovnaGodina;
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Setuj.pPoslovnaGodina = DateTime.Now.Year.ToString();
+            try
+            {
+                using (AnalizaStampi forma = new AnalizaStampi())
+                {
+                    forma.Show();
+                    Kontrola<evveVel.EpCheckBox>(forma, "chkSveOrgJedinice").DaLiTrue = true;
+                    Kontrola<Button>(forma, "ButtUpit").PerformClick();
+                    DataGrid grid = Kontrola<DataGrid>(forma, "dgAnaliza");
+
+                    Assert.Equal(new[] { "sifraAlfaDokument", "brojDokumenta", "NazivNosilacZaliha", "datumDokumenta", "BrojStampanja" },
+                        grid.TableStyles["sp_RptOdstampanaDokumenta"].GridColumnStyles.Cast<DataGridColumnStyle>().Select(k => k.MappingName));
+                    Assert.Equal(3, ((DataSet)grid.DataSource).Tables["sp_RptOdstampanaDokumenta"].Rows.Count);
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Setuj.pPoslovnaGodina = godina;
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void MasovnaStampaUvoziDokumenteIzExcela()
+        {
+            string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".xlsx");
+            using (ClosedXML.Excel.XLWorkbook knjiga = new ClosedXML.Excel.XLWorkbook())
+            {
+                ClosedXML.Excel.IXLWorksheet list = knjiga.AddWorksheet("Dokumenti");
+                list.Cell(1, 1).InsertData(new[] { new object[] { "IDDokumenta", "Sifra_Objekta", "Vrsta_Dokumenta", "Broj_Dokumenta", "Godina" },
+                    new object[] { "D1", 101, "MP", 1001, 2024 }, new object[] { "D2", 102, "MP", 1002, 2024 } });
+                knjiga.SaveAs(fajl);
+            }
+            using (EpMasovnaStampaDokExcImport forma = new EpMasovnaStampaDokExcImport())
+            {
+                forma.Show();
+                // The import button picks the file in a dialog; here the file is given to the screen's import.
+                BibliotekaKlasa.EpH_ImportHelperComponent import = (BibliotekaKlasa.EpH_ImportHelperComponent)typeof(evveVel.EpH_ImportExcelBase)
+                    .GetField("IMPORT", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(forma);
+                DataGridView dgv = Kontrola<DataGridView>(forma, "DGV_IMP");
+                import.DGV = dgv;
+                import.EpH_ImportMethodName = "EpH_ImportFromExcel_UNI";
+                import.USER_DEFINED_IMPORT_PATH = fajl;
+                import.EpH_ImportMethod(BibliotekaKlasa.EpH_ImportType.DefaultMethod);
+
+                Assert.Equal(2, dgv.Rows.Count);
+                DataRowView red = (DataRowView)dgv.Rows[1].DataBoundItem;
+                Assert.Equal("D2", red["IDDokumenta"]);
+                Assert.Equal(102, red["Sifra_Objekta"]);
+                Assert.Equal(1002L, red["Broj_Dokumenta"]);
                 forma.Close();
             }
         }
