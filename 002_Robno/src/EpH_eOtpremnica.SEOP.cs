@@ -317,9 +317,16 @@ namespace Robno
             p.Name = Naziv;
             if (Vrednost is DataTable)
             {
+                DataTable tabela = (DataTable)Vrednost;
+                if (tabela.TableName.Length == 0)
+                {
+                    // Its XML needs a name: an unnamed table goes under the parameter's.
+                    tabela = tabela.Copy();
+                    tabela.TableName = Naziv.TrimStart('@');
+                }
                 using (StringWriter sw = new StringWriter())
                 {
-                    ((DataTable)Vrednost).WriteXml(sw, XmlWriteMode.WriteSchema);
+                    tabela.WriteXml(sw, XmlWriteMode.WriteSchema);
                     p.StringValue = sw.ToString();
                 }
                 p.ParameterType = Robno.shrek.ParameterTypes.StringUnicode;

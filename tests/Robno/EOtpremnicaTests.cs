@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +9,7 @@ using BazneKlase;
 using Europos.Systems.Configurations;
 using evveVel;
 using Robno;
+using Stubs.Edi;
 using Xunit;
 
 namespace Tests.RobnoEkrani
@@ -83,6 +86,49 @@ namespace Tests.RobnoEkrani
 
                 Assert.Equal(4, grid.Rows.Count);
                 Assert.Equal("100200300", grid.Rows[1].Cells["kIZO_KMD_Podatak"].Value);
+                forma.Close();
+            }
+        }
+
+        /// <summary>
+        /// The EDI stand-in at the tests' address, keeping the methods and bodies it is sent.
+        /// </summary>
+        private class EdiSaPozivima : EdiStandIn
+        {
+            public readonly List<string> Pozivi = new List<string>();
+
+            public EdiSaPozivima() : base(ConfigurationManager.AppSettings["EdiServisUrl"])
+            {
+            }
+
+            protected override string Odgovori(string metod, string telo)
+            {
+                Pozivi.Add(metod + " " + telo);
+                return base.Odgovori(metod, telo);
+            }
+        }
+
+        [Fact]
+        public void PosaljiSaljeIzabranuOtpremnicuIOsvezavaListu()
+        {
+            using (EdiSaPozivima servis = new EdiSaPozivima())
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                servis.Start();
+                // The question is answered yes as it opens.
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    Form pitanje = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.GetType().Name == "MessageBoxForm");
+                    if (pitanje != null) pitanje.DialogResult = DialogResult.Yes;
+                };
+                t.Start();
+                Kontrola<Button>(forma, "butACT_PosaljiNaSEOP_IZO_IZP").PerformClick();
+                t.Stop();
+
+                Assert.StartsWith("SendEDI ", servis.Pozivi.Single());
+                Assert.Contains("\"fk_dokument\":5001", servis.Pozivi.Single());
+                Assert.Equal("2", Kontrola<Label>(forma, "tbUcitani_DGV_IZO").Text);
                 forma.Close();
             }
         }
