@@ -191,6 +191,9 @@ namespace evveVel
                     decimal vrednost = Izracunaj(izraz, red);
                     red[skrElementa] = Math.Round(vrednost, AspExt.AspToInt32(element["Duzina_Decimala"]), MidpointRounding.AwayFromZero);
                 }
+                // Writing through the row view opened an edit on the row; ending it makes the new
+                // values the row's own, as a copy of the table reads them.
+                red.EndEdit();
                 rezultat.PromenjenoRedova = 1;
             }
             catch (Exception ex)

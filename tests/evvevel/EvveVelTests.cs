@@ -150,6 +150,48 @@ namespace Tests.evvevel
     }
 
     /// <summary>
+    /// Price entry in the calculation grid: the elements and tax rates come through the SQL Server
+    /// stand-in (tests/Baza), NC is typed, VP and MP follow from their formulas.
+    /// </summary>
+    [Collection("Baza")]
+    public class EvveVelKalkulacijaTests
+    {
+        public EvveVelKalkulacijaTests()
+        {
+            Setuj.pConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE");
+            Setuj.epConn.ConnectionString = Setuj.pConnectionString;
+        }
+
+        [Fact]
+        public void UnetaKalkulacijaNosiCeneSaEkrana()
+        {
+            using (Form ekran = new Form())
+            {
+                EpH_Kalkulacija_Grid_TLP_Unos_Grid dgv = new EpH_Kalkulacija_Grid_TLP_Unos_Grid { Dock = DockStyle.Fill };
+                ekran.Controls.Add(dgv);
+                dgv.EpH_Kalkulacija_Grid_TLP_SetCustomProcedure += (s, e) =>
+                {
+                    e.XNazivProcedureKalkulacija = "sp_KalkulativniElementiCenovnika";
+                    e.XNazivPorcedurePoreskeStope = "sp_PoreskeStopeKalkulacije";
+                    e.XParametriProcedureKalkulacija = new object[,] { { "@Fk_Artikal", 7 } };
+                    e.XParametriPorcedurePoreskeStope = new object[,] { { "@Fk_Artikal", 7 } };
+                    e.Datum = System.DateTime.Today;
+                };
+                ekran.Show();
+                Assert.True(dgv.KonfigurisiUnosKalkulacije());
+
+                dgv.CurrentCell = dgv.Rows[0].Cells["kKALK_VrednostPrikaz"];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "200";
+                dgv.EndEdit();
+
+                DataRow kalkulacija = dgv.EpH_DajUnetuKalkulaciju().Rows[0];
+                Assert.Equal(new[] { 200m, 240m, 288m }, new[] { "nc", "vpc", "mpc" }.Select(k => (decimal)kalkulacija[k]));
+            }
+        }
+    }
+
+    /// <summary>
     /// The planner's event dialog, through the SQL Server stand-in.
     /// </summary>
     [Collection("Baza")]
