@@ -287,5 +287,34 @@ namespace Tests.RobnoEkrani
                 forma.Close();
             }
         }
+
+        [Fact]
+        public void SastavnicaArtiklaSeCitaIDopunjuje()
+        {
+            // As FrmArtikalSastavnicaCustom_5487 makes it: by name, with its setting.
+            using (BaznaForma forma = (BaznaForma)System.Reflection.Assembly.Load("Robno").CreateInstance("Robno.FrmArtikalSastavnicaCustom", true,
+                System.Reflection.BindingFlags.CreateInstance, null, new object[] { 5487 }, System.Globalization.CultureInfo.CurrentCulture, null))
+            {
+                forma.Show();
+                RControls.UI.Controls.WConsult.WConsult artikal = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsArtikal");
+                artikal.Sifra = "100";
+                artikal.Popuni();
+                DataGridView grid = Kontrola<DataGridView>(forma, "gridSastavnica");
+                Assert.Equal(new[] { "Brasno T-400", "Secer" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Naziv"].Value));
+
+                RControls.UI.Controls.WConsult.WConsult sastavni = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsSastavni");
+                sastavni.Sifra = "201";
+                sastavni.Popuni();
+                Kontrola<TextBox>(forma, "tbKolicina").Text = 0.3m.ToString();
+                Kontrola<Button>(forma, "butDodaj").PerformClick();
+                sastavni.Sifra = "202";
+                sastavni.Popuni();
+                Kontrola<TextBox>(forma, "tbKolicina").Text = "3";
+                Kontrola<Button>(forma, "butDodaj").PerformClick();
+
+                Assert.Equal(new object[] { 0.5m, 0.3m, 3m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Kolicina"].Value));
+                forma.Close();
+            }
+        }
     }
 }
