@@ -63,6 +63,7 @@ namespace evveVel
             ToolStripControlHost host = new ToolStripControlHost(panLista);
             host.Margin = Padding.Empty;
             host.Padding = Padding.Empty;
+            host.AutoSize = false;
             padajuci.Items.Add(host);
             padajuci.Padding = Padding.Empty;
             padajuci.Closed += padajuci_Closed;
@@ -480,8 +481,12 @@ namespace evveVel
             Ucitaj();
             int visina = lista.ItemHeight * Math.Max(1, Math.Min(xVisibleRowsCount, Math.Max(lista.Items.Count, 1))) + 4;
             panLista.Size = new Size(Width, visina + (chkSve.Visible ? chkSve.Height : 0));
+            // The host takes the list's size and shows it from its top-left corner (Mono's host
+            // would size itself to the panel's empty preferred size and place it lower).
+            padajuci.Items[0].Size = panLista.Size;
             promenjeno = false;
             padajuci.Show(this, new Point(0, Height));
+            panLista.Location = Point.Empty;
         }
 
         private void lista_ItemCheck(object sender, ItemCheckEventArgs e)
