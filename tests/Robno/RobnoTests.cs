@@ -47,12 +47,71 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void ObracunPosRacunaCrtaUcitaneObracuneIIzlazZatvaraEkran()
+        {
+            // tests/Baza: unit 12 (id 120) has two settlements.
+            FrmObracunPosRacuna forma = new FrmObracunPosRacuna();
+            forma.Show();
+            RControls.UI.Controls.WConsult.WConsult orgJed = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed");
+            orgJed.wEditBox1.Text = "12";
+            orgJed.Popuni();
+            Kontrola<Button>(forma, "butPrimeniPonistiObracun").PerformClick();
+            DataGridView obracuni = Kontrola<DataGridView>(forma, "gridObracun");
+
+            Assert.Equal(2, obracuni.Rows.Count);
+            using (System.Drawing.Bitmap slika = new System.Drawing.Bitmap(obracuni.Width, obracuni.Height))
+            {
+                obracuni.DrawToBitmap(slika, new System.Drawing.Rectangle(0, 0, obracuni.Width, obracuni.Height));
+            }
+            Kontrola<Button>(forma, "butIzlaz").PerformClick();
+            Assert.True(forma.IsDisposed);
+        }
+
+        [Fact]
+        public void PredprijemRobePregledListaPredprijeme()
+        {
+            // tests/Baza: two pre-receipts of unit 12, the second closed by receipt 8801.
+            using (frmPredprijemRobePregled forma = new frmPredprijemRobePregled())
+            {
+                forma.Show();
+                Kontrola<Button>(forma, "btnUpis").PerformClick();
+                DataGridView predprijemi = Kontrola<DataGridView>(forma, "datagridviewOJ");
+
+                Assert.Equal(2, predprijemi.Rows.Count);
+                Assert.Equal("8801", predprijemi.Rows[1].Cells["Fk_DokumentPrijem"].Value.ToString());
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void PredUtovarSeOtvaraKadGaPodesavanjeBazeDozvoljava()
         {
             // Item 6284 is 1 in the start's data (Start/Baza), which the stand-in serves.
             using (FrmPredUtovar forma = new FrmPredUtovar())
             {
                 Assert.True(forma.IspunjenPreduslovZaStartovanje);
+            }
+        }
+
+        [Fact]
+        public void PredUtovarIzabranomMagacinuILinijiCitaNalogIDokumenta()
+        {
+            // tests/Baza: warehouse 12 (id 120) and route 7 (id 70) have order 44 and two documents
+            // of the ticked document type 31.
+            using (FrmPredUtovar forma = new FrmPredUtovar())
+            {
+                forma.Show();
+                Kontrola<Control>(forma, "wDatum").Text = "2026-03-15";
+                foreach (string naziv in new[] { "konsOrgJed|12", "konsLinija|7" })
+                {
+                    RControls.UI.Controls.WConsult.WConsult kons = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, naziv.Split('|')[0]);
+                    kons.wEditBox1.Text = naziv.Split('|')[1];
+                    kons.Popuni();
+                }
+
+                Assert.Equal("44", Kontrola<Label>(forma, "labBrojNaloga").Text);
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridDokumenta").Rows.Count);
+                forma.Close();
             }
         }
 
@@ -65,6 +124,36 @@ namespace Tests.RobnoEkrani
 
                 Assert.False(forma.ImaModelStampe);
             }
+        }
+
+        [Fact]
+        public void StampaDokumentaNaEkranuPrikazujeRedoveDokumenta()
+        {
+            // tests/Baza: document 5012 is of kind 6, whose print model is PrijemnicaTest, and has two rows.
+            string rpt = System.IO.Path.Combine(Application.StartupPath, "ExternalReports", "PrijemnicaTest.rpt");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(rpt));
+            System.IO.File.WriteAllText(rpt, string.Empty);
+            int redova = -1;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form pregled = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
+                if (pregled == null) return;
+                redova = pregled.Controls[0].Controls[0].Controls[0].Controls[0].Controls.OfType<DataGridView>().First().Rows.Count;
+                pregled.Close();
+            };
+            using (RptStampaDokumenata forma = new RptStampaDokumenata())
+            {
+                forma.SetDopunskePodatke("", 0, 0, 5012L, 0, "");
+                forma.Show();
+                t.Start();
+                // The first of the print buttons is the screen.
+                ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
+                t.Stop();
+                forma.Close();
+            }
+
+            Assert.Equal(2, redova);
         }
 
         [Fact]
@@ -139,6 +228,39 @@ namespace Tests.RobnoEkrani
             finally
             {
                 Init.AktivanKorisnik.ID = korisnik;
+            }
+        }
+
+        [Fact]
+        public void IzmenaKalkulacijePreracunavaIzmenjenuCenuIUpisuje()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("Rb", typeof(int));
+            podaci.Columns.Add("ZSDID", typeof(long));
+            podaci.Columns.Add("Fk_ZSD", typeof(long));
+            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_217 Cena_220 Cena_275 Cena_410 Cena_411 "
+                + "Cena_2404 CenaDokument_2404 Cena_2405 Cena_2406 Cena_2407 CenaDokument_2407 Cena_2408 Cena_2409 Cena_ProdajnaBezPDV Cena_IRUC Cena_PRUC "
+                + "Vrednost_218 Vrednost_275 Vrednost_410 Vrednost_411").Split(' '))
+            {
+                podaci.Columns.Add(kolona, typeof(decimal));
+            }
+            podaci.Rows.Add(1, 11L, 11L, 10m, 100m, 100m, 100m, 100m, 20m, 20m);
+            podaci.Rows.Add(2, 12L, 12L, 5m, 40m, 40m, 40m, 40m, 10m, 10m);
+
+            using (Dok6_IzmenaKalkulacijaDokumenta forma = new Dok6_IzmenaKalkulacijaDokumenta(null, podaci, new DataTable(), new BibliotekaKlasa.EpDok6_VSL { KlasaDokumentaProdaje = "m0" }, null, "n1"))
+            {
+                forma.Show();
+                DataGridView stavke = Kontrola<DataGridView>(forma, "gridNormativi");
+                stavke.CurrentCell = stavke.Rows[0].Cells["kCena_216"];
+                stavke.BeginEdit(true);
+                stavke.EditingControl.Text = "120";
+                stavke.EndEdit();
+                Application.DoEvents();
+
+                // The invoice price 120 leaves a purchase price of 120 (no producer share): 10 x 120 + 5 x 40.
+                Assert.Equal(1400m.ToString("N2"), Kontrola<Label>(forma, "ed218").Text);
+                Kontrola<Button>(forma, "butSacuvaj").PerformClick();
+                Assert.True(forma.zDaliPromena);
             }
         }
 
