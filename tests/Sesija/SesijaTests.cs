@@ -45,13 +45,13 @@ namespace Tests.Sesija
         }
 
         /// <summary>
-        /// This installation is not the head office, so the sites' packaging obligations report
+        /// On an installation that is not the head office the sites' packaging obligations report
         /// starts.
         /// </summary>
         [Fact]
         public void PoslovnicaOtvaraPregledObavezaAmbalaze()
         {
-            PostaviSesijuStarta();
+            PostaviSesijuStarta(headOffice: "false");
 
             Assert.False(EpAplUtilities.EpDaLiSamHeadOffice);
             using (RptPregledObavezaAmbalazaBO forma = new RptPregledObavezaAmbalazaBO())
