@@ -16,6 +16,9 @@ namespace Primer
     {
         private static readonly Dictionary<string, Action> primeri = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase)
         {
+            { "Dok6_FormiranjeFinalnihPrijemnihListova", PrimeriDok6.Dok6_FormiranjeFinalnihPrijemnihListova },
+            { "Dok6_IzmenaKalkulacijaDokumenta", PrimeriDok6.Dok6_IzmenaKalkulacijaDokumenta },
+            { "Dok6_WMSResolve", PrimeriDok6.Dok6_WMSResolve },
         };
 
         [STAThread]
