@@ -16,6 +16,7 @@ namespace Primer
     {
         private static readonly Dictionary<string, Action> primeri = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase)
         {
+            { "EpH_CalendarControl", PrimeriPlaner.EpH_CalendarControl },
         };
 
         [STAThread]

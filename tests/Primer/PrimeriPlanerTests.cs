@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BazneKlase;
+using BibliotekaKlasa;
+using Europos.Systems.Configurations;
+using evveVel;
+using Xunit;
+
+namespace Tests.Primer
+{
+    /// <summary>
+    /// The planner hosted with its ribbon, as its host screens join them, through the SQL Server stand-in.
+    /// </summary>
+    [Collection("Baza")]
+    public class PrimeriPlanerTests
+    {
+        public PrimeriPlanerTests()
+        {
+            Setuj.epConn.ConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE");
+        }
+
+        [Fact]
+        public void NoviDogadjajSaRibonaDodajeStavku()
+        {
+            DateTime sutra = DateTime.Today.AddDays(1);
+            using (Form forma = new Form { ClientSize = new Size(700, 600) })
+            {
+                EpH_CalendarControl kalendar = new EpH_CalendarControl { Dock = DockStyle.Fill, HourHeight = 20 };
+                EpH_CalendarControl_Ribbon ribon = new EpH_CalendarControl_Ribbon { Dock = DockStyle.Top };
+                forma.Controls.Add(kalendar);
+                forma.Controls.Add(ribon);
+                ribon.XCALENDAR = kalendar;
+                kalendar.BeginInit();
+                kalendar.EndInit();
+                kalendar.StartDate = sutra;
+                List<EpH_CalendarItem> dodate = new List<EpH_CalendarItem>();
+                kalendar.ItemAdded += (s, e) => dodate.Add(e.Item);
+                forma.Show();
+                kalendar.Refresh();
+
+                // Under the day header (40 px) an hour is 20 px: the click at y 325 chooses 14:00.
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(kalendar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 110, 325, 0) });
+                Timer tajmer = new Timer { Interval = 200 };
+                tajmer.Tick += (s, e) =>
+                {
+                    EpH_CalendaEvent_InsUpdDel dijalog = Application.OpenForms.OfType<EpH_CalendaEvent_InsUpdDel>().FirstOrDefault();
+                    if (dijalog == null) return;
+                    tajmer.Stop();
+                    dijalog.Controls.Find("txtTitle", true)[0].Text = "Popis";
+                    ((Button)dijalog.Controls.Find("btnOK", true)[0]).PerformClick();
+                };
+                tajmer.Start();
+                ribon.btnNovi.PerformClick();
+                tajmer.Stop();
+
+                EpH_CalendarItem stavka = Assert.Single(dodate);
+                Assert.Equal(new object[] { "Popis", sutra.AddHours(14), sutra.AddHours(14.5) }, new object[] { stavka.NazivEventa, stavka.Start, stavka.End });
+                Assert.Contains(stavka, kalendar.Items);
+            }
+        }
+    }
+}
