@@ -19,6 +19,7 @@ namespace Primer
             { "Dok6_FormiranjeFinalnihPrijemnihListova", PrimeriDok6.Dok6_FormiranjeFinalnihPrijemnihListova },
             { "Dok6_IzmenaKalkulacijaDokumenta", PrimeriDok6.Dok6_IzmenaKalkulacijaDokumenta },
             { "Dok6_WMSResolve", PrimeriDok6.Dok6_WMSResolve },
+            { "EpH_CalendarControl", PrimeriPlaner.EpH_CalendarControl },
         };
 
         [STAThread]
