@@ -16,6 +16,10 @@ namespace Primer
     {
         private static readonly Dictionary<string, Action> primeri = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase)
         {
+            { "frmIzborDobavljacaTrebovanje_WELBELOR", PrimeriDijalozi.frmIzborDobavljacaTrebovanje_WELBELOR },
+            { "frmKontrolaPrijema_UpisNeucitanih", PrimeriDijalozi.frmKontrolaPrijema_UpisNeucitanih },
+            { "frmLokacijaOtpremeKomision", PrimeriDijalozi.frmLokacijaOtpremeKomision },
+            { "frmModelResavanja", PrimeriDijalozi.frmModelResavanja },
         };
 
         [STAThread]

@@ -62,6 +62,7 @@ namespace Start
             orgJedinica.Id = EpOrgJedinicaDefault.FK_ORGJEDINICA;
             orgJedinica.Sifra = EpOrgJedinicaDefault.SIFRA_ORGJEDINICA;
             orgJedinica.Naziv = EpOrgJedinicaDefault.NAZIV_ORGJEDINICA;
+            Init.AktivnoPreduzece.OrganizacionaJedinica = orgJedinica;
         }
     }
 }

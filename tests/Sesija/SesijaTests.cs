@@ -62,7 +62,8 @@ namespace Tests.Sesija
 
         /// <summary>
         /// The year's id (sent as @fk_poslovnaGodina) and the user's default unit (the gift card
-        /// server's @fk_orgJed) come from the database.
+        /// server's @fk_orgJed) come from the database; that unit is the company's active one (the
+        /// receipt control's unit).
         /// </summary>
         [Fact]
         public void PocetakCitaIdGodineIOrgJedinicuKorisnika()
@@ -71,6 +72,7 @@ namespace Tests.Sesija
 
             Assert.Equal(12, Init.AktivnaGodina.ID);
             Assert.Equal(5, Init.AktivanKorisnik.AktivanKorisnikRadnik.OrgJedinica.Id);
+            Assert.Equal(5, Init.AktivnoPreduzece.OrganizacionaJedinica.Id);
         }
 
         /// <summary>
