@@ -20,6 +20,10 @@ namespace Primer
             { "Dok6_IzmenaKalkulacijaDokumenta", PrimeriDok6.Dok6_IzmenaKalkulacijaDokumenta },
             { "Dok6_WMSResolve", PrimeriDok6.Dok6_WMSResolve },
             { "EpH_CalendarControl", PrimeriPlaner.EpH_CalendarControl },
+            { "frmIzborDobavljacaTrebovanje_WELBELOR", PrimeriDijalozi.frmIzborDobavljacaTrebovanje_WELBELOR },
+            { "frmKontrolaPrijema_UpisNeucitanih", PrimeriDijalozi.frmKontrolaPrijema_UpisNeucitanih },
+            { "frmLokacijaOtpremeKomision", PrimeriDijalozi.frmLokacijaOtpremeKomision },
+            { "frmModelResavanja", PrimeriDijalozi.frmModelResavanja },
         };
 
         [STAThread]
