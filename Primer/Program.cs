@@ -16,6 +16,11 @@ namespace Primer
     {
         private static readonly Dictionary<string, Action> primeri = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase)
         {
+            { "frmPoslednjeTrebovanje", PrimeriRobno.frmPoslednjeTrebovanje },
+            { "FrmNeraspoloziveZalihe_KopiranjeStavki", PrimeriRobno.FrmNeraspoloziveZalihe_KopiranjeStavki },
+            { "frmRaspakivanjeOj", PrimeriRobno.frmRaspakivanjeOj },
+            { "OtkaziKomisioniranja", PrimeriRobno.OtkaziKomisioniranja },
+            { "FakturisanjeEvidencijaUgovoraZakup", PrimeriRobno.FakturisanjeEvidencijaUgovoraZakup },
         };
 
         [STAThread]
