@@ -24,6 +24,11 @@ namespace Primer
             { "frmKontrolaPrijema_UpisNeucitanih", PrimeriDijalozi.frmKontrolaPrijema_UpisNeucitanih },
             { "frmLokacijaOtpremeKomision", PrimeriDijalozi.frmLokacijaOtpremeKomision },
             { "frmModelResavanja", PrimeriDijalozi.frmModelResavanja },
+            { "frmPoslednjeTrebovanje", PrimeriRobno.frmPoslednjeTrebovanje },
+            { "FrmNeraspoloziveZalihe_KopiranjeStavki", PrimeriRobno.FrmNeraspoloziveZalihe_KopiranjeStavki },
+            { "frmRaspakivanjeOj", PrimeriRobno.frmRaspakivanjeOj },
+            { "OtkaziKomisioniranja", PrimeriRobno.OtkaziKomisioniranja },
+            { "FakturisanjeEvidencijaUgovoraZakup", PrimeriRobno.FakturisanjeEvidencijaUgovoraZakup },
         };
 
         [STAThread]
