@@ -16,6 +16,9 @@ namespace Primer
     {
         private static readonly Dictionary<string, Action> primeri = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase)
         {
+            { "EpH_Kalkulacija_Grid_TLP_Unos", PrimeriKalkulacija.EpH_Kalkulacija_Grid_TLP_Unos },
+            { "EpH_Kalkulacija_MasovnaPromenaCenaSummary", PrimeriKalkulacija.EpH_Kalkulacija_MasovnaPromenaCenaSummary },
+            { "EpH_ImportLargeExcelBulkCopyBase", PrimeriKalkulacija.EpH_ImportLargeExcelBulkCopyBase },
         };
 
         [STAThread]
