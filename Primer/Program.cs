@@ -29,6 +29,9 @@ namespace Primer
             { "frmRaspakivanjeOj", PrimeriRobno.frmRaspakivanjeOj },
             { "OtkaziKomisioniranja", PrimeriRobno.OtkaziKomisioniranja },
             { "FakturisanjeEvidencijaUgovoraZakup", PrimeriRobno.FakturisanjeEvidencijaUgovoraZakup },
+            { "EpH_Kalkulacija_Grid_TLP_Unos", PrimeriKalkulacija.EpH_Kalkulacija_Grid_TLP_Unos },
+            { "EpH_Kalkulacija_MasovnaPromenaCenaSummary", PrimeriKalkulacija.EpH_Kalkulacija_MasovnaPromenaCenaSummary },
+            { "EpH_ImportLargeExcelBulkCopyBase", PrimeriKalkulacija.EpH_ImportLargeExcelBulkCopyBase },
         };
 
         [STAThread]
