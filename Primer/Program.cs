@@ -16,6 +16,11 @@ namespace Primer
     {
         private static readonly Dictionary<string, Action> primeri = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase)
         {
+            { "EpH_DGV_Sort_Filter_Component", PrimeriKontrole.EpH_DGV_Sort_Filter_Component },
+            { "EpH_DateTimePicker", PrimeriKontrole.EpH_DateTimePicker },
+            { "EpH_NumericUpDown", PrimeriKontrole.EpH_NumericUpDown },
+            { "EpH_AutoCompletePickerMS", PrimeriKontrole.EpH_AutoCompletePickerMS },
+            { "EpH_ToastNotifikacija", PrimeriKontrole.EpH_ToastNotifikacija },
         };
 
         [STAThread]
