@@ -32,6 +32,11 @@ namespace Primer
             { "EpH_Kalkulacija_Grid_TLP_Unos", PrimeriKalkulacija.EpH_Kalkulacija_Grid_TLP_Unos },
             { "EpH_Kalkulacija_MasovnaPromenaCenaSummary", PrimeriKalkulacija.EpH_Kalkulacija_MasovnaPromenaCenaSummary },
             { "EpH_ImportLargeExcelBulkCopyBase", PrimeriKalkulacija.EpH_ImportLargeExcelBulkCopyBase },
+            { "EpH_DGV_Sort_Filter_Component", PrimeriKontrole.EpH_DGV_Sort_Filter_Component },
+            { "EpH_DateTimePicker", PrimeriKontrole.EpH_DateTimePicker },
+            { "EpH_NumericUpDown", PrimeriKontrole.EpH_NumericUpDown },
+            { "EpH_AutoCompletePickerMS", PrimeriKontrole.EpH_AutoCompletePickerMS },
+            { "EpH_ToastNotifikacija", PrimeriKontrole.EpH_ToastNotifikacija },
         };
 
         [STAThread]
