@@ -16,6 +16,10 @@ namespace Primer
     {
         private static readonly Dictionary<string, Action> primeri = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase)
         {
+            { "RptKarticaFIFO_Iskoriscenosti", PrimeriIzvestaji.RptKarticaFIFO_Iskoriscenosti },
+            { "RptKnjigaUF", PrimeriIzvestaji.RptKnjigaUF },
+            { "RptStampaArtikalaPromenaCene", PrimeriIzvestaji.RptStampaArtikalaPromenaCene },
+            { "RptStampaObrisanogDokumentaNiv", PrimeriIzvestaji.RptStampaObrisanogDokumentaNiv },
         };
 
         [STAThread]

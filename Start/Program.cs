@@ -57,6 +57,7 @@ namespace Start
 
             EpAplUtilities.EpDaLiSamHeadOffice = bool.Parse(podesavanja["HeadOffice"]);
             Init.AktivnaGodina.ID = Administracija.NadjiPoslovnuGodinu(Init.AktivnoPreduzece.Sifra, Init.AktivnaGodina.BrojGodine);
+            Setuj.pFkPoslovnaGodina = Init.AktivnaGodina.ID;
             Init.AktivanKorisnik.Korisnik.Prava = Administracija.VratiPravaKorisnika(Init.AktivanKorisnik.ID);
             OrganizacionaJedinica orgJedinica = Init.AktivanKorisnik.AktivanKorisnikRadnik.OrgJedinica;
             orgJedinica.Id = EpOrgJedinicaDefault.FK_ORGJEDINICA;

@@ -26,7 +26,7 @@ namespace Tests.RobnoEkrani
             Setuj.epConn.ConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu("HUBIE");
         }
 
-        private static T Kontrola<T>(Form forma, string naziv) where T : Control
+        internal static T Kontrola<T>(Form forma, string naziv) where T : Control
         {
             return (T)forma.Controls.Find(naziv, true).First();
         }
@@ -281,35 +281,42 @@ namespace Tests.RobnoEkrani
             }
         }
 
-        [Fact]
-        public void KnjigaIFPrikazujeRedovePeriodaSaZaglavljemIzveštaja()
+        /// <summary>
+        /// Shows a VAT book for a period of all units and partners and returns the report's data. The
+        /// start runs the program in its language's culture, where the period's dates read dd.MM.yyyy.
+        /// </summary>
+        internal static DataSet KnjigaZaPeriod(Form forma, string od, string doDatuma)
         {
-            // tests/Baza: two invoices of November 2026. The start runs the program in its
-            // language's culture, where the period's dates read dd.MM.yyyy.
             CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
             global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
             try
             {
-                using (RptKnjigaIF forma = new RptKnjigaIF())
-                {
-                    forma.Show();
-                    RControls.UI.Controls.WPeriod.WPeriod period = Kontrola<RControls.UI.Controls.WPeriod.WPeriod>(forma, "wPeriod1");
-                    period.DateFrom = "01.11.2026";
-                    period.DateUntil = "30.11.2026";
-                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed").wCheckBox1.Checked = true;
-                    Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "wConsultPartner").wCheckBox1.Checked = true;
-                    ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
-
-                    DataSet izvestaj = (DataSet)((ReportDocument)Kontrola<CrystalReportViewer>(forma, "crystalReportViewer1").ReportSource).DataSource;
-                    Assert.Equal(new[] { "IF-101", "IF-102" }, izvestaj.Tables["sp_RptKnjigaIFobrazac"].Rows.Cast<DataRow>().Select(r => r["BrojRacuna_3"]));
-                    Assert.Equal("01.11.2026 - 30.11.2026", izvestaj.Tables["Lexeme_Report"].Rows[0]["lex34"]);
-                    forma.Close();
-                }
+                forma.Show();
+                RControls.UI.Controls.WPeriod.WPeriod period = Kontrola<RControls.UI.Controls.WPeriod.WPeriod>(forma, "wPeriod1");
+                period.DateFrom = od;
+                period.DateUntil = doDatuma;
+                Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed").wCheckBox1.Checked = true;
+                Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "wConsultPartner").wCheckBox1.Checked = true;
+                ((Button)Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[0]).PerformClick();
+                return (DataSet)((ReportDocument)Kontrola<CrystalReportViewer>(forma, "crystalReportViewer1").ReportSource).DataSource;
             }
             finally
             {
                 Thread.CurrentThread.CurrentCulture = kultura;
                 Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void KnjigaIFPrikazujeRedovePeriodaSaZaglavljemIzveštaja()
+        {
+            // tests/Baza: two invoices of November 2026.
+            using (RptKnjigaIF forma = new RptKnjigaIF())
+            {
+                DataSet izvestaj = KnjigaZaPeriod(forma, "01.11.2026", "30.11.2026");
+                Assert.Equal(new[] { "IF-101", "IF-102" }, izvestaj.Tables["sp_RptKnjigaIFobrazac"].Rows.Cast<DataRow>().Select(r => r["BrojRacuna_3"]));
+                Assert.Equal("01.11.2026 - 30.11.2026", izvestaj.Tables["Lexeme_Report"].Rows[0]["lex34"]);
+                forma.Close();
             }
         }
 

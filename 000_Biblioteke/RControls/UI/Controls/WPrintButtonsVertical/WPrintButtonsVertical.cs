@@ -21,7 +21,7 @@ namespace RControls.UI.Controls.WPrintButtonsVertical
     /// </summary>
     public class WPrintButtonsVertical : UserControl
     {
-        private readonly FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+        private readonly FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = true };
         private readonly Button butEkran = NovoDugme();
         private readonly Button butStampa = NovoDugme();
         private readonly Button butPDF = NovoDugme();
