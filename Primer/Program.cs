@@ -37,6 +37,10 @@ namespace Primer
             { "EpH_NumericUpDown", PrimeriKontrole.EpH_NumericUpDown },
             { "EpH_AutoCompletePickerMS", PrimeriKontrole.EpH_AutoCompletePickerMS },
             { "EpH_ToastNotifikacija", PrimeriKontrole.EpH_ToastNotifikacija },
+            { "RptKarticaFIFO_Iskoriscenosti", PrimeriIzvestaji.RptKarticaFIFO_Iskoriscenosti },
+            { "RptKnjigaUF", PrimeriIzvestaji.RptKnjigaUF },
+            { "RptStampaArtikalaPromenaCene", PrimeriIzvestaji.RptStampaArtikalaPromenaCene },
+            { "RptStampaObrisanogDokumentaNiv", PrimeriIzvestaji.RptStampaObrisanogDokumentaNiv },
         };
 
         [STAThread]
