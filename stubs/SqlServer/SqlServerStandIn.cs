@@ -6,6 +6,7 @@
 // (one unnamed column, no rows), so that the program's reads come back with nothing found.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -243,6 +244,8 @@ namespace Stubs.SqlServer
                 parametri[parametar.Key] = parametar.Value;
             }
             ime = ime.Substring(ime.LastIndexOf('.') + 1).Trim('[', ']');
+            // What the program sends, as a server's trace would show it.
+            Console.WriteLine((duzina == 0xFFFF ? "sp_executesql" : ime) + " " + string.Join(", ", redom.Select(k => k.Key + "=" + k.Value)));
             DatotekaPodataka datoteka;
             if (ime.StartsWith("sp_procedure_params_", StringComparison.OrdinalIgnoreCase))
             {
