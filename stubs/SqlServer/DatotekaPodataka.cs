@@ -4,7 +4,9 @@
 // bigint, smallint, tinyint, bit, decimal, money, float, datetime, date, uniqueidentifier, nvarchar;
 // nvarchar where none is named); the lines after it are rows, tab-separated, an empty value is NULL.
 // A column named @<parameter> is a key: a row is returned only where its value equals the call's
-// parameter. The file's typed key columns are also the procedure's parameters.
+// parameter. The file's typed key columns are also the procedure's parameters. A key column marked
+// ":out" after its type (@Zaglavlje_id:int:out) is an output parameter instead: it selects no rows, and
+// the call gets back as its value the first answering row's value in that column.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,12 +23,16 @@ namespace Stubs.SqlServer
         {
             public string[] Nazivi;
             public string[] Tipovi;
+            public bool[] Izlazni;
             public readonly List<string[]> Redovi = new List<string[]>();
         }
 
         private static readonly string[] PoznatiTipovi = { "int", "bigint", "smallint", "tinyint", "bit", "decimal", "money", "float", "datetime", "date", "uniqueidentifier" };
 
         private readonly List<Skup> skupovi = new List<Skup>();
+
+        /// <summary>The rows of each result set of the last answer, as the rows it wrote.</summary>
+        public readonly List<long> BrojeviRedova = new List<long>();
 
         private DatotekaPodataka(string datoteka)
         {
@@ -40,7 +46,7 @@ namespace Stubs.SqlServer
                 else if (skup == null)
                 {
                     string[] kolone = red.Split('\t');
-                    skup = new Skup { Nazivi = kolone.Select(k => k.Split(':')[0]).ToArray(), Tipovi = kolone.Select(k => PoznatiTipovi.FirstOrDefault(t => k.EndsWith(":" + t, StringComparison.OrdinalIgnoreCase)) ?? "nvarchar").ToArray() };
+                    skup = new Skup { Nazivi = kolone.Select(k => k.Split(':')[0]).ToArray(), Tipovi = kolone.Select(k => PoznatiTipovi.FirstOrDefault(t => k.Split(':').Skip(1).Contains(t, StringComparer.OrdinalIgnoreCase)) ?? "nvarchar").ToArray(), Izlazni = kolone.Select(k => k.StartsWith("@") && k.EndsWith(":out", StringComparison.OrdinalIgnoreCase)).ToArray() };
                     skupovi.Add(skup);
                 }
                 else
@@ -58,15 +64,35 @@ namespace Stubs.SqlServer
             return datoteka != null ? new DatotekaPodataka(datoteka) : null;
         }
 
-        /// <summary>Each result set with the rows whose keys equal the parameters.</summary>
-        public List<byte[]> Odgovor(IDictionary<string, object> parametri)
+        /// <summary>
+        /// Each result set with the rows whose keys equal the parameters; the output parameters get
+        /// the first answering row's value in their column (a RETURNVALUE token each, in izlazni).
+        /// </summary>
+        public List<byte[]> Odgovor(IDictionary<string, object> parametri, Stream izlazni = null)
         {
             var odgovor = new List<byte[]>();
+            var vraceni = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (Skup skup in skupovi)
             {
                 var vracene = Enumerable.Range(0, skup.Nazivi.Length).Where(k => !skup.Nazivi[k].StartsWith("@")).ToArray();
-                var redovi = skup.Redovi.Where(r => Enumerable.Range(0, skup.Nazivi.Length).All(k => !skup.Nazivi[k].StartsWith("@") || Jednako(parametri, skup.Nazivi[k], k < r.Length ? r[k] : string.Empty)));
+                var redovi = skup.Redovi.Where(r => Enumerable.Range(0, skup.Nazivi.Length).All(k => !skup.Nazivi[k].StartsWith("@") || skup.Izlazni[k] || Jednako(parametri, skup.Nazivi[k], k < r.Length ? r[k] : string.Empty))).ToList();
                 odgovor.Add(Rezultat(vracene.Select(k => skup.Nazivi[k]).ToArray(), vracene.Select(k => skup.Tipovi[k]).ToArray(), redovi.Select(r => vracene.Select(k => k < r.Length ? r[k] : string.Empty).ToArray()).ToList()));
+                BrojeviRedova.Add(redovi.Count);
+                for (int k = 0; k < skup.Nazivi.Length && izlazni != null && redovi.Count > 0; k++)
+                {
+                    if (skup.Izlazni[k] && vraceni.Add(skup.Nazivi[k]))
+                    {
+                        string naziv = parametri.Keys.FirstOrDefault(p => string.Equals(p, skup.Nazivi[k], StringComparison.OrdinalIgnoreCase)) ?? skup.Nazivi[k];
+                        string vrednost = k < redovi[0].Length ? redovi[0][k] : string.Empty;
+                        izlazni.WriteByte(0xAC);
+                        izlazni.Write(BitConverter.GetBytes((ushort)parametri.Keys.ToList().IndexOf(naziv)), 0, 2);
+                        SqlServerStandIn.BVarchar(izlazni, naziv);
+                        izlazni.Write(new byte[] { 0x01, 0, 0, 0, 0, 0x01, 0x00 }, 0, 7);
+                        byte skala = Skala(new[] { vrednost }, skup.Tipovi[k]);
+                        TipKolone(izlazni, skup.Tipovi[k], skala);
+                        Vrednost(izlazni, vrednost, skup.Tipovi[k], skala);
+                    }
+                }
             }
             return odgovor;
         }
@@ -88,7 +114,7 @@ namespace Stubs.SqlServer
                     {
                         string tip = skup.Tipovi[k];
                         int sifra = tip == "date" ? 31 : Array.IndexOf(tipovi, tip);
-                        redovi.Add(new[] { skup.Nazivi[k], "1", sifra.ToString(), tip == "nvarchar" ? "-1" : string.Empty, tip == "decimal" ? "38" : string.Empty, tip == "decimal" ? "10" : string.Empty });
+                        redovi.Add(new[] { skup.Nazivi[k], skup.Izlazni[k] ? "2" : "1", sifra.ToString(), tip == "nvarchar" ? "-1" : string.Empty, tip == "decimal" ? "38" : string.Empty, tip == "decimal" ? "10" : string.Empty });
                     }
                 }
             }
@@ -155,24 +181,8 @@ namespace Stubs.SqlServer
             for (int k = 0; k < nazivi.Length; k++)
             {
                 m.Write(new byte[] { 0, 0, 0, 0, 0x01, 0x00 }, 0, 6);
-                switch (tipovi[k])
-                {
-                    case "int": m.Write(new byte[] { 0x26, 4 }, 0, 2); break;
-                    case "bigint": m.Write(new byte[] { 0x26, 8 }, 0, 2); break;
-                    case "smallint": m.Write(new byte[] { 0x26, 2 }, 0, 2); break;
-                    case "tinyint": m.Write(new byte[] { 0x26, 1 }, 0, 2); break;
-                    case "bit": m.Write(new byte[] { 0x68, 1 }, 0, 2); break;
-                    case "decimal":
-                        skale[k] = (byte)redovi.Select(r => r[k].Contains('.') ? r[k].Length - r[k].IndexOf('.') - 1 : 0).DefaultIfEmpty(0).Max();
-                        m.Write(new byte[] { 0x6A, 17, 38, skale[k] }, 0, 4);
-                        break;
-                    case "money": m.Write(new byte[] { 0x6E, 8 }, 0, 2); break;
-                    case "float": m.Write(new byte[] { 0x6D, 8 }, 0, 2); break;
-                    case "datetime": m.Write(new byte[] { 0x6F, 8 }, 0, 2); break;
-                    case "date": m.WriteByte(0x28); break;
-                    case "uniqueidentifier": m.Write(new byte[] { 0x24, 16 }, 0, 2); break;
-                    default: m.Write(new byte[] { 0xE7, 0x40, 0x1F, 0x09, 0x04, 0xD0, 0x00, 0x34 }, 0, 8); break;
-                }
+                skale[k] = Skala(redovi.Select(r => r[k]), tipovi[k]);
+                TipKolone(m, tipovi[k], skale[k]);
                 SqlServerStandIn.BVarchar(m, nazivi[k]);
             }
             foreach (string[] red in redovi)
@@ -180,22 +190,54 @@ namespace Stubs.SqlServer
                 m.WriteByte(0xD1);
                 for (int k = 0; k < nazivi.Length; k++)
                 {
-                    byte[] b = Bajtovi(red[k], tipovi[k], skale[k]);
-                    if (tipovi[k] == "nvarchar")
-                    {
-                        m.Write(BitConverter.GetBytes((ushort)(b == null ? 0xFFFF : b.Length)), 0, 2);
-                    }
-                    else
-                    {
-                        m.WriteByte((byte)(b == null ? 0 : b.Length));
-                    }
-                    if (b != null)
-                    {
-                        m.Write(b, 0, b.Length);
-                    }
+                    Vrednost(m, red[k], tipovi[k], skale[k]);
                 }
             }
             return m.ToArray();
+        }
+
+        /// <summary>A decimal column's scale: the most digits after the point among its values.</summary>
+        private static byte Skala(IEnumerable<string> vrednosti, string tip)
+        {
+            return tip != "decimal" ? (byte)0 : (byte)vrednosti.Select(v => v.Contains('.') ? v.Length - v.IndexOf('.') - 1 : 0).DefaultIfEmpty(0).Max();
+        }
+
+        /// <summary>A column's or parameter's TYPE_INFO.</summary>
+        private static void TipKolone(Stream m, string tip, byte skala)
+        {
+            switch (tip)
+            {
+                case "int": m.Write(new byte[] { 0x26, 4 }, 0, 2); break;
+                case "bigint": m.Write(new byte[] { 0x26, 8 }, 0, 2); break;
+                case "smallint": m.Write(new byte[] { 0x26, 2 }, 0, 2); break;
+                case "tinyint": m.Write(new byte[] { 0x26, 1 }, 0, 2); break;
+                case "bit": m.Write(new byte[] { 0x68, 1 }, 0, 2); break;
+                case "decimal": m.Write(new byte[] { 0x6A, 17, 38, skala }, 0, 4); break;
+                case "money": m.Write(new byte[] { 0x6E, 8 }, 0, 2); break;
+                case "float": m.Write(new byte[] { 0x6D, 8 }, 0, 2); break;
+                case "datetime": m.Write(new byte[] { 0x6F, 8 }, 0, 2); break;
+                case "date": m.WriteByte(0x28); break;
+                case "uniqueidentifier": m.Write(new byte[] { 0x24, 16 }, 0, 2); break;
+                default: m.Write(new byte[] { 0xE7, 0x40, 0x1F, 0x09, 0x04, 0xD0, 0x00, 0x34 }, 0, 8); break;
+            }
+        }
+
+        /// <summary>A value with its length, as a row or a RETURNVALUE token carries it.</summary>
+        private static void Vrednost(Stream m, string vrednost, string tip, byte skala)
+        {
+            byte[] b = Bajtovi(vrednost, tip, skala);
+            if (tip == "nvarchar")
+            {
+                m.Write(BitConverter.GetBytes((ushort)(b == null ? 0xFFFF : b.Length)), 0, 2);
+            }
+            else
+            {
+                m.WriteByte((byte)(b == null ? 0 : b.Length));
+            }
+            if (b != null)
+            {
+                m.Write(b, 0, b.Length);
+            }
         }
 
         /// <summary>A value's bytes in a row, or null for NULL.</summary>

@@ -3,7 +3,9 @@
 // System.Data.SqlClient logs in to. Given a data folder, a procedure call, a statement or a bulk copy
 // is answered from the file there named after the procedure, or the first function, procedure or table
 // that the statement names (DatotekaPodataka.cs says the format); everything else gets an empty answer
-// (one unnamed column, no rows), so that the program's reads come back with nothing found.
+// (one unnamed column, no rows), so that the program's reads come back with nothing found. A call
+// answered from a file reports its answer's rows as the rows it wrote, and gets back its output
+// parameters.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -245,7 +247,7 @@ namespace Stubs.SqlServer
             }
             ime = ime.Substring(ime.LastIndexOf('.') + 1).Trim('[', ']');
             // What the program sends, as a server's trace would show it.
-            Console.WriteLine((duzina == 0xFFFF ? "sp_executesql" : ime) + " " + string.Join(", ", redom.Select(k => k.Key + "=" + k.Value)));
+            Console.WriteLine((duzina == 0xFFFF ? "sp_executesql" : ime) + " " + string.Join(", ", redom.Select(k => k.Key + "=" + Prikaz(k.Value))));
             DatotekaPodataka datoteka;
             if (ime.StartsWith("sp_procedure_params_", StringComparison.OrdinalIgnoreCase))
             {
@@ -254,7 +256,8 @@ namespace Stubs.SqlServer
                 return Skupovi(datoteka == null ? new List<byte[]> { PrazanSkup() } : new List<byte[]> { datoteka.Parametri() }, 0xFF);
             }
             datoteka = duzina == 0xFFFF && redom.Count > 0 ? Naredbom(redom[0].Value as string) : DatotekaPodataka.Nadji(podaci, ime);
-            return Skupovi(datoteka == null ? new List<byte[]> { PrazanSkup() } : datoteka.Odgovor(parametri), 0xFF);
+            var izlazni = new MemoryStream();
+            return Skupovi(datoteka == null ? new List<byte[]> { PrazanSkup() } : datoteka.Odgovor(parametri, izlazni), 0xFF, datoteka?.BrojeviRedova, izlazni.ToArray());
         }
 
         /// <summary>
@@ -292,7 +295,14 @@ namespace Stubs.SqlServer
                 return Done(0xFD, 0x00);
             }
             DatotekaPodataka odgovor = Naredbom(tekst);
-            return Skupovi(odgovor == null ? new List<byte[]> { PrazanSkup() } : odgovor.Odgovor(new Dictionary<string, object>()), 0xFD);
+            return Skupovi(odgovor == null ? new List<byte[]> { PrazanSkup() } : odgovor.Odgovor(new Dictionary<string, object>()), 0xFD, odgovor?.BrojeviRedova);
+        }
+
+        /// <summary>A parameter's value in the log; a table-valued one as its rows, (a, b) each.</summary>
+        private static string Prikaz(object vrednost)
+        {
+            var tabela = vrednost as List<object[]>;
+            return tabela == null ? Convert.ToString(vrednost) : "[" + string.Join(", ", tabela.Select(red => "(" + string.Join(", ", red) + ")")) + "]";
         }
 
         /// <summary>The file of the first name in the statement that the data folder has one for.</summary>
@@ -309,19 +319,22 @@ namespace Stubs.SqlServer
             return null;
         }
 
-        /// <summary>The result sets one after another, each closed by a DONE token; a call's end after them.</summary>
-        private static byte[] Skupovi(List<byte[]> skupovi, byte token)
+        /// <summary>
+        /// The result sets one after another, each closed by a DONE token with its rows as the rows
+        /// written; a call's end after them, with its output parameters' values.
+        /// </summary>
+        private static byte[] Skupovi(List<byte[]> skupovi, byte token, List<long> brojevi = null, byte[] izlazni = null)
         {
             var m = new MemoryStream();
             for (int i = 0; i < skupovi.Count; i++)
             {
                 m.Write(skupovi[i], 0, skupovi[i].Length);
-                byte[] done = Done(token, (ushort)(token == 0xFF || i < skupovi.Count - 1 ? 0x11 : 0x10));
+                byte[] done = Done(token, (ushort)(token == 0xFF || i < skupovi.Count - 1 ? 0x11 : 0x10), brojevi == null ? 0 : brojevi[i]);
                 m.Write(done, 0, done.Length);
             }
             if (token == 0xFF)
             {
-                byte[] kraj = Spoji(ReturnStatus(), Done(0xFE, 0x00));
+                byte[] kraj = Spoji(ReturnStatus(), izlazni ?? new byte[0], Done(0xFE, 0x00));
                 m.Write(kraj, 0, kraj.Length);
             }
             return m.ToArray();
@@ -338,12 +351,13 @@ namespace Stubs.SqlServer
             return new byte[] { 0x79, 0, 0, 0, 0 };
         }
 
-        private static byte[] Done(byte token, ushort status)
+        private static byte[] Done(byte token, ushort status, long redovi = 0)
         {
             var d = new byte[13];
             d[0] = token;
             d[1] = (byte)status;
             d[2] = (byte)(status >> 8);
+            BitConverter.GetBytes(redovi).CopyTo(d, 5);
             return d;
         }
 

@@ -1,6 +1,6 @@
 // Part of the stand-in for Microsoft SQL Server (see SqlServerStandIn.cs): reads the parameters of a
 // procedure call (TDS RPC) into .NET values, for every type System.Data.SqlClient sends. A
-// table-valued parameter is read past and given no value.
+// table-valued parameter's value is its rows (List<object[]>).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -106,14 +106,17 @@ namespace Stubs.SqlServer
             switch (tip.Kod)
             {
                 case 0xF3:
+                    var redovi = new List<object[]>();
                     while (m[p++] == 0x01)
                     {
-                        foreach (Tip kolona in tip.Kolone)
+                        var red = new object[tip.Kolone.Count];
+                        for (int k = 0; k < red.Length; k++)
                         {
-                            ProcitajVrednost(m, ref p, kolona);
+                            red[k] = ProcitajVrednost(m, ref p, tip.Kolone[k]);
                         }
+                        redovi.Add(red);
                     }
-                    return null;
+                    return redovi;
                 case 0x1F: case 0x30: case 0x32: case 0x34: case 0x38: case 0x3A: case 0x3B: case 0x7A:
                 case 0x3C: case 0x3D: case 0x3E: case 0x7F:
                     podaci = Deo(m, ref p, tip.Duzina);
