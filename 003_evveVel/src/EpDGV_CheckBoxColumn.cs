@@ -10,9 +10,11 @@ namespace evveVel
     {
         public EpDGV_CheckBoxColumn()
         {
+            CellTemplate = new EpDGV_CheckBoxCell();
         }
 
         public EpDGV_CheckBoxColumn(string headerText, int width, string dataPropertyName)
+            : this()
         {
             HeaderText = headerText;
             Width = width;

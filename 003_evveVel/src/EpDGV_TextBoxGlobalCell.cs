@@ -52,7 +52,10 @@ namespace evveVel
             // The column's default style is taken before base initialization, so the alignment
             // switch below reads the column's alignment.
             this.Style = this.DataGridView.Columns[this.ColumnIndex].DefaultCellStyle;
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text-box cell puts an editing control of its own in the grid in place of this
+            // cell's (EditType), which Mono's grid has already shown.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             Rectangle rect = this.DataGridView.CurrentCell.GetContentBounds(this.DataGridView.CurrentCell.RowIndex);
 
 

@@ -459,7 +459,6 @@ namespace evveVel
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnOK.EpH_BlockInput = false;
             this.btnOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1219,8 +1218,6 @@ namespace evveVel
             if (string.IsNullOrEmpty(txtTitle.Text))
             {
                 PorukaDlg.PrikaziGresku(BibliotekaKlasa.Class1.EpH_GetTekstPoruke(8605));//Event title is required.
-                // btnOK carries DialogResult.OK, which would close the form after Click. Resetting
-                // it to None keeps the dialog open after an error.
                 DialogResult = DialogResult.None;
                 return;
             }

@@ -704,7 +704,10 @@ namespace evveVel
         }
         private void EditBox_LostFocus(object sender, EventArgs e)
         {
-            ApplyEditedValue();
+            // Mono leaves the focus in the hidden box after EndEdit, so it loses it again later:
+            // its text is applied only while an edit is open, not over a value stepped since.
+            if (isEditing)
+                ApplyEditedValue();
             EndEdit();
         }
 

@@ -1910,11 +1910,10 @@ using Europos.Windows.Controls.HubieDialogs;
 
                 try
                 {
-                    if (xBSVertikalno != null)
-                    {
-                        xBSVertikalno.ResetBindings(false);
-                    }
-
+                    // No ResetBindings here: this runs inside the grid's end of edit, and Mono's
+                    // grid rebuilds all its rows on a list reset, also while it moves the current
+                    // cell, and then moves into a row it dropped. The rows follow the view's own
+                    // change notices.
                     this.Refresh();
                 }
                 catch

@@ -64,8 +64,14 @@ namespace Tests.Primer
                 DataGridView dgv = (DataGridView)forma.Controls.Find("KALK_TLP", true)[0].Controls[0];
                 dgv.CurrentCell = dgv.Rows[0].Cells["kKALK_VrednostPrikaz"];
                 dgv.BeginEdit(true);
-                dgv.EditingControl.Text = "110";
-                dgv.EndEdit();
+                // NC 110 and Enter, which moves to the margin and opens its edit; margin 25 and Enter.
+                MethodInfo tipka = typeof(EpDataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (string cena in new[] { "110", "25" })
+                {
+                    dgv.EditingControl.Text = cena;
+                    tipka.Invoke(dgv, new object[] { new Message(), Keys.Return });
+                    Application.DoEvents();
+                }
 
                 // The new VP and MP differ from the last locked price (120, 144): each is asked.
                 List<string> pitanja = Potvrdi(() => ((Button)forma.Controls.Find("butSacuvaj", true)[0]).PerformClick());
@@ -75,7 +81,7 @@ namespace Tests.Primer
                 Assert.Contains("144", pitanja[1]);
                 Assert.Equal(DialogResult.Yes, forma.DialogResult);
                 DataRow kalkulacija = forma.EpH_UnetaKalkulacija.Rows[0];
-                Assert.Equal(new[] { 110m, 132m, 158.4m }, new[] { "nc", "VPBAP", "MPC" }.Select(k => (decimal)kalkulacija[k]));
+                Assert.Equal(new[] { 110m, 25m, 137.5m, 165m }, new[] { "nc", "marza", "VPBAP", "MPC" }.Select(k => (decimal)kalkulacija[k]));
             }
         }
 

@@ -358,5 +358,109 @@ namespace Tests.evvevel
                 Assert.Equal("opis 1", podaci.Rows[0]["opis"]);
             }
         }
+
+        /// <summary>A left click as the grid gets it, with the mouse on the middle of the mark.</summary>
+        private static void KlikNaOznaku(DataGridView dgv, int red)
+        {
+            Rectangle celija = dgv.GetCellDisplayRectangle(0, red, false);
+            Point p = new Point(celija.X + celija.Width / 2, celija.Y + celija.Height / 2);
+            Cursor.Position = dgv.PointToScreen(p);
+            MethodInfo wndProc = typeof(DataGridView).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            wndProc.Invoke(dgv, new object[] { Message.Create(dgv.Handle, 0x0201, (IntPtr)1, (IntPtr)((p.Y << 16) | p.X)) });
+            wndProc.Invoke(dgv, new object[] { Message.Create(dgv.Handle, 0x0202, IntPtr.Zero, (IntPtr)((p.Y << 16) | p.X)) });
+            // The screen drops a click within the double-click time of the one before.
+            for (DateTime kraj = DateTime.Now.AddMilliseconds(SystemInformation.DoubleClickTime + 100); DateTime.Now < kraj; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+        }
+
+        [Fact]
+        public void KlikNaOznakuRedaJeMenja()
+        {
+            DataTable podaci = new DataTable();
+            foreach (string kolona in new[] { "id", "fk_artikal", "sifra", "naziv", "opis" })
+                podaci.Columns.Add(kolona);
+            podaci.Columns.Add("Oznaci", typeof(bool));
+            podaci.Rows.Add("1", "11", "A1", "Artikal 1", "opis 1", true);
+            podaci.Rows.Add("2", "12", "A2", "Artikal 2", "opis 2", true);
+
+            using (EpH_Kalkulacija_MasovnaPromenaCenaSummary forma = new EpH_Kalkulacija_MasovnaPromenaCenaSummary(podaci, "", ""))
+            {
+                forma.Show();
+                DataGridView dgv = (DataGridView)forma.Controls.Find("DGV", true)[0];
+                KlikNaOznaku(dgv, 0);
+                KlikNaOznaku(dgv, 1);
+                KlikNaOznaku(dgv, 1);
+                dgv.EndEdit();
+
+                Assert.Equal(new object[] { false, true }, podaci.Rows.Cast<DataRow>().Select(r => r["Oznaci"]));
+            }
+        }
+    }
+
+    /// <summary>
+    /// evveVel's input controls on a screen: the up/down buttons clicked as the window gets a click,
+    /// and an edit of the grid's text-box column.
+    /// </summary>
+    [Collection("Baza")]
+    public class EvveVelKontroleTests
+    {
+        private static void Klik(Control kontrola, string dugme)
+        {
+            Rectangle r = (Rectangle)kontrola.GetType().GetField(dugme, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kontrola);
+            IntPtr xy = (IntPtr)(((r.Y + r.Height / 2) << 16) | (r.X + r.Width / 2));
+            MethodInfo wndProc = kontrola.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            wndProc.Invoke(kontrola, new object[] { Message.Create(kontrola.Handle, 0x0201, (IntPtr)1, xy) });
+            wndProc.Invoke(kontrola, new object[] { Message.Create(kontrola.Handle, 0x0202, IntPtr.Zero, xy) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void KorakDugmetomOstajePosleFokusa()
+        {
+            EpH_DateTimePicker vreme = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Time, Width = 120 };
+            EpH_NumericUpDown iznos = new EpH_NumericUpDown { XEpDataType = EpDataTypes.CURRENCY, NumberOfDecimalPlaces = 2, MinValue = 0, MaxValue = 1000, Increment = 1, NumericValue = 750m, Top = 30, Width = 120 };
+            TextBox drugo = new TextBox { Top = 60 };
+            using (Form forma = new Form())
+            {
+                forma.Controls.AddRange(new Control[] { vreme, iznos, drugo });
+                vreme.TS = new TimeSpan(10, 30, 0);
+                forma.Show();
+                foreach (Control kontrola in new Control[] { vreme, iznos })
+                {
+                    // A click on the text opens the edit box, a click on the up button steps.
+                    kontrola.Focus();
+                    Klik(kontrola, "textRect");
+                    Klik(kontrola, "upButtonRect");
+                    drugo.Focus();
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(new TimeSpan(11, 30, 0), vreme.TS);
+                Assert.Equal(751m, iznos.NumericValue);
+            }
+        }
+
+        [Fact]
+        public void TekstKoloneSeUpisujeURed()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("naziv");
+            podaci.Rows.Add("Brasno T-400");
+            using (Form ekran = new Form())
+            {
+                EpDataGridView dgv = new EpDataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false };
+                dgv.Columns.Add(new EpDGV_TextBoxGlobalColumn { Name = "naziv", DataPropertyName = "naziv", XEpDataTypes = EpDataTypes.CHAR });
+                ekran.Controls.Add(dgv);
+                ekran.Show();
+                dgv.DataSource = podaci;
+
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                Assert.True(dgv.BeginEdit(true));
+                Assert.IsType<EpDGV_TextBoxGlobalControl>(dgv.EditingControl).Text = "Brasno T-450";
+                dgv.EndEdit();
+
+                Assert.Equal("Brasno T-450", podaci.Rows[0]["naziv"]);
+            }
+        }
     }
 }
