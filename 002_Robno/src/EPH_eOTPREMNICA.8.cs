@@ -43,7 +43,7 @@ namespace Robno
                     DataGridViewCell dgvc = DGV_IZO.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // The full text opens in a dialog only when it is wider than its column, since
                     // shorter text is already fully visible.
-                    if (TextRenderer.MeasureText(dgvc.Value.ToString(), dgvc.Style.Font).Width > dgvc.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(dgvc.Value.ToString(), dgvc.InheritedStyle.Font).Width > dgvc.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm frmview = new EpH_DataGridViewToolTipForm(dgvc))
                         {

@@ -168,7 +168,7 @@ namespace Robno
                 if (DGV_ULO_KON.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.Name == kULO_KMD_Podatak.Name)
                 {
                     DataGridViewCell cell = DGV_ULO_KON.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm dlg = new EpH_DataGridViewToolTipForm(cell))
                             dlg.ShowDialog(this);
@@ -357,7 +357,7 @@ namespace Robno
                     DataGridViewCell _cell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // The popup opens only when the text is wider than the column. A null value
                     // throws here.
-                    if (TextRenderer.MeasureText(_cell.Value.ToString(), _cell.Style.Font).Width > _cell.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(_cell.Value.ToString(), _cell.InheritedStyle.Font).Width > _cell.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm dlg = new EpH_DataGridViewToolTipForm(_cell))
                             dlg.ShowDialog(this);

@@ -408,7 +408,7 @@ namespace Robno
                     DataGridViewCell cell = DGV_IZP_KON.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // The popup opens only when the text, measured in the cell style's font, is
                     // wider than the column.
-                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm CTdata = new EpH_DataGridViewToolTipForm(cell))
                             CTdata.ShowDialog(this);
@@ -562,7 +562,7 @@ namespace Robno
                     DataGridViewCell cell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // As in DGV_IZP_KON, the popup opens only when the measured text is wider than
                     // the column.
-                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm CTdata = new EpH_DataGridViewToolTipForm(cell))
                             CTdata.ShowDialog(this);

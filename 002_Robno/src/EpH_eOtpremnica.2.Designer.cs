@@ -252,7 +252,7 @@ namespace Robno
                 if (((Robno.EpH_eOtpremnica)this).DGV_ULP_KON.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.Name == kULP_KMD_Podatak.Name)
                 {
                     System.Windows.Forms.DataGridViewCell cell = ((Robno.EpH_eOtpremnica)this).DGV_ULP_KON.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    if (System.Windows.Forms.TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (System.Windows.Forms.TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         using (evveVel.EpH_DataGridViewToolTipForm tp = new evveVel.EpH_DataGridViewToolTipForm(cell))
                         {
@@ -403,7 +403,7 @@ namespace Robno
                     _DGV.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.Name == kULP_ART_akciznaKategorija.Name)
                 {
                     System.Windows.Forms.DataGridViewCell cell = _DGV.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    if (System.Windows.Forms.TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (System.Windows.Forms.TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         using (evveVel.EpH_DataGridViewToolTipForm tp = new evveVel.EpH_DataGridViewToolTipForm(cell))
                         {

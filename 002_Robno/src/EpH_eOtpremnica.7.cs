@@ -366,8 +366,10 @@ namespace Robno
 					{
 						XBUT_FILTER_COLLAPSE_IZO_Click(XBUT_FILTER_COLLAPSE_IZO, System.EventArgs.Empty);
 					}
-					// The detail tab reloads the single selected document each time it is entered.
+					// The detail tab reloads the single selected document each time it is entered,
+					// in view mode.
 					Fill_IZO_Konkretan();
+					TekuciModForme = ModForme.Pregled;
 				}
 			// Applying the filter is blocked on the detail tab, and a message is shown if it is
 			// attempted there.

@@ -296,7 +296,7 @@ namespace Robno
 
                     // The full-text window opens only when the text is wider than the column; a
                     // null cell value throws here.
-                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm tf = new EpH_DataGridViewToolTipForm(cell))
                         {

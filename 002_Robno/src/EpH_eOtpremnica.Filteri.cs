@@ -242,25 +242,82 @@ namespace Robno
         }
 
         /// <summary>
+        /// Outgoing notes: a note's details, open in view mode, go to edit mode.
+        /// </summary>
+        private void butIzmena_Click(object sender, EventArgs e)
+        {
+            if (TAB_CTRL_MAIN.SelectedTab.Name != "TP_IZLAZNE_OTP") return;
+            if (TAB_CTRL_IZO.SelectedTab == TP_DETALJI_IZO && TekuciModForme == ModForme.Pregled) TekuciModForme = ModForme.Izmena;
+        }
+
+        /// <summary>
         /// Outgoing notes: while notes are chosen for copying, keeps the choice; on a note's
-        /// details, saves them.
+        /// details in edit mode, saves them and goes back to view mode.
         /// </summary>
         private void butSacuvaj_Click(object sender, EventArgs e)
         {
             if (TAB_CTRL_MAIN.SelectedTab.Name != "TP_IZLAZNE_OTP") return;
             if (_copyHelper.IsActive) SacuvajIzborDokumenta_IZO();
-            else if (TAB_CTRL_IZO.SelectedTab == TP_DETALJI_IZO) SacuvajUnetePodatke_IZO();
+            else if (TekuciModForme == ModForme.Izmena && SacuvajUnetePodatke_IZO()) TekuciModForme = ModForme.Pregled;
         }
 
         /// <summary>
         /// Outgoing notes: while notes are chosen for copying, drops the choice; on a note's
-        /// details, reads the note again.
+        /// details in edit mode, reads the note again in view mode; in view mode, goes back to the
+        /// list (the tab change is refused in any mode but none).
         /// </summary>
         private void butPonisti_Click(object sender, EventArgs e)
         {
             if (TAB_CTRL_MAIN.SelectedTab.Name != "TP_IZLAZNE_OTP") return;
             if (_copyHelper.IsActive) PonistiIzborDokumenta_IZO();
-            else if (TAB_CTRL_IZO.SelectedTab == TP_DETALJI_IZO) Fill_IZO_Konkretan();
+            else if (TekuciModForme == ModForme.Izmena)
+            {
+                Fill_IZO_Konkretan();
+                TekuciModForme = ModForme.Pregled;
+            }
+            else if (TekuciModForme == ModForme.Pregled)
+            {
+                TekuciModForme = ModForme.none;
+                TAB_CTRL_IZO.SelectedTab = TP_TABELA_IZO;
+            }
+        }
+
+        private void butIzlaz_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #endregion
+
+        #region DETALJI I OZNAKE ULO, ULP
+
+        /// <summary>
+        /// The details page of the incoming notes reads the selected note each time it is entered.
+        /// </summary>
+        private void TAB_CTRL_ULO_Selected(object sender, TabControlEventArgs e)
+        {
+            if (e.TabPageIndex == 1) Fill_ULO_Konkretan();
+        }
+
+        /// <summary>
+        /// The details page of the incoming receipts reads the selected receipt each time it is
+        /// entered.
+        /// </summary>
+        private void TAB_CTRL_ULP_Selected(object sender, TabControlEventArgs e)
+        {
+            if (e.TabPageIndex == 1) Fill_ULP_Konkretan();
+        }
+
+        /// <summary>
+        /// A click on an incoming note's mark flips it in the row's data, which the mass actions
+        /// read (the column itself is read-only).
+        /// </summary>
+        private void DGV_ULO_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == kULO_Oznaci.Index)
+            {
+                DGV_ULO.EpH_ToggleCurrent(e.RowIndex, kULO_Oznaci.DataPropertyName, kULO_FK_Header.DataPropertyName);
+            }
         }
 
         #endregion

@@ -109,7 +109,8 @@ namespace Robno
 
         /// <summary>
         /// On opening: the EDI connection, the columns the Format_ methods make on their grids,
-        /// the master-detail of a note's data, and the default filter of the outgoing notes.
+        /// the master-detail of a note's data, the units of its details, and the default filter of
+        /// the outgoing notes.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -117,6 +118,8 @@ namespace Robno
             {
                 Get_CURRENT_EDI_OPERACIJA_ID_konekcije();
                 MD_IZO_KON.ForceMasterDetailInit();
+                cboJME_Tezina_IZO_DET_1.DataSource = JediniceMere();
+                cboJME_Zapremina_IZO_DET_1.DataSource = JediniceMere();
                 Format_DGV_IZO_KON_ART_4();
                 Format_DGV_ATT_IZO_DET_1();
                 Format_DGV_FAZ_IZO_DET_3();
@@ -158,6 +161,29 @@ namespace Robno
                 }
                 return statusiEdiList;
             }
+        }
+
+        /// <summary>
+        /// Units of measure of a note's weight and volume, the lists of the details' unit combos
+        /// (a note's unit is chosen from it when it loads, and the save reads the chosen one).
+        /// </summary>
+        private List<EpH_CustomPodatak> JediniceMere()
+        {
+            List<EpH_CustomPodatak> lista = new List<EpH_CustomPodatak>();
+            try
+            {
+                DataSet ds = EpControls.Data.epDataObjects.KreirajDatasetPodaci("sp_VratiJediniceMere", new object[,]
+                    {
+                        { "@sifra_preduzeca", Europos.Init.AktivnoPreduzece.Sifra },
+                        { "@jezik_id", Europos.Init.AktivanJezik.ID }
+                    });
+                foreach (DataRow r in ds.Tables[0].Rows)
+                {
+                    lista.Add(new EpH_CustomPodatak() { ID = r["ID"].AspToInt32(), Sifra = r["Sifra"].ToString(), Naziv = r["Naziv"].ToString() });
+                }
+            }
+            catch { }
+            return lista;
         }
         #endregion
 

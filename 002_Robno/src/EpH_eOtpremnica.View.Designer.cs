@@ -503,6 +503,7 @@ namespace Robno
             this.kIZP_KMD_NazivZaglavljaPodatka = new evveVel.EpDGV_TextBoxColumn();
             this.kIZP_KMD_Podatak = new evveVel.EpDGV_TextBoxColumn();
             this.kIZP_Storniran = new evveVel.EpDGV_CheckBoxColumn();
+            this.kULO_Oznaci = new evveVel.EpDGV_CheckBoxColumn();
             this.kULO_BrojDokumenta = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_KMD_NazivZaglavljaPodatka = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_KMD_Podatak = new evveVel.EpDGV_TextBoxColumn();
@@ -698,12 +699,25 @@ namespace Robno
             // TLP_AKCIJE
             // 
             this.TLP_AKCIJE.ColumnCount = 1;
-            this.TLP_AKCIJE.RowCount = 3;
+            this.TLP_AKCIJE.RowCount = 8;
             this.TLP_AKCIJE.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
-            this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 204F));
-            this.TLP_AKCIJE.Controls.Add(this.panActionButtons, 0, 2);
+            this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.TLP_AKCIJE.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            // The mass copy (SrediObjekteMasovnoKopiranje) turns every button of panActionButtons
+            // but the exit off when it ends, so the filter, functions, edit, save and cancel
+            // buttons stand outside it.
+            this.TLP_AKCIJE.Controls.Add(this.butPrimeniFilter, 0, 2);
+            this.TLP_AKCIJE.Controls.Add(this.butFunkcije, 0, 3);
+            this.TLP_AKCIJE.Controls.Add(this.butIzmena, 0, 4);
+            this.TLP_AKCIJE.Controls.Add(this.butSacuvaj, 0, 5);
+            this.TLP_AKCIJE.Controls.Add(this.butPonisti, 0, 6);
+            this.TLP_AKCIJE.Controls.Add(this.panActionButtons, 0, 7);
             this.TLP_AKCIJE.Controls.Add(this.panMoveButtons, 0, 1);
             this.TLP_AKCIJE.Controls.Add(this.panAKCIJE, 0, 0);
             this.TLP_AKCIJE.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -776,21 +790,12 @@ namespace Robno
             // panActionButtons
             // 
             this.panActionButtons.ColumnCount = 1;
-            this.panActionButtons.RowCount = 6;
+            this.panActionButtons.RowCount = 1;
             this.panActionButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
-            this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
-            this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
-            this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
-            this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
-            this.panActionButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
-            this.panActionButtons.Controls.Add(this.butIzlaz, 0, 5);
-            this.panActionButtons.Controls.Add(this.butPonisti, 0, 4);
-            this.panActionButtons.Controls.Add(this.butSacuvaj, 0, 3);
-            this.panActionButtons.Controls.Add(this.butIzmena, 0, 2);
-            this.panActionButtons.Controls.Add(this.butFunkcije, 0, 1);
-            this.panActionButtons.Controls.Add(this.butPrimeniFilter, 0, 0);
+            this.panActionButtons.Controls.Add(this.butIzlaz, 0, 0);
             this.panActionButtons.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panActionButtons.Margin = new System.Windows.Forms.Padding(0);
             this.panActionButtons.Name = "panActionButtons";
             // 
             // butPrimeniFilter
@@ -813,6 +818,7 @@ namespace Robno
             this.butIzmena.Name = "butIzmena";
             this.butIzmena.Text = "Izmena";
             this.butIzmena.XDropMenuStyle = BibliotekaKlasa.EpH_DropMenuStyle.None;
+            this.butIzmena.Click += new System.EventHandler(this.butIzmena_Click);
             // 
             // butSacuvaj
             // 
@@ -837,6 +843,7 @@ namespace Robno
             this.butIzlaz.pIdLexeme = 10;
             this.butIzlaz.Text = "Izlaz";
             this.butIzlaz.XDropMenuStyle = BibliotekaKlasa.EpH_DropMenuStyle.None;
+            this.butIzlaz.Click += new System.EventHandler(this.butIzlaz_Click);
             // 
             // STATUS_USER_MAIN
             // 
@@ -1077,6 +1084,7 @@ namespace Robno
             this.TAB_CTRL_ULO.Controls.Add(this.TP_DETALJI_ULO);
             this.TAB_CTRL_ULO.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TAB_CTRL_ULO.Name = "TAB_CTRL_ULO";
+            this.TAB_CTRL_ULO.Selected += new System.Windows.Forms.TabControlEventHandler(this.TAB_CTRL_ULO_Selected);
             // 
             // TP_TABELA_ULO
             // 
@@ -1142,6 +1150,7 @@ namespace Robno
             this.TAB_CTRL_ULP.Controls.Add(this.TP_DETALJI_ULP);
             this.TAB_CTRL_ULP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TAB_CTRL_ULP.Name = "TAB_CTRL_ULP";
+            this.TAB_CTRL_ULP.Selected += new System.Windows.Forms.TabControlEventHandler(this.TAB_CTRL_ULP_Selected);
             // 
             // TP_TABELA_ULP
             // 
@@ -2257,6 +2266,7 @@ namespace Robno
             // DGV_ULO
             // 
             this.DGV_ULO.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.kULO_Oznaci,
             this.kULO_BrojDokumenta,
             this.kULO_Naziv_OJ_Prijem,
             this.kULO_Naziv_Posiljalac,
@@ -2275,6 +2285,7 @@ namespace Robno
             this.DGV_ULO.AutoGenerateColumns = false;
             this.DGV_ULO.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_ULO.Name = "DGV_ULO";
+            this.DGV_ULO.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_ULO_CellClick);
             // 
             // TLP_Util_ULO
             // 
@@ -2554,6 +2565,7 @@ namespace Robno
             this.DGV_IZO_KON.AutoGenerateColumns = false;
             this.DGV_IZO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_IZO_KON.Name = "DGV_IZO_KON";
+            this.DGV_IZO_KON.ReadOnly = true;
             this.DGV_IZO_KON.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DGV_IZO_KON_CellPainting);
             this.DGV_IZO_KON.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGV_IZO_KON_CellMouseMove);
             this.DGV_IZO_KON.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DGV_IZO_KON_DataError);
@@ -2780,6 +2792,7 @@ namespace Robno
             // 
             this.cboJME_Zapremina_IZO_DET_1.Location = new System.Drawing.Point(284, 268);
             this.cboJME_Zapremina_IZO_DET_1.Name = "cboJME_Zapremina_IZO_DET_1";
+            this.cboJME_Zapremina_IZO_DET_1.DisplayMember = "Naziv";
             this.cboJME_Zapremina_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             // 
             // labtbTezina_IZO_DET_1
@@ -2800,6 +2813,7 @@ namespace Robno
             // 
             this.cboJME_Tezina_IZO_DET_1.Location = new System.Drawing.Point(284, 294);
             this.cboJME_Tezina_IZO_DET_1.Name = "cboJME_Tezina_IZO_DET_1";
+            this.cboJME_Tezina_IZO_DET_1.DisplayMember = "Naziv";
             this.cboJME_Tezina_IZO_DET_1.Size = new System.Drawing.Size(100, 22);
             // 
             // labtbNapomena_IZO_DET_1
@@ -3997,6 +4011,7 @@ namespace Robno
             this.DGV_IZP_KON.AutoGenerateColumns = false;
             this.DGV_IZP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_IZP_KON.Name = "DGV_IZP_KON";
+            this.DGV_IZP_KON.ReadOnly = true;
             this.DGV_IZP_KON.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGV_IZP_KON_ColumnHeaderMouseClick);
             this.DGV_IZP_KON.CurrentCellChanged += new System.EventHandler(this.DGV_IZP_KON_CurrentCellChanged);
             this.DGV_IZP_KON.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DGV_IZP_KON_CellPainting);
@@ -4149,6 +4164,7 @@ namespace Robno
             this.DGV_ULO_KON.AutoGenerateColumns = false;
             this.DGV_ULO_KON.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_ULO_KON.Name = "DGV_ULO_KON";
+            this.DGV_ULO_KON.ReadOnly = true;
             this.DGV_ULO_KON.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGV_ULO_KON_CellMouseMove);
             this.DGV_ULO_KON.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DGV_ULO_KON_DataError);
             this.DGV_ULO_KON.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DGV_ULO_KON_MouseDown);
@@ -4233,6 +4249,7 @@ namespace Robno
             this.DGV_ULP_KON.AutoGenerateColumns = false;
             this.DGV_ULP_KON.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_ULP_KON.Name = "DGV_ULP_KON";
+            this.DGV_ULP_KON.ReadOnly = true;
             this.DGV_ULP_KON.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DGV_ULP_KON_CellPainting);
             this.DGV_ULP_KON.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGV_ULP_KON_CellMouseMove);
             this.DGV_ULP_KON.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DGV_ULP_KON_DataError);
@@ -4691,6 +4708,14 @@ namespace Robno
             this.kIZP_Storniran.Name = "kIZP_Storniran";
             this.kIZP_Storniran.Width = 30;
             // 
+            // kULO_Oznaci
+            // 
+            this.kULO_Oznaci.DataPropertyName = "Oznaci";
+            this.kULO_Oznaci.HeaderText = "";
+            this.kULO_Oznaci.Name = "kULO_Oznaci";
+            this.kULO_Oznaci.ReadOnly = true;
+            this.kULO_Oznaci.Width = 30;
+            // 
             // kULO_BrojDokumenta
             // 
             this.kULO_BrojDokumenta.DataPropertyName = "BrojDokumenta";
@@ -5129,6 +5154,7 @@ namespace Robno
         private evveVel.EpDGV_TextBoxColumn kIZP_KMD_NazivZaglavljaPodatka;
         private evveVel.EpDGV_TextBoxColumn kIZP_KMD_Podatak;
         private evveVel.EpDGV_CheckBoxColumn kIZP_Storniran;
+        private evveVel.EpDGV_CheckBoxColumn kULO_Oznaci;
         private evveVel.EpDGV_TextBoxColumn kULO_BrojDokumenta;
         private evveVel.EpDGV_TextBoxColumn kULO_KMD_NazivZaglavljaPodatka;
         private evveVel.EpDGV_TextBoxColumn kULO_KMD_Podatak;

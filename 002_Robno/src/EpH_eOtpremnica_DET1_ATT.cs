@@ -555,7 +555,7 @@ namespace Robno
                     // The full-text window opens only when the text, measured in the cell's font,
                     // is wider than the column. For example, 180 px of text in a 150 px column
                     // opens it, while shorter text does not.
-                    if (TextRenderer.MeasureText(XDGV_CELL.Value.ToString(), XDGV_CELL.Style.Font).Width > XDGV_CELL.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(XDGV_CELL.Value.ToString(), XDGV_CELL.InheritedStyle.Font).Width > XDGV_CELL.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm XTT = new EpH_DataGridViewToolTipForm(XDGV_CELL)) { XTT.ShowDialog(this); }
                     }

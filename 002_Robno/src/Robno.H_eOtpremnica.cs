@@ -341,7 +341,7 @@ namespace Robno
                 {
                     DataGridViewCell cell = DGV_IZO_KON.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         // The modal popup is owned by this form and is disposed once it closes.
                         using (EpH_DataGridViewToolTipForm RtextBox = new EpH_DataGridViewToolTipForm(cell))
@@ -518,7 +518,7 @@ namespace Robno
                     dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.Name == kIZO_FAZ_ImePrezimeVozaca.Name)
                 {
                     DataGridViewCell cell = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.Style.Font).Width > cell.OwningColumn.Width)
+                    if (TextRenderer.MeasureText(cell.Value.ToString(), cell.InheritedStyle.Font).Width > cell.OwningColumn.Width)
                     {
                         using (EpH_DataGridViewToolTipForm RtextBox = new EpH_DataGridViewToolTipForm(cell))
                         {

@@ -73,6 +73,21 @@ namespace evveVel
             }
         }
 
+        /// <summary>
+        /// As the framework's: an item that is not in the list leaves the selection as it is. Mono
+        /// clears the selection instead, and the screens that then read the selected item fail.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new object SelectedItem
+        {
+            get { return base.SelectedItem; }
+            set
+            {
+                if (value == null || Items.IndexOf(value) >= 0)
+                    base.SelectedItem = value;
+            }
+        }
+
         #endregion
 
         #region IEpH_Control

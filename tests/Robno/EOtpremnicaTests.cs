@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,8 +17,8 @@ namespace Tests.RobnoEkrani
 {
     /// <summary>
     /// The e-delivery notes screen as a user works it, with the notes of tests/Baza: outgoing notes
-    /// 5001 and 5002 (the first with its data, items and attachment), incoming notes of headers 8055
-    /// and 8056.
+    /// 5001 and 5002 (the first with its data, items and attachment), incoming notes and receipts of
+    /// headers 8055 (with its data and item) and 8056.
     /// </summary>
     [Collection("Baza")]
     public class EOtpremnicaTests
@@ -133,21 +134,94 @@ namespace Tests.RobnoEkrani
             }
         }
 
+        /// <summary>
+        /// The screen on the incoming notes (kartica 2, "ULO") or receipts (3, "ULP"), their list
+        /// loaded by "apply filter" over December 2026 with every choice of the filter taken.
+        /// </summary>
+        private static EpH_eOtpremnica UcitaneUlazne(int kartica, string x)
+        {
+            EpH_eOtpremnica forma = new EpH_eOtpremnica();
+            forma.Show();
+            Kontrola<TabControl>(forma, "TAB_CTRL_MAIN").SelectedIndex = kartica;
+            foreach (string polje in new[] { "tbDatumOd_DDO_", "tbDatumDo_DDO_", "tbDatumOd_SDO_", "tbDatumDo_SDO_" })
+            {
+                Kontrola<EpH_TextBoxGlobal>(forma, polje + x + "_FLT").SetObjectValue(new DateTime(2026, 12, 1));
+            }
+            Kontrola<EpH_MS_ACP_Custom_Konsult>(forma, "MS_Analitika_" + x + "_FLT").EpH_SelectAll = true;
+            Kontrola<EpH_MS_ACP_Custom_Konsult>(forma, "MS_OJ_" + x + "_FLT").EpH_SelectAll = true;
+            foreach (Control lista in forma.Controls.Find("MS_STAT_EDI_" + x + "_FLT", true).Concat(forma.Controls.Find("MS_VSL_EDI_" + x + "_FLT", true)))
+            {
+                ((EpH_CheckedListBoxMS)lista).EpH_SelectAll = true;
+            }
+            Kontrola<Button>(forma, "butPrimeniFilter").PerformClick();
+            return forma;
+        }
+
+        /// <summary>
+        /// What the SQL stand-in prints (each call it gets) while the action runs.
+        /// </summary>
+        private static string Pozivi(Action akcija)
+        {
+            TextWriter konzola = Console.Out;
+            StringWriter zapis = new StringWriter();
+            Console.SetOut(zapis);
+            try
+            {
+                akcija();
+            }
+            finally
+            {
+                Console.SetOut(konzola);
+            }
+            return zapis.ToString();
+        }
+
+        /// <summary>
+        /// A left click of the mouse at the point of the control (down, click, up).
+        /// </summary>
+        private static void Klik(Control kontrola, Point tacka)
+        {
+            foreach (string dogadjaj in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+            {
+                typeof(Control).GetMethod(dogadjaj, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(kontrola, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tacka.X, tacka.Y, 0) });
+            }
+        }
+
+        /// <summary>
+        /// Closes the message boxes and the cell text forms that open while the action runs, and
+        /// gives the names of the forms it closed.
+        /// </summary>
+        private static List<string> ZatvoriDijaloge(Action akcija)
+        {
+            List<string> zatvorene = new List<string>();
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form dijalog = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                if (dijalog != null)
+                {
+                    zatvorene.Add(dijalog.GetType().Name);
+                    dijalog.DialogResult = DialogResult.Cancel;
+                }
+            };
+            t.Start();
+            try
+            {
+                akcija();
+            }
+            finally
+            {
+                t.Stop();
+            }
+            return zatvorene;
+        }
+
         [Fact]
         public void OsvezavanjePosleAkcijeCitaUlazneIzBaze()
         {
-            using (EpH_eOtpremnica forma = new EpH_eOtpremnica())
+            using (EpH_eOtpremnica forma = UcitaneUlazne(2, "ULO"))
             {
-                forma.Show();
-                Kontrola<TabControl>(forma, "TAB_CTRL_MAIN").SelectedIndex = 2;
-                foreach (string polje in new[] { "tbDatumOd_DDO_ULO_FLT", "tbDatumDo_DDO_ULO_FLT", "tbDatumOd_SDO_ULO_FLT", "tbDatumDo_SDO_ULO_FLT" })
-                {
-                    Kontrola<EpH_TextBoxGlobal>(forma, polje).SetObjectValue(new DateTime(2026, 12, 1));
-                }
-                Kontrola<EpH_MS_ACP_Custom_Konsult>(forma, "MS_Analitika_ULO_FLT").EpH_SelectAll = true;
-                Kontrola<EpH_MS_ACP_Custom_Konsult>(forma, "MS_OJ_ULO_FLT").EpH_SelectAll = true;
-                Kontrola<EpH_CheckedListBoxMS>(forma, "MS_STAT_EDI_ULO_FLT").EpH_SelectAll = true;
-                Kontrola<Button>(forma, "butPrimeniFilter").PerformClick();
                 Assert.Equal("2", Kontrola<Label>(forma, "tbUcitani_DGV_ULO").Text);
 
                 // Recognising the selected note's units reloads the list silently.
@@ -156,6 +230,132 @@ namespace Tests.RobnoEkrani
 
                 Assert.Equal("2", Kontrola<Label>(forma, "tbUcitani_DGV_ULO").Text);
                 forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DetaljiUlazneOtpremniceIPrijemniceCitajuSvojuProceduru()
+        {
+            foreach (var (kartica, x) in new[] { (2, "ULO"), (3, "ULP") })
+            {
+                using (EpH_eOtpremnica forma = UcitaneUlazne(kartica, x))
+                {
+                    Kontrola<TabControl>(forma, "TAB_CTRL_" + x).SelectedIndex = 1;
+
+                    // The note's two groups (of three rows) and its item.
+                    Assert.Equal(2, Kontrola<DataGridView>(forma, "DGV_" + x + "_KON").Rows.Count);
+                    Assert.Equal("1", Kontrola<Control>(forma, "tbUcitani_DGV_" + x + "_KON_ART_1").Text);
+                    forma.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void MasovnoPrepoznavanjeSaljeOznaceneUlazne()
+        {
+            using (EpH_eOtpremnica forma = UcitaneUlazne(2, "ULO"))
+            {
+                DataGridView grid = Kontrola<DataGridView>(forma, "DGV_ULO");
+                foreach (int red in new[] { 0, 1 })
+                {
+                    Rectangle oznaka = grid.GetCellDisplayRectangle(grid.Columns["kULO_Oznaci"].Index, red, false);
+                    Klik(grid, new Point(oznaka.X + oznaka.Width / 2, oznaka.Y + oznaka.Height / 2));
+                    System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime);
+                }
+
+                string pozivi = Pozivi(() => Kontrola<EpH_SplitButton>(forma, "butACT_PrepoznajOJ_ULO").OnEpContextStripMenuItemClick(
+                    new EpH_ContextStripMenuItemClickEventArgs(new EpH_ContextStripMenuItem(new BibliotekaKlasa.EpH_CustomPodatak { ID = 2053711 }))));
+
+                Assert.Contains("sp_EOtpremnicaPrepoznajOJ", pozivi);
+                Assert.Contains("@Headeri=[(8055,", pozivi);
+                Assert.Contains("), (8056,", pozivi);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DvoklikNaDugackuVrednostOtvaraNjenTekst()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                MethodInfo dvoklik = typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                DataGridView lista = Kontrola<DataGridView>(forma, "DGV_IZO");
+                List<string> otvorene = ZatvoriDijaloge(() => dvoklik.Invoke(lista, new object[] { new DataGridViewCellEventArgs(lista.Columns["kIZO_AdresaOdredista"].Index, 0) }));
+                Assert.Equal(new[] { "EpH_DataGridViewToolTipForm" }, otvorene);
+
+                // The sender's address in the note's data.
+                Kontrola<TabControl>(forma, "TAB_CTRL_IZO").SelectedIndex = 1;
+                DataGridView podaci = Kontrola<DataGridView>(forma, "DGV_IZO_KON");
+                Rectangle kutija = podaci.GetCellDisplayRectangle(podaci.Columns["kIZO_KMD_HasDetails"].Index, 0, false);
+                Klik(podaci, new Point(kutija.X + 15, kutija.Y + 10));
+                otvorene = ZatvoriDijaloge(() => dvoklik.Invoke(podaci, new object[] { new DataGridViewCellEventArgs(podaci.Columns["kIZO_KMD_Podatak"].Index, 2) }));
+                Assert.Equal(new[] { "EpH_DataGridViewToolTipForm" }, otvorene);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void KutijaGrupeOtvaraIZatvaraGrupuViseputa()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                Kontrola<TabControl>(forma, "TAB_CTRL_IZO").SelectedIndex = 1;
+                DataGridView podaci = Kontrola<DataGridView>(forma, "DGV_IZO_KON");
+                Rectangle kutija = podaci.GetCellDisplayRectangle(podaci.Columns["kIZO_KMD_HasDetails"].Index, 0, false);
+                foreach (int redova in new[] { 4, 2, 4, 2 })
+                {
+                    Klik(podaci, new Point(kutija.X + 15, kutija.Y + 10));
+                    System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime);
+                    Assert.Equal(redova, podaci.Rows.Count);
+                }
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DetaljiSeOtvarajuZaPregledAIzmenaSeCuva()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                Kontrola<TabControl>(forma, "TAB_CTRL_IZO").SelectedIndex = 1;
+                Assert.Equal(BaznaForma.ModForme.Pregled, forma.TekuciModForme);
+
+                // The attachment's preview writes its data to the temp folder (the system's
+                // viewer then opens it; Mono reports that it can't).
+                string prilog = Path.Combine(Path.GetTempPath(), "temp_faktura-101.pdf");
+                File.Delete(prilog);
+                Kontrola<TabControl>(forma, "TAB_CTRL_IZO_DET").SelectedTab = Kontrola<TabPage>(forma, "TP_IZO_DET_1");
+                ZatvoriDijaloge(() => Kontrola<Button>(forma, "butATT_IZO_DET_1_Preview").PerformClick());
+                Assert.Equal("PDF 901", File.ReadAllText(prilog));
+
+                Kontrola<Button>(forma, "butIzmena").PerformClick();
+                Assert.Equal(BaznaForma.ModForme.Izmena, forma.TekuciModForme);
+                Kontrola<EpH_TextBoxGlobal>(forma, "tbNapomena_IZO_DET_1").Text = "Hitno, do 10h";
+                string pozivi = Pozivi(() => Kontrola<Button>(forma, "butSacuvaj").PerformClick());
+
+                Assert.Contains("sp_InsUpdDokumenataEOtpremnica_AZU", pozivi);
+                Assert.Contains("@podaci=[(5001, ", pozivi);
+                Assert.Contains(", Hitno, do 10h, ", pozivi);
+                Assert.Equal(BaznaForma.ModForme.Pregled, forma.TekuciModForme);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void PosleMasovnogKopiranjaDugmadRadeAIzlazZatvara()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                Kontrola<Button>(forma, "butACT_MasovnoKopiranje_IZO").PerformClick();
+                Assert.False(Kontrola<Button>(forma, "butACT_PosaljiNaSEOP_IZO_IZP").Enabled);
+                Kontrola<Button>(forma, "butPonisti").PerformClick();
+
+                foreach (string dugme in new[] { "butPrimeniFilter", "butFunkcije", "butIzmena", "butSacuvaj", "butPonisti", "butIzlaz" })
+                {
+                    Assert.True(Kontrola<Button>(forma, dugme).Enabled, dugme);
+                }
+                Kontrola<Button>(forma, "butIzlaz").PerformClick();
+                Assert.True(forma.IsDisposed);
             }
         }
     }
