@@ -320,6 +320,17 @@ namespace Robno
             }
         }
 
+        /// <summary>
+        /// The same for an incoming receipt's mark, which the receipts' mass actions read.
+        /// </summary>
+        private void DGV_ULP_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == kULP_Oznaci.Index)
+            {
+                DGV_ULP.EpH_ToggleCurrent(e.RowIndex, kULP_Oznaci.DataPropertyName, kULP_FK_Header.DataPropertyName);
+            }
+        }
+
         #endregion
 
         #region PONISTAVANJE ULO, ULP

@@ -2377,6 +2377,7 @@ namespace Robno
             this.DGV_ULP.AutoGenerateColumns = false;
             this.DGV_ULP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_ULP.Name = "DGV_ULP";
+            this.DGV_ULP.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_ULP_CellClick);
             // 
             // TLP_Util_ULP
             // 
