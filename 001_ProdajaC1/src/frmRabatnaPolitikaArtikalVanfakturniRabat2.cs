@@ -1728,9 +1728,13 @@ CheckBox cbtn=btnNovi;
 				ds.Tables[0].TableName = SP_VRATI_INCREMENT;
 				Tab_OrgJedinicaSviLociraj = ds.Tables[0].Copy();
                 UpdateFlag(DT_OJ_LISTA, Tab_OrgJedinicaSviLociraj, ID_POLJE);
-                listBoxNazivPretraga.DataSource = Tab_OrgJedinicaSviLociraj.DefaultView;
+                // Named and sized for the hits before it is bound: Mono's ListBox drops its selection
+                // when its members are first named after binding, and, bound while it shows no whole
+                // row, scrolls its top past a single hit and throws.
 				listBoxNazivPretraga.DisplayMember = "Naziv";
 				listBoxNazivPretraga.ValueMember = ID_POLJE;
+                VelicinaLB(Tab_OrgJedinicaSviLociraj.DefaultView.Count);
+                listBoxNazivPretraga.DataSource = Tab_OrgJedinicaSviLociraj.DefaultView;
 			}
 			catch
 			{

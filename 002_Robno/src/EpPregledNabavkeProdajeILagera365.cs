@@ -1276,7 +1276,14 @@ namespace Robno
                 excel_frm.EpSheets[0].AddColumnValue(red, 16, KTPrVrBPDV_Lag, BibliotekaKlasa.Kolekcije.ExcelObjectType.decimal_4_prikaz, true);
                 excel_frm.EpSheets[0].AddColumnValue(red, 17, KTmarzaLag, BibliotekaKlasa.Kolekcije.ExcelObjectType.decimal_4_prikaz, true);
             }
-            excel_frm.ShowExcelDokument();
+            try
+            {
+                excel_frm.ShowExcelDokument();
+            }
+            catch (Exception ex)
+            {
+                Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziGresku(ex.Message);
+            }
         }
 
         /// <summary>

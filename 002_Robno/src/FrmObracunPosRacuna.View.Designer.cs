@@ -140,6 +140,7 @@ namespace Robno
             this.tabObracun.Controls.Add(this.grupaPodaci);
             this.tabObracun.Controls.Add(this.grupaFilteri);
             this.tabObracun.Name = "tabObracun";
+            this.tabObracun.Size = new System.Drawing.Size(912, 670);
             this.tabObracun.Text = "Obracun";
             this.tabObracun.UseVisualStyleBackColor = true;
             // 
@@ -165,6 +166,7 @@ namespace Robno
             this.tabDetalji.Controls.Add(this.labStatus);
             this.tabDetalji.Controls.Add(this.labObracun);
             this.tabDetalji.Name = "tabDetalji";
+            this.tabDetalji.Size = new System.Drawing.Size(912, 670);
             this.tabDetalji.Text = "Detalji";
             this.tabDetalji.UseVisualStyleBackColor = true;
             // 
@@ -179,6 +181,7 @@ namespace Robno
             this.tabStavke.Controls.Add(this.labStatus1);
             this.tabStavke.Controls.Add(this.labObracun1);
             this.tabStavke.Name = "tabStavke";
+            this.tabStavke.Size = new System.Drawing.Size(912, 670);
             this.tabStavke.Text = "Stavke";
             this.tabStavke.UseVisualStyleBackColor = true;
             // 
@@ -191,6 +194,7 @@ namespace Robno
             this.tabDokumenta.Controls.Add(this.labStatus2);
             this.tabDokumenta.Controls.Add(this.labObracun2);
             this.tabDokumenta.Name = "tabDokumenta";
+            this.tabDokumenta.Size = new System.Drawing.Size(912, 670);
             this.tabDokumenta.Text = "Dokumenta";
             this.tabDokumenta.UseVisualStyleBackColor = true;
             // 

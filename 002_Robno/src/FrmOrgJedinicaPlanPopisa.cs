@@ -2104,8 +2104,6 @@ namespace Robno
                         MyDataTable.Columns.Remove(Mapping_Fk_VrstaDokument);
                     if (MyDataTable.Columns.Contains(Mapping_Marker))
                         MyDataTable.Columns.Remove(Mapping_Marker);
-                    if (MyDataTable.Columns.Contains(Mapping_Datum))
-                        MyDataTable.Columns.Remove(Mapping_Datum);
                      
 
                     // The renames go by position, so they depend on the column order the stored

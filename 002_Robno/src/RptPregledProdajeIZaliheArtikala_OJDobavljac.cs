@@ -348,8 +348,10 @@ namespace Robno
         private DataTable GridCopyToTable()
         {
             DataTable copyTable = new DataTable();
+            // Mono leaves a bound column's ValueType null (.NET gives it the bound field's type), so
+            // the type is then taken from the bound table.
             foreach (DataGridViewColumn column in DGV_IZV.Columns)
-                copyTable.Columns.Add(column.HeaderCell.Value.ToString().Replace("\r\n", " "), column.ValueType);
+                copyTable.Columns.Add(column.HeaderCell.Value.ToString().Replace("\r\n", " "), column.ValueType ?? ((DataView)DGV_IZV.DataSource).Table.Columns[column.DataPropertyName].DataType);
 
             // Rows are copied by their grid index, so the export follows the order the user has
             // sorted the grid into, not the order of the data table.

@@ -317,7 +317,7 @@ namespace Robno
 
 
             // Overwrites the designer date with the current time.
-            tbdatum.Text = DateTime.Now.ToString("s");
+            tbdatum.Text = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
 
             // If reading the active unit fails, the fields are cleared and the id set to "0", so
             // the empty-name check on save stops the write.
@@ -404,7 +404,7 @@ namespace Robno
                 Param[i, 0] = "@Fk_Dobavljac";
                 Param[i++, 1] = konsDobavljac.pIdSloga;
                 Param[i, 0] = "@Datum";
-                Param[i++, 1] = meConvert2DateTime(tbdatum.Text).ToString("s");
+                Param[i++, 1] = meConvert2DateTime(tbdatum.Text).ToString("yyyy-MM-ddTHH:mm:ss");
                 Param[i, 0] = "@DaLi_Externo";
                 Param[i++, 1] = bool.Parse(rbExterno.Checked.ToString());
                 Param[i, 0] = "@EAN";

@@ -119,7 +119,7 @@ namespace Robno
         private DataTable Tab_OrgJedinicaSviLociraj;     //radi lociranja 
         private DataTable Tab_ObjekatSviLociraj;     //radi lociranja
         private DataTable Tab_StatusiSviLociraj;
-        private DataTable TabelaDokumentaZaPromenuStatusa;
+        private DataTable TabelaDokumentaZaPromenuStatusa = new DataTable() { Columns = { { "Fk_Dokument", typeof(long) } } };
         private DataTable DT_STAVKE_stavke;
 
         DataGridViewCell dvc;

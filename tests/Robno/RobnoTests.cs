@@ -417,6 +417,228 @@ namespace Tests.RobnoEkrani
             }
         }
 
+        /// <summary>
+        /// Runs the job in the culture the start sets (9242), while a timer hands each dialog the job
+        /// opens over the screen to odgovor, which answers or closes it (so a failing job cannot hang).
+        /// </summary>
+        internal static void UzDijaloge(Form ekran, Action<Form> odgovor, Action posao)
+        {
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (f != null && f != ekran && !f.IsDisposed)
+                    odgovor(f);
+            };
+            t.Start();
+            try
+            {
+                posao();
+            }
+            finally
+            {
+                t.Stop();
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        /// <summary>
+        /// Saves the Excel file as fajl in Mono's save dialog; closes any other dialog (the message
+        /// that nothing here opens .xlsx).
+        /// </summary>
+        private static void SacuvajKao(Form f, string fajl)
+        {
+            ComboBox ime = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".xlsx"));
+            if (ime == null)
+            {
+                f.Close();
+                return;
+            }
+            ime.Text = fajl;
+            ((Button)f.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
+        /// tests/Baza: pre-receipt 301 (status 2) with one item; the header procedure gives
+        /// @Zaglavlje_id 7001 and the line procedure answers only @fk_dokument 7001. The receipt is
+        /// written and its print offered (a yes/no question) only when the line got 7001.
+        /// </summary>
+        [Fact]
+        public void PredprijemFormiraPrijemSaIdZaglavljaKojiBazaVrati()
+        {
+            bool ponudjenaStampa = false;
+            using (frmPredprijemRobePregled forma = new frmPredprijemRobePregled())
+            {
+                forma.Show();
+                Kontrola<Button>(forma, "btnUpis").PerformClick();
+                UzDijaloge(forma, f =>
+                {
+                    if (f is Robno.Poslovne_klase.RFT.PredlogPrijemaRedniBrojUpisa)
+                    {
+                        ((Button)f.Controls.OfType<FlowLayoutPanel>().First().Controls[0]).PerformClick();
+                        return;
+                    }
+                    ponudjenaStampa |= f.CancelButton != null && f.GetType().Name == "MessageBoxForm";
+                    f.DialogResult = DialogResult.No;
+                }, () => Kontrola<Button>(forma, "btnFormirajPrijem").PerformClick());
+                forma.Close();
+            }
+
+            Assert.True(ponudjenaStampa);
+        }
+
+        /// <summary>
+        /// A received quantity typed into the manual entry is read by the screens as typed.
+        /// </summary>
+        [Fact]
+        public void RucniUnosPredprijemaCitaKolicinuKakoJeUneta()
+        {
+            using (frmPredprijemRobeUnosRucno forma = new frmPredprijemRobeUnosRucno("", System.Drawing.Point.Empty, "1", 5001L, false, true, PredprijemrobeMode.CipherLab))
+            {
+                decimal kolicina = 0m;
+                UzDijaloge(forma, f => f.Close(), () =>
+                {
+                    forma.Show();
+                    Control primljeno = Kontrola<Control>(forma, "tbKolicinaPrimljeno");
+                    primljeno.Text = "5";
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(primljeno, new object[] { EventArgs.Empty });
+                    kolicina = forma.meConvert2Decimal(primljeno.Text);
+                });
+                forma.Close();
+
+                Assert.Equal(5m, kolicina);
+            }
+        }
+
+        /// <summary>
+        /// tests/Baza: the search finds one article (502); Enter locates it.
+        /// </summary>
+        [Fact]
+        public void RabatnaPolitikaPretragaSaJednimArtiklomGaNalazi()
+        {
+            using (ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2 forma = new ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2())
+            {
+                forma.Show();
+                TextBox pretraga = Kontrola<TextBox>(forma, "tbNazivPretraga");
+                pretraga.Text = "jog";
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pretraga, new object[] { new KeyPressEventArgs('\r') });
+
+                Assert.Contains(Kontrola<DataGridView>(forma, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>(), c => "Jogurt 1l".Equals(c.Value));
+                forma.Close();
+            }
+        }
+
+        /// <summary>
+        /// tests/Baza: one planned count; Print, Excel writes the list with its date.
+        /// </summary>
+        [Fact]
+        public void PlanPopisaIzvoziUExcelSaDatumom()
+        {
+            string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (FrmOrgJedinicaPlanPopisa forma = new FrmOrgJedinicaPlanPopisa())
+            {
+                UzDijaloge(forma, f =>
+                {
+                    if (f is frmDialogFormInfoTreeState) f.DialogResult = DialogResult.Yes;
+                    else SacuvajKao(f, fajl);
+                }, () =>
+                {
+                    forma.Show();
+                    Kontrola<Button>(forma, "btnRefresh").PerformClick();
+                    Kontrola<Button>(forma, "btnStampa").PerformClick();
+                });
+                forma.Close();
+            }
+
+            using (ClosedXML.Excel.XLWorkbook knjiga = new ClosedXML.Excel.XLWorkbook(fajl))
+            {
+                Assert.Equal("Datum popisa", knjiga.Worksheet(1).Cell(1, 5).GetString());
+                Assert.Equal(new DateTime(2026, 6, 30), knjiga.Worksheet(1).Cell(2, 5).GetDateTime());
+            }
+        }
+
+        /// <summary>
+        /// The receipts dialog of a settlement opens over the receipts grid, inside the screen.
+        /// </summary>
+        [Fact]
+        public void ObracunPosRacunaOtvaraDijalogRacunaUnutarEkrana()
+        {
+            System.Drawing.Rectangle dijalog = System.Drawing.Rectangle.Empty;
+            using (FrmObracunPosRacuna forma = new FrmObracunPosRacuna())
+            {
+                forma.Show();
+                RControls.UI.Controls.WConsult.WConsult orgJed = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed");
+                orgJed.wEditBox1.Text = "12";
+                orgJed.Popuni();
+                Kontrola<Button>(forma, "butPrimeniPonistiObracun").PerformClick();
+                Kontrola<TabControl>(forma, "tabControl1").SelectedIndex = 2;
+                UzDijaloge(forma, f =>
+                {
+                    if (f is FrmObracunPosRacuna_Stavke_Insert) dijalog = f.Bounds;
+                    f.Close();
+                }, () => Kontrola<Button>(forma, "butStavka_Novi").PerformClick());
+
+                // Its buttons, under the grid, are within reach.
+                Assert.InRange(dijalog.Bottom, forma.Top + 1, forma.Bottom);
+                forma.Close();
+            }
+        }
+
+        /// <summary>
+        /// tests/Baza: the purchases, sales and stock of one article; the export writes its file
+        /// (in the temp folder) and the screen stays.
+        /// </summary>
+        [Fact]
+        public void NabavkaProdajaILager365IzvoziUExcel()
+        {
+            string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "NabavkaProdajaLager_365.xlsx");
+            System.IO.File.Delete(fajl);
+            // The period's default is the business year's.
+            Init.AktivnaGodina.BrojGodine = 2026;
+            using (EpPregledNabavkeProdajeILagera365 forma = new EpPregledNabavkeProdajeILagera365())
+            {
+                UzDijaloge(forma, f => f.Close(), () =>
+                {
+                    forma.Show();
+                    Kontrola<Button>(forma, "Button_TempExcel").PerformClick();
+                });
+
+                Assert.True(System.IO.File.Exists(fajl));
+                Assert.False(forma.IsDisposed);
+                forma.Close();
+            }
+        }
+
+        /// <summary>
+        /// tests/Baza: supplier 300 sold one article; Excel writes the grid's rows.
+        /// </summary>
+        [Fact]
+        public void ProdajaIZalihePoDobavljacuIzvoziUExcel()
+        {
+            string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (RptPregledProdajeIZaliheArtikala_OJDobavljac forma = new RptPregledProdajeIZaliheArtikala_OJDobavljac())
+            {
+                UzDijaloge(forma, f => SacuvajKao(f, fajl), () =>
+                {
+                    forma.Show();
+                    RControls.UI.Controls.WConsult.WConsult dobavljac = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsDobavljac");
+                    dobavljac.Sifra = "300";
+                    dobavljac.Popuni();
+                    Kontrola<Button>(forma, "buttonPrikaz").PerformClick();
+                    Kontrola<Button>(forma, "buttonExportToExcel").PerformClick();
+                });
+                forma.Close();
+            }
+
+            using (ClosedXML.Excel.XLWorkbook knjiga = new ClosedXML.Excel.XLWorkbook(fajl))
+            {
+                Assert.Contains(knjiga.Worksheet(1).CellsUsed(), c => c.GetString() == "Brasno T-400");
+            }
+        }
+
         [Fact]
         public void SastavnicaArtiklaSeCitaIDopunjuje()
         {

@@ -7,8 +7,9 @@ namespace RptControls.Controls
 {
     /// <summary>
     /// The entry box of the report screens. With Mask Broj it takes a number, written out on leave
-    /// with DecimalPlaces decimals and held between DecMinValue and DecMaxValue; with Datum it takes
-    /// a date, written out as dd.MM.yyyy. While it has the focus it takes ViewStyle's colour.
+    /// with DecimalPlaces decimals in the current culture (as the screens read it) and held between
+    /// DecMinValue and DecMaxValue; with Datum it takes a date, written out as dd.MM.yyyy. While it
+    /// has the focus it takes ViewStyle's colour.
     /// </summary>
     public class RptEditBox : TextBox, ISupportInitialize
     {
@@ -109,7 +110,7 @@ namespace RptControls.Controls
                 if (!decimal.TryParse(Text.Trim().Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out broj))
                     broj = 0m;
                 broj = Math.Max(decMinValue, Math.Min(decMaxValue, broj));
-                Text = Math.Round(broj, decimalPlaces).ToString("F" + decimalPlaces, CultureInfo.InvariantCulture);
+                Text = Math.Round(broj, decimalPlaces).ToString("F" + decimalPlaces);
             }
             else if (mask == RptEditBox_Mask.Datum)
             {
