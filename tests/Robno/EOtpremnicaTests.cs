@@ -274,6 +274,34 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void MasovnoPrihvatanjePitaZaOznacenePrijemnice()
+        {
+            using (EpH_eOtpremnica forma = UcitaneUlazne(3, "ULP"))
+            {
+                DataGridView grid = Kontrola<DataGridView>(forma, "DGV_ULP");
+                Rectangle oznaka = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(k => k.DataPropertyName == "Oznaci").Index, 0, false);
+                Klik(grid, new Point(oznaka.X + oznaka.Width / 2, oznaka.Y + oznaka.Height / 2));
+                string poruka = null;
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    Form dijalog = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                    if (dijalog == null) return;
+                    poruka = (string)dijalog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dijalog);
+                    dijalog.DialogResult = DialogResult.No;
+                };
+                t.Start();
+                Kontrola<EpH_SplitButton>(forma, "butACT_Prihvati_ULP").OnEpContextStripMenuItemClick(
+                    new EpH_ContextStripMenuItemClickEventArgs(new EpH_ContextStripMenuItem(new BibliotekaKlasa.EpH_CustomPodatak { ID = 17415 })));
+                t.Stop();
+
+                // The ticked receipt is asked about (8561); with none ticked the answer is 7726.
+                Assert.Contains("8561", poruka);
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void DvoklikNaDugackuVrednostOtvaraNjenTekst()
         {
             using (EpH_eOtpremnica forma = UcitaneIzlazne())
