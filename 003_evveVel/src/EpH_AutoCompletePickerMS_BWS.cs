@@ -177,7 +177,7 @@ namespace evveVel
 
         /// <summary>
         /// "All" instead of a selection: the selection is cleared, the box shows the lexeme
-        /// pIdLexemeZaSve and takes no input.
+        /// pIdLexemeZaSve and takes no typed input; the browse form still picks, which ends "all".
         /// </summary>
         [Browsable(false), DefaultValue(false)]
         public virtual bool EpH_SelectAll
@@ -382,7 +382,7 @@ namespace evveVel
         private void PostaviUnos()
         {
             tbSifra.ReadOnly = epH_SelectAll || epH_BlockInput;
-            butBws.Enabled = !(epH_SelectAll || epH_BlockInput);
+            butBws.Enabled = !epH_BlockInput;
         }
 
         /// <summary>
@@ -481,7 +481,8 @@ namespace evveVel
 
         /// <summary>
         /// Opens BWS_FORM of this module with the selection table, the form's extra parameters
-        /// and EpMultiSelect; the form fills the table and OK takes its selection.
+        /// and EpMultiSelect; the form fills the table and OK takes its selection (one or more
+        /// rows end "all").
         /// </summary>
         private void butBws_Click(object sender, EventArgs e)
         {
@@ -504,6 +505,8 @@ namespace evveVel
             {
                 if (forma.ShowDialog(FindForm()) == DialogResult.OK)
                 {
+                    if (izbor.Rows.Count > 0)
+                        EpH_SelectAll = false;
                     EpH_SetObjectValue(izbor);
                     OnEpValidate_MS_BWS();
                 }

@@ -3,9 +3,11 @@ using System;
 namespace evveVel
 {
     /// <summary>
-    /// Arguments for EpH_BwsBaseForm_PostaviRowFilterOnLoadEventHandler. They carry no data of their own.
+    /// Asks the browse form's kind for the row filter its list starts narrowed by (empty for
+    /// none).
     /// </summary>
     public class EpH_BwsBaseForm_PostaviRowFilterOnLoadEventArgs : EventArgs
     {
+        public string XRowFilter { get; set; } = "";
     }
 }

@@ -355,6 +355,112 @@ namespace Tests.RobnoEkrani
             }
         }
 
+        /// <summary>
+        /// Opens the picker's browse form with its "..." button and, there, ticks the rows of the
+        /// codes given and ends with OK (ok false: Cancel). Returns the codes the form listed.
+        /// </summary>
+        private static string[] Browse(evveVel.EpH_AutoCompletePickerMS_BWS picker, bool ok, params string[] oznaci)
+        {
+            string[] listano = null;
+            Exception greska = null;
+            System.Windows.Forms.Timer tajmer = new System.Windows.Forms.Timer { Interval = 50 };
+            tajmer.Tick += (s, e) =>
+            {
+                evveVel.EpH_BwsBaseForm forma = Application.OpenForms.OfType<evveVel.EpH_BwsBaseForm>().FirstOrDefault();
+                if (forma == null) return;
+                tajmer.Stop();
+                try
+                {
+                    DataGridView dgv = forma.Controls.OfType<DataGridView>().Single();
+                    listano = dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
+                    foreach (string sifra in oznaci)
+                        typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, Array.IndexOf(listano, sifra)) });
+                    (ok ? forma.AcceptButton : forma.CancelButton).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    greska = ex;
+                    forma.Close();
+                }
+            };
+            tajmer.Start();
+            ((Button)picker.Controls.Find("butBws", true)[0]).PerformClick();
+            tajmer.Stop();
+            if (greska != null) throw greska;
+            return listano;
+        }
+
+        /// <summary>
+        /// What the SQL Server stand-in prints of the calls the action sends.
+        /// </summary>
+        private static string Pozivi(Action radnja)
+        {
+            System.IO.StringWriter log = new System.IO.StringWriter();
+            System.IO.TextWriter konzola = Console.Out;
+            Console.SetOut(log);
+            try { radnja(); } finally { Console.SetOut(konzola); }
+            return log.ToString();
+        }
+
+        [Fact]
+        public void NabavkaProdajaLagerBrowseNudiJediniceVrstaEkranaAUpitSaljeOznacene()
+        {
+            // Start/Baza: units 105, 106 (VP), 201 (MP), 301 (PR); tests/Baza: the kinds VP and MP.
+            Init.AktivnaGodina.BrojGodine = 2026;
+            using (EpPregledNabavkeProdajeILagera365 forma = new EpPregledNabavkeProdajeILagera365())
+            {
+                forma.Show();
+                Assert.Equal(new[] { "105", "106", "201" }, Browse(forma.MS_OJ_FLT, true, "105", "201"));
+
+                Assert.Equal("[105] Magacin 105, [201] Prodavnica 201", forma.MS_OJ_FLT.SELECTED_STRING);
+                Assert.Matches(@"@OrgJed=\[\(5,[ ,]*\), \(7,[ ,]*\)\]", Pozivi(() => forma.butPrimeniFilter.PerformClick()));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void PripremaKolicinaBrowseVrstaDokumentaVracaJednuOznacenu()
+        {
+            // Start/Baza: document kinds 11, 12, 21; the screen hands over all holders and types.
+            Setuj.pConnectionString = Setuj.epConn.ConnectionString;
+            using (EpH_PripremaKolicinaZaRaspodelu forma = new EpH_PripremaKolicinaZaRaspodelu())
+            {
+                Assert.True(forma.IspunjenPreduslovZaStartovanje);
+                forma.Show();
+                Assert.Equal(new[] { "11", "12", "21" }, Browse(forma.MS_VSL_POSL_ZAG, true, "11", "12"));
+
+                Assert.Equal("[12] Otpremnica", forma.MS_VSL_POSL_ZAG.SELECTED_STRING);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void OtkljucaniDokumentiBrowseAnalitikeTraziJediniceKorisnikaAOdustajanjeNeMenjaIzbor()
+        {
+            // Start/Baza: the units 105, 106, 201, 301; the kinds 11 and 12 are of holder 139 and type 213.
+            int korisnik = Init.AktivanKorisnik.ID;
+            Init.AktivanKorisnik.ID = 1;
+            Init.AktivnaGodina.BrojGodine = 2026;
+            try
+            {
+                using (EpPregledOtkljucanihDokumenata_CentralnaEvidencija forma = new EpPregledOtkljucanihDokumenata_CentralnaEvidencija())
+                {
+                    forma.Show();
+                    Assert.Contains("@NazivTabele=m_OrgJedinica, @Broj=2147483647, @whereUslovSifra=1 = 0, @fk_st=0, @korId=1,", Pozivi(() => Browse(forma.MS_Analitika_FLT, true, "105")));
+                    Browse(forma.MS_Analitika_FLT, false, "105");
+                    Assert.Equal(new[] { "11", "12" }, Browse(forma.MS_VSL_FLT, false));
+
+                    Assert.Equal("[105] Magacin 105", forma.MS_Analitika_FLT.SELECTED_STRING);
+                    Assert.Contains("@fk_vsl=0, @fk_st_28_1=0, @fk_id_fk_st_28_1=5,", Pozivi(() => forma.butPrimeniFilter.PerformClick()));
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Init.AktivanKorisnik.ID = korisnik;
+            }
+        }
+
         [Fact]
         public void AnalizaStampiNaVodiOdstampaneDokumente()
         {

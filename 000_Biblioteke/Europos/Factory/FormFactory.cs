@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Europos.Forme.Interfejsi;
@@ -6,7 +8,8 @@ namespace Europos.Factory
 {
     /// <summary>
     /// Creates the program's forms by module and full class name, from the module's DLL in the
-    /// program folder.
+    /// program folder (the application domain's base folder, which a host of the program's
+    /// assemblies shares with them, as the tests' host does).
     /// </summary>
     public static class FormFactory
     {
@@ -17,7 +20,7 @@ namespace Europos.Factory
         /// </summary>
         public static Form KreirajFormu(string imeModula, string punoImeForme, params object[] parametri)
         {
-            Assembly modul = Assembly.LoadFrom(Application.StartupPath + "\\" + imeModula.Trim() + ".dll");
+            Assembly modul = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, imeModula.Trim() + ".dll"));
             Form forma = modul.CreateInstance(punoImeForme.Trim()) as Form;
             if (forma is IBaznaForma baznaForma && parametri != null && parametri.Length > 0)
             {
