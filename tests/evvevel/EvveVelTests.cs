@@ -332,12 +332,7 @@ namespace Tests.evvevel
         [Fact]
         public void MeniGridaOznacavaSveRedove()
         {
-            DataTable podaci = new DataTable();
-            foreach (string kolona in new[] { "id", "fk_artikal", "sifra", "naziv", "opis" })
-                podaci.Columns.Add(kolona);
-            podaci.Columns.Add("Oznaci", typeof(bool));
-            podaci.Rows.Add("1", "11", "A1", "Artikal 1", "opis 1", false);
-            podaci.Rows.Add("2", "12", "A2", "Artikal 2", "opis 2", false);
+            DataTable podaci = Podaci(false);
 
             using (EpH_Kalkulacija_MasovnaPromenaCenaSummary forma = new EpH_Kalkulacija_MasovnaPromenaCenaSummary(podaci, "", ""))
             {
@@ -359,6 +354,18 @@ namespace Tests.evvevel
             }
         }
 
+        /// <summary>Two articles, both marked or both not.</summary>
+        private static DataTable Podaci(bool oznaceni)
+        {
+            DataTable podaci = new DataTable();
+            foreach (string kolona in new[] { "id", "fk_artikal", "sifra", "naziv", "opis" })
+                podaci.Columns.Add(kolona);
+            podaci.Columns.Add("Oznaci", typeof(bool));
+            podaci.Rows.Add("1", "11", "A1", "Artikal 1", "opis 1", oznaceni);
+            podaci.Rows.Add("2", "12", "A2", "Artikal 2", "opis 2", oznaceni);
+            return podaci;
+        }
+
         /// <summary>A left click as the grid gets it, with the mouse on the middle of the mark.</summary>
         private static void KlikNaOznaku(DataGridView dgv, int red)
         {
@@ -376,12 +383,7 @@ namespace Tests.evvevel
         [Fact]
         public void KlikNaOznakuRedaJeMenja()
         {
-            DataTable podaci = new DataTable();
-            foreach (string kolona in new[] { "id", "fk_artikal", "sifra", "naziv", "opis" })
-                podaci.Columns.Add(kolona);
-            podaci.Columns.Add("Oznaci", typeof(bool));
-            podaci.Rows.Add("1", "11", "A1", "Artikal 1", "opis 1", true);
-            podaci.Rows.Add("2", "12", "A2", "Artikal 2", "opis 2", true);
+            DataTable podaci = Podaci(true);
 
             using (EpH_Kalkulacija_MasovnaPromenaCenaSummary forma = new EpH_Kalkulacija_MasovnaPromenaCenaSummary(podaci, "", ""))
             {
