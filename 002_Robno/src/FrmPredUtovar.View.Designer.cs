@@ -190,9 +190,9 @@ namespace Robno
             // 
             // labKG
             // 
-            this.labKG.Location = new System.Drawing.Point(900, 52);
+            this.labKG.Location = new System.Drawing.Point(830, 74);
             this.labKG.Name = "labKG";
-            this.labKG.Size = new System.Drawing.Size(30, 18);
+            this.labKG.Size = new System.Drawing.Size(80, 18);
             this.labKG.Text = "KG";
             // 
             // labUtovarenoInicijalno
@@ -250,6 +250,7 @@ namespace Robno
             this.gridDokumenta.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gridDokumenta_CellPainting);
             this.gridDokumenta.CurrentCellDirtyStateChanged += new System.EventHandler(this.gridDokumenta_CurrentCellDirtyStateChanged);
             this.gridDokumenta.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDokumenta_CellValueChanged);
+            this.gridDokumenta.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDokumenta_CellContentClick);
             // 
             // kKomentar
             // 

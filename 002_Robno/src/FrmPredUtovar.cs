@@ -600,6 +600,13 @@ namespace Robno
             if (gridDokumenta.IsCurrentCellDirty) gridDokumenta.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
+        private void gridDokumenta_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono marks a ticked cell not dirty and writes the tick to the row only when the cell
+            // is left: a click or space on the tick is taken here.
+            if (gridDokumenta.Columns[e.ColumnIndex].DataPropertyName == "Oznaci") gridDokumenta.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
         private void gridDokumenta_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && DaliBezTezine == false) PisiNosivost();

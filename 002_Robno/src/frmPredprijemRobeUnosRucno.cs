@@ -814,6 +814,9 @@ namespace Robno
         listBoxNazivPretraga.ColumnWidths[3] = 200;
         listBoxNazivPretraga.ColumnWidths[4] = 0;
         listBoxNazivPretraga.ColumnWidths[5] = 0;
+        // Sized for the hits before it is bound: Mono's ListBox, bound while it shows no whole row,
+        // scrolls its top past a single hit and throws.
+        VelicinaLB(Tab_OrgJedinicaSviLociraj.DefaultView.Count);
         listBoxNazivPretraga.DataSource = Tab_OrgJedinicaSviLociraj;
       }
       catch

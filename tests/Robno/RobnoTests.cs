@@ -110,7 +110,19 @@ namespace Tests.RobnoEkrani
                 }
 
                 Assert.Equal("44", Kontrola<Label>(forma, "labBrojNaloga").Text);
-                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridDokumenta").Rows.Count);
+                DataGridView dokumenta = Kontrola<DataGridView>(forma, "gridDokumenta");
+                Assert.Equal(2, dokumenta.Rows.Count);
+
+                // Capacity 5000 less 1200 on the order: each tick (800, then 3500) shows at once in full.
+                Label raspolozivo = Kontrola<Label>(forma, "labKG");
+                foreach (decimal ocekivano in new[] { 3000m, -500m })
+                {
+                    dokumenta.CurrentCell = dokumenta.Rows[ocekivano > 0 ? 0 : 1].Cells["Oznaci"];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dokumenta, new object[] { new DataGridViewCellEventArgs(dokumenta.CurrentCell.ColumnIndex, dokumenta.CurrentCell.RowIndex) });
+
+                    Assert.Equal(ocekivano.ToString("N2"), raspolozivo.Text);
+                    Assert.True(TextRenderer.MeasureText(raspolozivo.Text, raspolozivo.Font).Width <= raspolozivo.Width);
+                }
                 forma.Close();
             }
         }
@@ -617,6 +629,35 @@ namespace Tests.RobnoEkrani
 
                 Assert.Equal(5m, kolicina);
             }
+        }
+
+        /// <summary>
+        /// tests/Baza: only the whole EAN finds article 777, of which requisition 5001 asks 10. Over the
+        /// pre-receipt's items, Enter picks the one hit and the line is written with the quantity typed.
+        /// </summary>
+        [Fact]
+        public void RucniUnosPredprijemaEnterBiraJedinPogodakIUpisujeKolicinu()
+        {
+            string pozivi = string.Empty;
+            using (frmPredprijemRobePregledStavke stavke = new frmPredprijemRobePregledStavke(303, 5001L, "", false, PredprijemrobeMode.CipherLab))
+            using (frmPredprijemRobeUnosRucno forma = new frmPredprijemRobeUnosRucno("", System.Drawing.Point.Empty, "1", 5001L, false, true, PredprijemrobeMode.CipherLab))
+            {
+                UzDijaloge(forma, f => f.Close(), () =>
+                {
+                    stavke.Show();
+                    forma.Show();
+                    TextBox pretraga = Kontrola<TextBox>(forma, "tbNazivPretraga");
+                    pretraga.Text = "8600000000777";
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pretraga, new object[] { new KeyPressEventArgs('\r') });
+                    Kontrola<Control>(forma, "tbKolicinaOtpremnica").Text = "6";
+                    Kontrola<Control>(forma, "tbKolicinaPrimljeno").Text = "4";
+                    pozivi = Pozivi(() => Kontrola<Button>(forma, "btnUpisPodataka").PerformClick());
+                });
+                forma.Close();
+                stavke.Close();
+            }
+
+            Assert.Contains("@fk_Artikal=777, @Redni_Broj=1, @KolicinaOtpremnica=6, @KolicinaPrimljeno=4,", pozivi);
         }
 
         /// <summary>
