@@ -1734,8 +1734,9 @@ namespace evveVel
                 if (!isEditing && !IsLocked())
                 {
                     // Focus entering the control, e.g. by Tab, opens the editor straight away
-                    // unless the control is locked.
-                    StartEdit();
+                    // unless the control is locked. Mono focuses the control itself after Enter,
+                    // which would take the focus from a box opened here, so it opens once that is done.
+                    BeginInvoke(new MethodInvoker(() => { if (Focused) StartEdit(); }));
                 }
                      
             }

@@ -3686,7 +3686,10 @@ using Europos.Windows.Controls.HubieDialogs;
             /// </summary>
             public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
             {
-                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                // Mono's text-box cell puts a text box of its own in the grid in place of a lookup
+                // row's editor (EditType), which Mono's grid has already shown.
+                if (Type.GetType("Mono.Runtime") == null || !DaLiJeLookupCell())
+                    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
                 if (!DaLiJeLookupCell())
                 {

@@ -151,7 +151,8 @@ namespace Tests.evvevel
 
     /// <summary>
     /// Price entry in the calculation grid: the elements and tax rates come through the SQL Server
-    /// stand-in (tests/Baza), NC is typed, VP and MP follow from their formulas.
+    /// stand-in (tests/Baza), a tax rate is chosen from its list, NC is typed, VP and MP follow from
+    /// their formulas.
     /// </summary>
     [Collection("Baza")]
     public class EvveVelKalkulacijaTests
@@ -180,13 +181,20 @@ namespace Tests.evvevel
                 ekran.Show();
                 Assert.True(dgv.KonfigurisiUnosKalkulacije());
 
+                // The tax rate row's list: Space opens it, Enter takes the second rate (10).
+                dgv.CurrentCell = dgv.Rows[2].Cells["kKALK_VrednostPrikaz"];
+                typeof(EpDataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new Message(), Keys.Space });
+                ComboBox stope = Assert.IsAssignableFrom<ComboBox>(dgv.EditingControl);
+                stope.SelectedIndex = 1;
+                stope.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stope, new object[] { new Message(), Keys.Return });
+
                 dgv.CurrentCell = dgv.Rows[0].Cells["kKALK_VrednostPrikaz"];
                 dgv.BeginEdit(true);
                 dgv.EditingControl.Text = "200";
                 dgv.EndEdit();
 
                 DataRow kalkulacija = dgv.EpH_DajUnetuKalkulaciju().Rows[0];
-                Assert.Equal(new[] { 200m, 240m, 288m }, new[] { "nc", "vpc", "mpc" }.Select(k => (decimal)kalkulacija[k]));
+                Assert.Equal(new[] { 200m, 240m, 10m, 264m }, new[] { "nc", "vpc", "TBR", "mpc" }.Select(k => (decimal)kalkulacija[k]));
             }
         }
     }
@@ -439,6 +447,31 @@ namespace Tests.evvevel
 
                 Assert.Equal(new TimeSpan(11, 30, 0), vreme.TS);
                 Assert.Equal(751m, iznos.NumericValue);
+            }
+        }
+
+        [Fact]
+        public void VremeUkucanoPosleTabaSeCuva()
+        {
+            EpH_DateTimePicker datum = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Date, DT = DateTime.Today, Width = 120 };
+            EpH_DateTimePicker vreme = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Time, Top = 30, Width = 120 };
+            using (Form forma = new Form())
+            {
+                forma.Controls.AddRange(new Control[] { datum, vreme });
+                forma.Show();
+                datum.Focus();
+                Application.DoEvents();
+                // Tab from the date, the keys 1030 where Mono sends them (the time's edit box), Tab.
+                MethodInfo tipka = typeof(EpH_DateTimePicker).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                TextBox polje = (TextBox)typeof(EpH_DateTimePicker).GetField("editBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vreme);
+                tipka.Invoke(datum, new object[] { Keys.Tab });
+                Application.DoEvents();
+                foreach (char c in "1030")
+                    typeof(TextBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(polje, new object[] { Message.Create(polje.Handle, 0x0100, (IntPtr)c, IntPtr.Zero) });
+                tipka.Invoke(vreme, new object[] { Keys.Tab });
+                Application.DoEvents();
+
+                Assert.Equal(new TimeSpan(10, 30, 0), vreme.TS);
             }
         }
 
