@@ -38,7 +38,7 @@ namespace Primer
         public static void FrmNeraspoloziveZalihe_KopiranjeStavki()
         {
             using (FrmNeraspoloziveZalihe_KopiranjeStavki forma = new FrmNeraspoloziveZalihe_KopiranjeStavki(21, "OTP", "Otpremnica",
-                5, 105, "Magacin 105", new DateTime(2026, 3, 15), 0, 0, "R", "+", 40, true))
+                5, 105, "Magacin 105", new DateTime(2026, 3, 15), 0, 0, "R", "+", 40, false))
             {
                 Program.Ispisi("DialogResult", forma.ShowDialog());
                 Program.Ispisi("zListaRedova", forma.zListaRedova == null ? null : forma.zListaRedova.CopyToDataTable());

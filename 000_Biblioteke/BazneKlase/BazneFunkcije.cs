@@ -87,7 +87,7 @@ namespace BazneKlase
         /// when there is one, gives the module, the database and the report and help settings, which
         /// are copied into Setuj and Class1 before the form is created; the shared connection is
         /// pointed at the form's database. The form is loaded from the module's DLL in the program's
-        /// folder.
+        /// folder (the application domain's base folder, which the tests' host shares with them).
         /// </summary>
         public static void bfStartujFormu(string NameSpace, string FormName)
         {
@@ -129,7 +129,7 @@ namespace BazneKlase
             Setuj.pConnectionString = AppSettingsHelper.FormirajKonekcioniStringZaBazu(Class1.pImeBaze);
             Setuj.epConn.ConnectionString = Setuj.pConnectionString;
 
-            string dllPath = Application.StartupPath + "\\" + NameSpace.Trim() + ".dll";
+            string dllPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NameSpace.Trim() + ".dll");
             string fullPathFormName = NameSpace.Trim() + "." + FormName.Trim();
 
             IBaznaForma nekaForma = null;

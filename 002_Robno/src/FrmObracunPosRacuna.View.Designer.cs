@@ -66,6 +66,8 @@ namespace Robno
             this.labObracun1 = new System.Windows.Forms.Label();
             this.labStatus1 = new System.Windows.Forms.Label();
             this.labLociraj01 = new System.Windows.Forms.Label();
+            this.cbLociraj01 = new System.Windows.Forms.ComboBox();
+            this.edLociraj01 = new System.Windows.Forms.TextBox();
             this.butStavka_Novi = new System.Windows.Forms.Button();
             this.butStavka_Brisanje = new System.Windows.Forms.Button();
             this.butStavka_VisestrukoBrisanje = new System.Windows.Forms.Button();
@@ -178,6 +180,8 @@ namespace Robno
             this.tabStavke.Controls.Add(this.butStavka_Brisanje);
             this.tabStavke.Controls.Add(this.butStavka_Novi);
             this.tabStavke.Controls.Add(this.labLociraj01);
+            this.tabStavke.Controls.Add(this.cbLociraj01);
+            this.tabStavke.Controls.Add(this.edLociraj01);
             this.tabStavke.Controls.Add(this.labStatus1);
             this.tabStavke.Controls.Add(this.labObracun1);
             this.tabStavke.Name = "tabStavke";
@@ -596,6 +600,22 @@ namespace Robno
             this.labLociraj01.Size = new System.Drawing.Size(90, 18);
             this.labLociraj01.Text = "Lociraj na:";
             // 
+            // cbLociraj01: what LocirajStavku locates on, in the order of its modes
+            // 
+            this.cbLociraj01.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbLociraj01.Items.AddRange(new object[] { "Broj racuna", "JIKR", "Broj kartice", "Broj kase", "Naziv ili deo naziva", "Sifra OJ" });
+            this.cbLociraj01.Location = new System.Drawing.Point(100, 33);
+            this.cbLociraj01.Name = "cbLociraj01";
+            this.cbLociraj01.Size = new System.Drawing.Size(90, 21);
+            this.cbLociraj01.SelectedIndex = 0;
+            // 
+            // edLociraj01
+            // 
+            this.edLociraj01.Location = new System.Drawing.Point(194, 33);
+            this.edLociraj01.Name = "edLociraj01";
+            this.edLociraj01.Size = new System.Drawing.Size(100, 20);
+            this.edLociraj01.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edLociraj01_KeyDown);
+            // 
             // butStavka_Novi
             // 
             this.butStavka_Novi.Location = new System.Drawing.Point(300, 30);
@@ -921,6 +941,8 @@ namespace Robno
         private System.Windows.Forms.Label labObracun1;
         private System.Windows.Forms.Label labStatus1;
         private System.Windows.Forms.Label labLociraj01;
+        private System.Windows.Forms.ComboBox cbLociraj01;
+        private System.Windows.Forms.TextBox edLociraj01;
         private System.Windows.Forms.Button butStavka_Novi;
         private System.Windows.Forms.Button butStavka_Brisanje;
         private System.Windows.Forms.Button butStavka_VisestrukoBrisanje;

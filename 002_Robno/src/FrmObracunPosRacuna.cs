@@ -611,6 +611,13 @@ namespace Robno
         #endregion Klikovi na koje se kopira tekst ------------------------------------------
 
         #region Stavke ---------------------------------------------------------------------------------------
+        private void edLociraj01_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                LocirajStavku(edLociraj01.Text, (short)cbLociraj01.SelectedIndex);
+            }
+        }
         private void butStavka_Novi_Click(object sender, EventArgs e)
         {
             BibliotekaKlasa.EpObracunPosRacuna O = CurrObracun;

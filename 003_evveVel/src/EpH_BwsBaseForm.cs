@@ -36,7 +36,7 @@ namespace evveVel
         private bool multiSelect = true;
         private DataTable tabela;
         private string rowFilterOnLoad = "";
-        private EpH_TextBoxGlobal tbTrazi = new EpH_TextBoxGlobal();
+        protected EpH_TextBoxGlobal tbTrazi = new EpH_TextBoxGlobal();
         private EpDataGridView DGV = new EpDataGridView();
         private EpH_Button butOk = new EpH_Button();
         private EpH_Button butIzlaz = new EpH_Button();
@@ -113,19 +113,7 @@ namespace evveVel
             EpH_BwsBaseForm_CustomProcedureEventArgs procedura = new EpH_BwsBaseForm_CustomProcedureEventArgs();
             if (EpH_BwsBaseForm_CustomProcedure != null)
                 EpH_BwsBaseForm_CustomProcedure(this, procedura);
-            object[,] parameters = new object[,]
-            {
-                { "@sifra_preduzeca", Europos.Init.AktivnoPreduzece.Sifra },
-                { "@jezik_id", Europos.Init.AktivanJezik.ID },
-                { "@whereUslov", "1 = 1" },
-                { "@NazivTabele", procedura.XTabelaZaKonsult },
-                { "@Broj", int.MaxValue },
-                { "@whereUslovSifra", "1 = 0" },
-                { "@fk_st", 0 },
-                { "@korId", DodatniParametri == null ? Europos.Init.AktivanKorisnik.ID : DodatniParametri.XSamoOdLogovanogUsera ? DodatniParametri.XKonkretniUser : 0 },
-                { "@MultiFkST", procedura.XMultiFkST }
-            };
-            DataSetErrorInfo ds = epDataObjects.KreirajDatasetErrorInfoPodaci(procedura.XProcedura, parameters);
+            DataSetErrorInfo ds = VratiRedove(procedura);
             if (ds.ErrorMessage.Length > 0)
             {
                 PorukaDlg.PrikaziGresku(ds.ErrorMessage);
@@ -151,6 +139,27 @@ namespace evveVel
                 new EpDGV_TextBoxColumn(GetTextLekseme(LEKSEMA_NAZIV), 320, true, tabela.Columns[2].ColumnName)
             });
             DGV.DataSource = tabela.DefaultView;
+        }
+
+        /// <summary>
+        /// The rows the form lists (id, code and name first); a form that lists other rows than
+        /// the picker's search gives overrides it.
+        /// </summary>
+        protected virtual DataSetErrorInfo VratiRedove(EpH_BwsBaseForm_CustomProcedureEventArgs procedura)
+        {
+            object[,] parameters = new object[,]
+            {
+                { "@sifra_preduzeca", Europos.Init.AktivnoPreduzece.Sifra },
+                { "@jezik_id", Europos.Init.AktivanJezik.ID },
+                { "@whereUslov", "1 = 1" },
+                { "@NazivTabele", procedura.XTabelaZaKonsult },
+                { "@Broj", int.MaxValue },
+                { "@whereUslovSifra", "1 = 0" },
+                { "@fk_st", 0 },
+                { "@korId", DodatniParametri == null ? Europos.Init.AktivanKorisnik.ID : DodatniParametri.XSamoOdLogovanogUsera ? DodatniParametri.XKonkretniUser : 0 },
+                { "@MultiFkST", procedura.XMultiFkST }
+            };
+            return epDataObjects.KreirajDatasetErrorInfoPodaci(procedura.XProcedura, parameters);
         }
 
         /// <summary>

@@ -14,8 +14,8 @@ namespace Tests.Bazne
         /// <summary>
         /// The start path for a form the registry does not know: the shared connection is pointed
         /// at the session's database, then the form is looked for in its module's DLL in the
-        /// program's folder. Here (the test host's folder) there is no such DLL: the error is shown
-        /// and no form opens.
+        /// program's folder. A module not in this tree has no DLL there: the error is shown and no
+        /// form opens.
         /// </summary>
         [Fact]
         public void StartujFormuBezModulaUFolderuProgramaPrijavljujeGresku()
@@ -33,12 +33,12 @@ namespace Tests.Bazne
             };
             t.Start();
 
-            BazneFunkcije.bfStartujFormu("Robno", "frmPreduzeceZiroRacunDef");
+            BazneFunkcije.bfStartujFormu("Logistika", "frmNalogZaUtovarPrelaz");
             t.Stop();
 
             Assert.Equal(AppSettingsHelper.FormirajKonekcioniStringZaBazu("GALROMEX"), Setuj.pConnectionString);
             Assert.NotNull(prikazana);
-            Assert.NotEqual("Robno.frmPreduzeceZiroRacunDef", prikazana);
+            Assert.NotEqual("Logistika.frmNalogZaUtovarPrelaz", prikazana);
         }
 
         /// <summary>

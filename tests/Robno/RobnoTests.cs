@@ -361,6 +361,16 @@ namespace Tests.RobnoEkrani
         /// </summary>
         private static string[] Browse(evveVel.EpH_AutoCompletePickerMS_BWS picker, bool ok, params string[] oznaci)
         {
+            return Browse(((Button)picker.Controls.Find("butBws", true)[0]).PerformClick, null, ok, oznaci);
+        }
+
+        /// <summary>
+        /// Opens a browse form by otvori and, there, types trazi in its search box (null: none),
+        /// ticks the rows of the codes given and ends with OK (ok false: Cancel). Returns the codes
+        /// the form listed.
+        /// </summary>
+        private static string[] Browse(Action otvori, string trazi, bool ok, params string[] oznaci)
+        {
             string[] listano = null;
             Exception greska = null;
             System.Windows.Forms.Timer tajmer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -371,6 +381,7 @@ namespace Tests.RobnoEkrani
                 tajmer.Stop();
                 try
                 {
+                    if (trazi != null) forma.Controls.OfType<evveVel.EpH_TextBoxGlobal>().Single().Text = trazi;
                     DataGridView dgv = forma.Controls.OfType<DataGridView>().Single();
                     listano = dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
                     foreach (string sifra in oznaci)
@@ -384,7 +395,7 @@ namespace Tests.RobnoEkrani
                 }
             };
             tajmer.Start();
-            ((Button)picker.Controls.Find("butBws", true)[0]).PerformClick();
+            otvori();
             tajmer.Stop();
             if (greska != null) throw greska;
             return listano;
@@ -458,6 +469,40 @@ namespace Tests.RobnoEkrani
             finally
             {
                 Init.AktivanKorisnik.ID = korisnik;
+            }
+        }
+
+        [Fact]
+        public void KnjigaIFPartnerSeBiraIzListeSaParametrimaPoljaAOdustajanjeGaNeMenja()
+        {
+            // Start/Baza: the form registry puts BwsPartner in MaticniPodaci; partners 300 and 310.
+            using (RptKnjigaIF forma = new RptKnjigaIF())
+            {
+                forma.Show();
+                RControls.UI.Controls.WConsult.WConsult partner = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "wConsultPartner");
+                string pozivi = Pozivi(() => Assert.Equal(new[] { "310" }, Browse(partner.wButton1.PerformClick, "jug", true, "310")));
+                Browse(partner.wButton1.PerformClick, null, false, "300");
+
+                Assert.Contains("sp_VratiListuBws @Tabela=m_Partner, @ParameterID=4, @GroupID=, @ParametarStaticnaStavka1=", pozivi);
+                Assert.Equal(new[] { "310", "Pekara Jug", "3002" }, new[] { partner.Sifra, partner.Naziv, partner.pIdSloga });
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void ObracunPosRacunaPretragaSaViseRacunaNudiIzborIOznacavaIzabrani()
+        {
+            // tests/Baza: settlement 501 of unit 12 has receipts 101 and 103 of Marko, 102 of Jovan.
+            using (FrmObracunPosRacuna forma = new FrmObracunPosRacuna())
+            {
+                StavkeObracuna(forma);
+                Kontrola<ComboBox>(forma, "cbLociraj01").SelectedIndex = 4;
+                TextBox trazi = Kontrola<TextBox>(forma, "edLociraj01");
+                trazi.Text = "marko";
+
+                Assert.Equal(new[] { "101", "103" }, Browse(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(trazi, new object[] { new KeyEventArgs(Keys.Enter) }), null, true, "103"));
+                Assert.Equal(2, Kontrola<DataGridView>(forma, "gridStavke").CurrentRow.Index);
+                forma.Close();
             }
         }
 
@@ -667,6 +712,19 @@ namespace Tests.RobnoEkrani
         }
 
         /// <summary>
+        /// Shows the screen with unit 12's settlements and the first one's receipts (tests/Baza).
+        /// </summary>
+        private static void StavkeObracuna(FrmObracunPosRacuna forma)
+        {
+            forma.Show();
+            RControls.UI.Controls.WConsult.WConsult orgJed = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed");
+            orgJed.wEditBox1.Text = "12";
+            orgJed.Popuni();
+            Kontrola<Button>(forma, "butPrimeniPonistiObracun").PerformClick();
+            Kontrola<TabControl>(forma, "tabControl1").SelectedIndex = 2;
+        }
+
+        /// <summary>
         /// The receipts dialog of a settlement opens over the receipts grid, inside the screen.
         /// </summary>
         [Fact]
@@ -675,12 +733,7 @@ namespace Tests.RobnoEkrani
             System.Drawing.Rectangle dijalog = System.Drawing.Rectangle.Empty;
             using (FrmObracunPosRacuna forma = new FrmObracunPosRacuna())
             {
-                forma.Show();
-                RControls.UI.Controls.WConsult.WConsult orgJed = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed");
-                orgJed.wEditBox1.Text = "12";
-                orgJed.Popuni();
-                Kontrola<Button>(forma, "butPrimeniPonistiObracun").PerformClick();
-                Kontrola<TabControl>(forma, "tabControl1").SelectedIndex = 2;
+                StavkeObracuna(forma);
                 UzDijaloge(forma, f =>
                 {
                     if (f is FrmObracunPosRacuna_Stavke_Insert) dijalog = f.Bounds;

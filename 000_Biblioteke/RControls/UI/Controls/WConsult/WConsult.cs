@@ -88,6 +88,9 @@ namespace RControls.UI.Controls.WConsult
         /// <summary>The picker form the button opens.</summary>
         public string BwsForm { get; set; } = "";
 
+        /// <summary>The field whose button opened the picker form last; the form lists its table with its parameters.</summary>
+        public static WConsult pKonsultBwsForme { get; private set; }
+
         /// <summary>Parameters handed to the stored procedure.</summary>
         public string ParameterID { get; set; } = "";
         public string GroupID { get; set; } = "";
@@ -150,6 +153,7 @@ namespace RControls.UI.Controls.WConsult
         private void WButton1_Click(object sender, EventArgs e)
         {
             Setuj.pGlavniVratioSam = string.Empty;
+            pKonsultBwsForme = this;
             BazneFunkcije.bfStartujFormu(string.Empty, BwsForm);
             if (Setuj.pGlavniVratioSam != string.Empty)
             {

@@ -1,0 +1,11 @@
+// Stand-in for the program's master-data module (MaticniPodaci), not in this tree: the chooser of
+// the kinds of incoming documents (s_VrstaDokument).
+namespace MaticniPodaci
+{
+    /// <summary>
+    /// Chooser of the kinds of incoming documents (s_VrstaDokument), as the lookup field that opens it names them.
+    /// </summary>
+    public class BwsDokumentaUlaza : BwsBaznaForma
+    {
+    }
+}
