@@ -18,7 +18,8 @@ namespace BazneKlase
     public class BaznaForma : Albeno.Forme.BaznaFormaApstract, IBaznaForma
     {
         /// <summary>
-        /// The modes a screen can be in; screens go by the names their own code uses.
+        /// The modes a screen can be in; screens go by the names their own code uses, and the view
+        /// and edit modes have two names each (PREGLED is Pregled, POPRAVKA is Izmena).
         /// </summary>
         public enum ModForme
         {
@@ -27,15 +28,15 @@ namespace BazneKlase
             NOVI,
             IZMENA,
             UNOS,
-            PREGLED,
-            POPRAVKA,
             Unos,
             Izmena,
             Pregled,
             IzmenaPodataka,
             Dodaj,
             Mijenjaj,
-            Zapamti
+            Zapamti,
+            PREGLED = Pregled,
+            POPRAVKA = Izmena
         }
 
         protected IContainer components = new Container();

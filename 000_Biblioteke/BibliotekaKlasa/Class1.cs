@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BazneKlase;
 
@@ -111,8 +112,9 @@ namespace BibliotekaKlasa
 
         /// <summary>
         /// A new row of dbo.tabela_0 filled from the properties of podaci: a property named like a
-        /// column goes into that column, any other into the next free column of its type, in the
-        /// order the properties are declared.
+        /// column, or like a column with a one-letter suffix (t0_bigint_3_i), goes into that
+        /// column, any other into the next free column of its type, in the order the properties
+        /// are declared.
         /// </summary>
         public static DataRow EpH_NewRow_Tabela0(object podaci) { return NoviRed(0, Svojstva(podaci)); }
         public static DataRow EpH_NewRow_Tabela1(object podaci) { return NoviRed(1, Svojstva(podaci)); }
@@ -165,9 +167,10 @@ namespace BibliotekaKlasa
             int[] sledeca = new int[koloneTabele.Length];
             foreach (KeyValuePair<string, object> v in vrednosti)
             {
-                if (tabela.Columns.Contains(v.Key))
+                string kolona = Regex.Replace(v.Key, "_[a-z]$", "");
+                if (tabela.Columns.Contains(kolona))
                 {
-                    red[v.Key] = v.Value ?? DBNull.Value;
+                    red[kolona] = v.Value ?? DBNull.Value;
                     continue;
                 }
                 int t = TipKolone(v.Value);

@@ -94,11 +94,12 @@ namespace BibliotekaKlasa
         }
 
         /// <summary>
-        /// The first column bound to the given data property; null when there is none.
+        /// The first column bound to the given data property, its name read without regard to
+        /// case as a data table reads it; null when there is none.
         /// </summary>
         public static DataGridViewColumn EpH_GetColumnByDataPropertyName(this DataGridView dgv, string dataPropertyName)
         {
-            return dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(k => k.DataPropertyName == dataPropertyName);
+            return dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(k => string.Equals(k.DataPropertyName, dataPropertyName, StringComparison.OrdinalIgnoreCase));
         }
 
         public static void EpH_DGV_DoubleBuffered(this DataGridView dgv, bool ukljuci)

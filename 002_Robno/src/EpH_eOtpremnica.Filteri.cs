@@ -242,23 +242,33 @@ namespace Robno
         }
 
         /// <summary>
-        /// Outgoing notes: a note's details, open in view mode, go to edit mode.
+        /// Outgoing notes: a note's details, open in view mode, go to edit mode, where transport
+        /// and hazardous-goods rows can be added and edited (their sub-modes wait in Zapamti).
         /// </summary>
         private void butIzmena_Click(object sender, EventArgs e)
         {
             if (TAB_CTRL_MAIN.SelectedTab.Name != "TP_IZLAZNE_OTP") return;
-            if (TAB_CTRL_IZO.SelectedTab == TP_DETALJI_IZO && TekuciModForme == ModForme.Pregled) TekuciModForme = ModForme.Izmena;
+            if (TAB_CTRL_IZO.SelectedTab == TP_DETALJI_IZO && TekuciModForme == ModForme.Pregled)
+            {
+                TekuciModForme = ModForme.Izmena;
+                FAZ_IZO_DET_3_MOD = OPM_IZO_DET_5_MOD = ModForme.Zapamti;
+            }
         }
 
         /// <summary>
         /// Outgoing notes: while notes are chosen for copying, keeps the choice; on a note's
-        /// details in edit mode, saves them and goes back to view mode.
+        /// details in edit mode, saves them and goes back to view mode (the transport and
+        /// hazardous-goods rows to none, where they show and the tab can be left).
         /// </summary>
         private void butSacuvaj_Click(object sender, EventArgs e)
         {
             if (TAB_CTRL_MAIN.SelectedTab.Name != "TP_IZLAZNE_OTP") return;
             if (_copyHelper.IsActive) SacuvajIzborDokumenta_IZO();
-            else if (TekuciModForme == ModForme.Izmena && SacuvajUnetePodatke_IZO()) TekuciModForme = ModForme.Pregled;
+            else if (TekuciModForme == ModForme.Izmena && SacuvajUnetePodatke_IZO())
+            {
+                TekuciModForme = ModForme.Pregled;
+                FAZ_IZO_DET_3_MOD = OPM_IZO_DET_5_MOD = ModForme.none;
+            }
         }
 
         /// <summary>
@@ -272,6 +282,7 @@ namespace Robno
             if (_copyHelper.IsActive) PonistiIzborDokumenta_IZO();
             else if (TekuciModForme == ModForme.Izmena)
             {
+                FAZ_IZO_DET_3_MOD = OPM_IZO_DET_5_MOD = ModForme.none;
                 Fill_IZO_Konkretan();
                 TekuciModForme = ModForme.Pregled;
             }
@@ -309,6 +320,22 @@ namespace Robno
         }
 
         /// <summary>
+        /// The incoming notes' and receipts' details are joined as the outgoing ones
+        /// (MD_IZO_KON): a group's box or a double click on it shows the rows of its sort under it.
+        /// </summary>
+        private void MD_ULO_ULP_KON_EpDGV_MasterDetailInit(object sender, EpDGV_MasterDetailComponent_InitializationEventArgs e)
+        {
+            e.XTipRedaColumn = e.XMAIN_FILTER_COLUMN = e.XDGV.EpH_GetColumnByDataPropertyName("TipReda");
+            e.XHasDetailsColumn = e.XDGV.EpH_GetColumnByDataPropertyName("HasDetails");
+            e.XIsExpandedColumn = e.XDGV.EpH_GetColumnByDataPropertyName("IsExpanded");
+            e.XID_MAIN_FILTER_COLUMN = e.XDGV.EpH_GetColumnByDataPropertyName("sort");
+            foreach (string kolona in new[] { "NazivPodatka", "Podatak" })
+            {
+                e.XMASTER_DETAIL_COLUMNS_LIST.Add(new EpMasterDetailDGVColumnData(e.XDGV.EpH_GetColumnByDataPropertyName(kolona), ControlPaint.LightLight(System.Drawing.Color.FromArgb(254, 228, 64))));
+            }
+        }
+
+        /// <summary>
         /// A click on an incoming note's mark flips it in the row's data, which the mass actions
         /// read (the column itself is read-only).
         /// </summary>
@@ -328,6 +355,17 @@ namespace Robno
             if (e.RowIndex >= 0 && e.ColumnIndex == kULP_Oznaci.Index)
             {
                 DGV_ULP.EpH_ToggleCurrent(e.RowIndex, kULP_Oznaci.DataPropertyName, kULP_FK_Header.DataPropertyName);
+            }
+        }
+
+        /// <summary>
+        /// The same for an outgoing receipt's mark, which the receipts' mass send reads.
+        /// </summary>
+        private void DGV_IZP_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == kIZP_Oznaci.Index)
+            {
+                DGV_IZP.EpH_ToggleCurrent(e.RowIndex, kIZP_Oznaci.DataPropertyName, kIZP_FK_Header.DataPropertyName);
             }
         }
 

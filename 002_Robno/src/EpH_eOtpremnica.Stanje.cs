@@ -56,7 +56,8 @@ namespace Robno
         /// </summary>
         private DataTable DT_PRETHODNE = null;
         /// <summary>
-        /// Edit state of the transport and dangerous goods details of the outgoing note.
+        /// Edit state of the transport and dangerous goods details of the outgoing note: none in
+        /// view mode, Zapamti in edit mode, Dodaj or Mijenjaj while a row is entered.
         /// </summary>
         private ModForme FAZ_IZO_DET_3_MOD = ModForme.none;
         private ModForme OPM_IZO_DET_5_MOD = ModForme.none;
@@ -109,8 +110,8 @@ namespace Robno
 
         /// <summary>
         /// On opening: the EDI connection, the columns the Format_ methods make on their grids,
-        /// the master-detail of a note's data, the units of its details, and the default filter of
-        /// the outgoing notes.
+        /// the master-detail of an outgoing and an incoming note's data, the units of its details,
+        /// and the default filter of the outgoing notes.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -118,6 +119,7 @@ namespace Robno
             {
                 Get_CURRENT_EDI_OPERACIJA_ID_konekcije();
                 MD_IZO_KON.ForceMasterDetailInit();
+                MD_ULO_KON.ForceMasterDetailInit();
                 cboJME_Tezina_IZO_DET_1.DataSource = JediniceMere();
                 cboJME_Zapremina_IZO_DET_1.DataSource = JediniceMere();
                 Format_DGV_IZO_KON_ART_4();

@@ -503,6 +503,7 @@ namespace Robno
             this.kIZP_KMD_NazivZaglavljaPodatka = new evveVel.EpDGV_TextBoxColumn();
             this.kIZP_KMD_Podatak = new evveVel.EpDGV_TextBoxColumn();
             this.kIZP_Storniran = new evveVel.EpDGV_CheckBoxColumn();
+            this.kIZP_Oznaci = new evveVel.EpDGV_CheckBoxColumn();
             this.kULO_Oznaci = new evveVel.EpDGV_CheckBoxColumn();
             this.kULO_BrojDokumenta = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_KMD_NazivZaglavljaPodatka = new evveVel.EpDGV_TextBoxColumn();
@@ -536,6 +537,10 @@ namespace Robno
             this.kULO_FK_Status = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_GuidDokumenta = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_KMD_TipReda = new evveVel.EpDGV_TextBoxColumn();
+            this.kULO_KMD_HasDetails = new evveVel.EpDGV_CheckBoxColumn();
+            this.kULO_KMD_NazivPodatka = new evveVel.EpDGV_TextBoxColumn();
+            this.kULO_KMD_IsExpanded = new evveVel.EpDGV_CheckBoxColumn();
+            this.kULO_KMD_sort = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_StatusIdExt = new evveVel.EpDGV_TextBoxColumn();
             this.SPLT_MAIN.Panel1.SuspendLayout();
             this.SPLT_MAIN.Panel2.SuspendLayout();
@@ -2167,6 +2172,7 @@ namespace Robno
             // DGV_IZP
             // 
             this.DGV_IZP.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.kIZP_Oznaci,
             this.kIZP_BrojDokumenta,
             this.kIZP_Storniran,
             this.kIZP_ExternalID,
@@ -2178,6 +2184,7 @@ namespace Robno
             this.DGV_IZP.AutoGenerateColumns = false;
             this.DGV_IZP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_IZP.Name = "DGV_IZP";
+            this.DGV_IZP.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_IZP_CellClick);
             // 
             // TLP_Util_IZP
             // 
@@ -3420,6 +3427,7 @@ namespace Robno
             // 
             this.cboNacinOtpreme_IZO_DET_3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cboNacinOtpreme_IZO_DET_3.Name = "cboNacinOtpreme_IZO_DET_3";
+            this.cboNacinOtpreme_IZO_DET_3.IdStaticneTabele = 846;
             this.cboNacinOtpreme_IZO_DET_3.SelectedIndexChanged += new System.EventHandler(this.cboNacinOtpreme_IZO_DET_3_SelectedIndexChanged);
             this.cboNacinOtpreme_IZO_DET_3.SelectionChangeCommitted += new System.EventHandler(this.cboNacinOtpreme_IZO_DET_3_SelectionChangeCommitted);
             // 
@@ -4157,9 +4165,13 @@ namespace Robno
             // DGV_ULO_KON
             // 
             this.DGV_ULO_KON.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.kULO_KMD_HasDetails,
             this.kULO_KMD_NazivZaglavljaPodatka,
+            this.kULO_KMD_NazivPodatka,
             this.kULO_KMD_Podatak,
-            this.kULO_KMD_TipReda});
+            this.kULO_KMD_TipReda,
+            this.kULO_KMD_IsExpanded,
+            this.kULO_KMD_sort});
             this.DGV_ULO_KON.AllowUserToAddRows = false;
             this.DGV_ULO_KON.AllowUserToDeleteRows = false;
             this.DGV_ULO_KON.AutoGenerateColumns = false;
@@ -4212,6 +4224,7 @@ namespace Robno
             // MD_ULO_KON
             // 
             this.MD_ULO_KON.DGV = this.DGV_ULO_KON;
+            this.MD_ULO_KON.EpDGV_MasterDetailInit += new evveVel.EpDGV_MasterDetailComponent_InitializationEventHandler(this.MD_ULO_ULP_KON_EpDGV_MasterDetailInit);
             // 
             // TP_ULP_DET_0
             // 
@@ -4298,6 +4311,7 @@ namespace Robno
             // MD_ULP_KON
             // 
             this.MD_ULP_KON.DGV = this.DGV_ULP_KON;
+            this.MD_ULP_KON.EpDGV_MasterDetailInit += new evveVel.EpDGV_MasterDetailComponent_InitializationEventHandler(this.MD_ULO_ULP_KON_EpDGV_MasterDetailInit);
             // 
             // panUtil_DGV_ULO_KON_ART_1
             // 
@@ -4709,6 +4723,14 @@ namespace Robno
             this.kIZP_Storniran.Name = "kIZP_Storniran";
             this.kIZP_Storniran.Width = 30;
             // 
+            // kIZP_Oznaci
+            // 
+            this.kIZP_Oznaci.DataPropertyName = "Oznaci";
+            this.kIZP_Oznaci.HeaderText = "";
+            this.kIZP_Oznaci.Name = "kIZP_Oznaci";
+            this.kIZP_Oznaci.ReadOnly = true;
+            this.kIZP_Oznaci.Width = 30;
+            // 
             // kULO_Oznaci
             // 
             this.kULO_Oznaci.DataPropertyName = "Oznaci";
@@ -4965,6 +4987,36 @@ namespace Robno
             this.kULO_KMD_TipReda.Visible = false;
             this.kULO_KMD_TipReda.Width = 120;
             // 
+            // kULO_KMD_HasDetails
+            // 
+            this.kULO_KMD_HasDetails.DataPropertyName = "HasDetails";
+            this.kULO_KMD_HasDetails.HeaderText = "Has details";
+            this.kULO_KMD_HasDetails.Name = "kULO_KMD_HasDetails";
+            this.kULO_KMD_HasDetails.Width = 30;
+            // 
+            // kULO_KMD_NazivPodatka
+            // 
+            this.kULO_KMD_NazivPodatka.DataPropertyName = "NazivPodatka";
+            this.kULO_KMD_NazivPodatka.HeaderText = "Naziv podatka";
+            this.kULO_KMD_NazivPodatka.Name = "kULO_KMD_NazivPodatka";
+            this.kULO_KMD_NazivPodatka.Width = 120;
+            // 
+            // kULO_KMD_IsExpanded
+            // 
+            this.kULO_KMD_IsExpanded.DataPropertyName = "IsExpanded";
+            this.kULO_KMD_IsExpanded.HeaderText = "Is expanded";
+            this.kULO_KMD_IsExpanded.Name = "kULO_KMD_IsExpanded";
+            this.kULO_KMD_IsExpanded.Visible = false;
+            this.kULO_KMD_IsExpanded.Width = 30;
+            // 
+            // kULO_KMD_sort
+            // 
+            this.kULO_KMD_sort.DataPropertyName = "sort";
+            this.kULO_KMD_sort.HeaderText = "Sort";
+            this.kULO_KMD_sort.Name = "kULO_KMD_sort";
+            this.kULO_KMD_sort.Visible = false;
+            this.kULO_KMD_sort.Width = 120;
+            // 
             // kULO_StatusIdExt
             // 
             this.kULO_StatusIdExt.DataPropertyName = "StatusIdExt";
@@ -5155,6 +5207,7 @@ namespace Robno
         private evveVel.EpDGV_TextBoxColumn kIZP_KMD_NazivZaglavljaPodatka;
         private evveVel.EpDGV_TextBoxColumn kIZP_KMD_Podatak;
         private evveVel.EpDGV_CheckBoxColumn kIZP_Storniran;
+        private evveVel.EpDGV_CheckBoxColumn kIZP_Oznaci;
         private evveVel.EpDGV_CheckBoxColumn kULO_Oznaci;
         private evveVel.EpDGV_TextBoxColumn kULO_BrojDokumenta;
         private evveVel.EpDGV_TextBoxColumn kULO_KMD_NazivZaglavljaPodatka;
@@ -5188,6 +5241,10 @@ namespace Robno
         private evveVel.EpDGV_TextBoxColumn kULO_FK_Status;
         private evveVel.EpDGV_TextBoxColumn kULO_GuidDokumenta;
         private evveVel.EpDGV_TextBoxColumn kULO_KMD_TipReda;
+        private evveVel.EpDGV_CheckBoxColumn kULO_KMD_HasDetails;
+        private evveVel.EpDGV_TextBoxColumn kULO_KMD_NazivPodatka;
+        private evveVel.EpDGV_CheckBoxColumn kULO_KMD_IsExpanded;
+        private evveVel.EpDGV_TextBoxColumn kULO_KMD_sort;
         private evveVel.EpDGV_TextBoxColumn kULO_StatusIdExt;
         private evveVel.EpDGV_CheckBoxColumn kULO_ART_Oznaci;
         private evveVel.EpDGV_CheckBoxColumn kULP_Oznaci;

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
 using EpControls.Base.Kolekcije;
+using EpControls.Kontrole;
 
 namespace evveVel
 {
@@ -12,6 +13,26 @@ namespace evveVel
         public EpH_ComboStSt()
         {
             DisplayMember = "Naziv_Stavke";
+        }
+
+        private int idStaticneTabele = 0;
+        /// <summary>
+        /// The static table whose items are offered; setting it at run time reads them, as
+        /// EpComboStSt does.
+        /// </summary>
+        [DefaultValue(0)]
+        public int IdStaticneTabele
+        {
+            get { return idStaticneTabele; }
+            set
+            {
+                idStaticneTabele = value;
+                if (!DesignMode && idStaticneTabele > 0)
+                {
+                    Items.Clear();
+                    Items.AddRange(EpComboStSt.VratiStavke(idStaticneTabele).ToArray());
+                }
+            }
         }
 
         /// <summary>

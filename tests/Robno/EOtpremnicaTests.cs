@@ -17,8 +17,8 @@ namespace Tests.RobnoEkrani
 {
     /// <summary>
     /// The e-delivery notes screen as a user works it, with the notes of tests/Baza: outgoing notes
-    /// 5001 and 5002 (the first with its data, items and attachment), incoming notes and receipts of
-    /// headers 8055 (with its data and item) and 8056.
+    /// 5001 and 5002 (the first with its data, items and attachment), outgoing receipts 6001 and
+    /// 6002, incoming notes and receipts of headers 8055 (with its data and item) and 8056.
     /// </summary>
     [Collection("Baza")]
     public class EOtpremnicaTests
@@ -135,8 +135,9 @@ namespace Tests.RobnoEkrani
         }
 
         /// <summary>
-        /// The screen on the incoming notes (kartica 2, "ULO") or receipts (3, "ULP"), their list
-        /// loaded by "apply filter" over December 2026 with every choice of the filter taken.
+        /// The screen on the outgoing receipts (kartica 1, "IZP"), the incoming notes (2, "ULO") or
+        /// receipts (3, "ULP"), their list loaded by "apply filter" over December 2026 with every
+        /// choice of the filter taken.
         /// </summary>
         private static EpH_eOtpremnica UcitaneUlazne(int kartica, string x)
         {
@@ -155,6 +156,14 @@ namespace Tests.RobnoEkrani
             }
             Kontrola<Button>(forma, "butPrimeniFilter").PerformClick();
             return forma;
+        }
+
+        /// <summary>
+        /// The index of the grid's column bound to the data property.
+        /// </summary>
+        private static int Kolona(DataGridView grid, string podatak)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().First(k => k.DataPropertyName == podatak).Index;
         }
 
         /// <summary>
@@ -189,10 +198,10 @@ namespace Tests.RobnoEkrani
         }
 
         /// <summary>
-        /// Closes the message boxes and the cell text forms that open while the action runs, and
-        /// gives the names of the forms it closed.
+        /// Closes the message boxes and the cell text forms that open while the action runs (with
+        /// the answer given), and gives the names of the forms it closed.
         /// </summary>
-        private static List<string> ZatvoriDijaloge(Action akcija)
+        private static List<string> ZatvoriDijaloge(Action akcija, DialogResult odgovor = DialogResult.Cancel)
         {
             List<string> zatvorene = new List<string>();
             Timer t = new Timer { Interval = 200 };
@@ -202,7 +211,7 @@ namespace Tests.RobnoEkrani
                 if (dijalog != null)
                 {
                     zatvorene.Add(dijalog.GetType().Name);
-                    dijalog.DialogResult = DialogResult.Cancel;
+                    dijalog.DialogResult = odgovor;
                 }
             };
             t.Start();
@@ -234,7 +243,7 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
-        public void DetaljiUlazneOtpremniceIPrijemniceCitajuSvojuProceduru()
+        public void DetaljiUlazneOtpremniceIPrijemnicePokazujuRedoveGrupe()
         {
             foreach (var (kartica, x) in new[] { (2, "ULO"), (3, "ULP") })
             {
@@ -243,8 +252,15 @@ namespace Tests.RobnoEkrani
                     Kontrola<TabControl>(forma, "TAB_CTRL_" + x).SelectedIndex = 1;
 
                     // The note's two groups (of three rows) and its item.
-                    Assert.Equal(2, Kontrola<DataGridView>(forma, "DGV_" + x + "_KON").Rows.Count);
+                    DataGridView podaci = Kontrola<DataGridView>(forma, "DGV_" + x + "_KON");
+                    Assert.Equal(2, podaci.Rows.Count);
                     Assert.Equal("1", Kontrola<Control>(forma, "tbUcitani_DGV_" + x + "_KON_ART_1").Text);
+
+                    // The sender's box shows his PIB under him.
+                    Rectangle kutija = podaci.GetCellDisplayRectangle(Kolona(podaci, "HasDetails"), 0, false);
+                    Klik(podaci, new Point(kutija.X + kutija.Width / 2, kutija.Y + kutija.Height / 2));
+                    Assert.Equal(3, podaci.Rows.Count);
+                    Assert.Equal("700800900", podaci.Rows[1].Cells[Kolona(podaci, "Podatak")].Value);
                     forma.Close();
                 }
             }
@@ -279,7 +295,7 @@ namespace Tests.RobnoEkrani
             using (EpH_eOtpremnica forma = UcitaneUlazne(3, "ULP"))
             {
                 DataGridView grid = Kontrola<DataGridView>(forma, "DGV_ULP");
-                Rectangle oznaka = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(k => k.DataPropertyName == "Oznaci").Index, 0, false);
+                Rectangle oznaka = grid.GetCellDisplayRectangle(Kolona(grid, "Oznaci"), 0, false);
                 Klik(grid, new Point(oznaka.X + oznaka.Width / 2, oznaka.Y + oznaka.Height / 2));
                 string poruka = null;
                 Timer t = new Timer { Interval = 200 };
@@ -384,6 +400,104 @@ namespace Tests.RobnoEkrani
                 }
                 Kontrola<Button>(forma, "butIzlaz").PerformClick();
                 Assert.True(forma.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void MasovnoKopiranjeNaOznacenuOtpremnicuPozivaProceduru()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                // Note 5002 is the source; the list reads the target's mark where the pointer is.
+                DataGridView grid = Kontrola<DataGridView>(forma, "DGV_IZO");
+                grid.CurrentCell = grid.Rows[1].Cells["kIZO_BrojDokumenta"];
+                Kontrola<Button>(forma, "butACT_MasovnoKopiranje_IZO").PerformClick();
+                Rectangle oznaka = grid.GetCellDisplayRectangle(grid.Columns["kIZO_Oznaci"].Index, 0, false);
+                Point sredina = new Point(oznaka.X + oznaka.Width / 2, oznaka.Y + oznaka.Height / 2);
+                Cursor.Position = grid.PointToScreen(sredina);
+                Klik(grid, sredina);
+
+                string pozivi = Pozivi(() => ZatvoriDijaloge(() => Kontrola<Button>(forma, "butSacuvaj").PerformClick(), DialogResult.Yes));
+                Assert.Contains("sp_PopuniNaOsnovuOtpremniceEOtpremnica", pozivi);
+                Assert.Contains("@dokumenta=[(5001,", pozivi);
+                Assert.Contains("@fk_otpremnica=5002", pozivi);
+                Assert.Contains("sp_PregledDokumenataEOtpremnica ", Pozivi(() => Kontrola<Button>(forma, "butPrimeniFilter").PerformClick()));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void IzmenaUpisujeNacinOtpremeFazuIOpasnuMaterijuAPregledNeMenjaFazu()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                Kontrola<TabControl>(forma, "TAB_CTRL_IZO").SelectedIndex = 1;
+                TabControl detalji = Kontrola<TabControl>(forma, "TAB_CTRL_IZO_DET");
+                detalji.SelectedTab = Kontrola<TabPage>(forma, "TP_IZO_DET_3");
+                Kontrola<Button>(forma, "butIzmena").PerformClick();
+
+                // The method chosen from the combo's items starts a transport row.
+                ComboBox nacin = Kontrola<ComboBox>(forma, "cboNacinOtpreme_IZO_DET_3");
+                nacin.SelectedIndex = 0;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nacin, new object[] { EventArgs.Empty });
+                foreach (var (polje, tekst) in new[] { ("NazivPrevoznika", "Prevoz Brzi"), ("MaticniBrojPrevoznika", "08123456"), ("PIB_Prevoznika", "101202303"),
+                    ("AdresaPrevoznika", "Industrijska 3"), ("GradPrevoznika", "Novi Sad"), ("RegistarskiBroj_Vozac", "NS-123-AB") })
+                {
+                    Kontrola<EpH_TextBoxGlobal>(forma, "tb" + polje + "_IZO_DET_3").Text = tekst;
+                }
+                Kontrola<Button>(forma, "butUpisi_IZO_DET_3").PerformClick();
+                string pozivi = Pozivi(() => Kontrola<Button>(forma, "butSacuvaj").PerformClick());
+                Assert.Contains(", 9285, 2801, ", pozivi);
+                Assert.Contains("@faze=[(", pozivi);
+                Assert.Contains("Prevoz Brzi, 08123456, 101202303", pozivi);
+
+                // In view mode leaving a field leaves the row as it is.
+                EpH_TextBoxGlobal prevoznik = Kontrola<EpH_TextBoxGlobal>(forma, "tbNazivPrevoznika_IZO_DET_3");
+                DataGridView faze = Kontrola<DataGridView>(forma, "DGV_FAZ_IZO_DET_3");
+                prevoznik.Text = "Drugi";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(prevoznik, new object[] { EventArgs.Empty });
+                Assert.Equal("Prevoz Brzi", faze.Rows[0].Cells[Kolona(faze, "NazivPrevoznika")].Value);
+
+                detalji.SelectedTab = Kontrola<TabPage>(forma, "TP_IZO_DET_5");
+                Kontrola<Button>(forma, "butIzmena").PerformClick();
+                Kontrola<Button>(forma, "butDodajNovi_IZO_DET_5").PerformClick();
+                Kontrola<EpH_TextBoxGlobal>(forma, "tbNaziv_OM_IZO_DET_5").Text = "Akumulator";
+                Kontrola<Button>(forma, "butUpisi_IZO_DET_5").PerformClick();
+                Assert.Contains("@opasneMaterije=[(", Pozivi(() => Kontrola<Button>(forma, "butSacuvaj").PerformClick()));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void MasovnoSlanjeSaljeOznaceneIzlaznePrijemnice()
+        {
+            using (EdiSaPozivima servis = new EdiSaPozivima())
+            using (EpH_eOtpremnica forma = UcitaneUlazne(1, "IZP"))
+            {
+                servis.Start();
+                DataGridView grid = Kontrola<DataGridView>(forma, "DGV_IZP");
+                foreach (int red in new[] { 0, 1 })
+                {
+                    Rectangle oznaka = grid.GetCellDisplayRectangle(grid.Columns["kIZP_Oznaci"].Index, red, false);
+                    Klik(grid, new Point(oznaka.X + oznaka.Width / 2, oznaka.Y + oznaka.Height / 2));
+                }
+
+                // The receipts are sent one by one behind the wait display, then their summary shows.
+                ZatvoriDijaloge(() =>
+                {
+                    Kontrola<EpH_SplitButton>(forma, "butACT_PosaljiNaSEOP_IZO_IZP").OnEpContextStripMenuItemClick(
+                        new EpH_ContextStripMenuItemClickEventArgs(new EpH_ContextStripMenuItem(new BibliotekaKlasa.EpH_CustomPodatak { ID = 17415 })));
+                    DateTime kraj = DateTime.Now.AddSeconds(30);
+                    while ((servis.Pozivi.Count < 2 || Kontrola<Control>(forma, "molimSacekajte1").Visible) && DateTime.Now < kraj)
+                    {
+                        Application.DoEvents();
+                    }
+                }, DialogResult.Yes);
+
+                Assert.Equal(2, servis.Pozivi.Count(p => p.StartsWith("SendEDI ")));
+                Assert.Contains(servis.Pozivi, p => p.Contains("\"fk_dokument\":6001"));
+                Assert.Contains(servis.Pozivi, p => p.Contains("\"fk_dokument\":6002"));
+                forma.Close();
             }
         }
     }

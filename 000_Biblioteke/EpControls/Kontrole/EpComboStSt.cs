@@ -112,6 +112,17 @@ namespace EpControls.Kontrole
         {
             stavke.Clear();
             Items.Clear();
+            stavke.AddRange(VratiStavke(idStaticneTabele));
+            foreach (EpStaticnaStavka stavka in stavke)
+                Items.Add(stavka.Naziv_Stavke);
+        }
+
+        /// <summary>
+        /// The items of a static table in the program's language; none when the read fails.
+        /// </summary>
+        public static List<EpStaticnaStavka> VratiStavke(int idStaticneTabele)
+        {
+            List<EpStaticnaStavka> stavke = new List<EpStaticnaStavka>();
             DataTable tabela;
             try
             {
@@ -122,12 +133,12 @@ namespace EpControls.Kontrole
                         { "@sifra", idStaticneTabele }
                     });
                 if (ds.Tables.Count == 0)
-                    return;
+                    return stavke;
                 tabela = ds.Tables[0];
             }
             catch
             {
-                return;
+                return stavke;
             }
             foreach (DataRow red in tabela.Rows)
             {
@@ -141,8 +152,8 @@ namespace EpControls.Kontrole
                 stavka.Parametar_Stavke2 = Kolona(red, "Parametar_Stavke2", string.Empty).ToString();
                 stavka.Parametar_Stavke4 = Kolona(red, "Parametar_Stavke4", string.Empty).ToString();
                 stavke.Add(stavka);
-                Items.Add(stavka.Naziv_Stavke);
             }
+            return stavke;
         }
 
         private static object Kolona(DataRow red, string kolona, object inace)
