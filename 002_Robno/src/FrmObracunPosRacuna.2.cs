@@ -22,8 +22,7 @@ namespace Robno
                                         )
         {
             DataGridView Grid = gridStavke;
-            // Input is trimmed and lowercased, so exact-match modes only hit cells whose trimmed
-            // text is already lowercase or has no letters.
+            // Input is trimmed and lowercased; every mode lowercases the cell's text alike.
             ZaLociranje = ZaLociranje.Trim().ToLower();
             string KolonaNaziv = "ksDodatniPodatakPrikaz",
                    KolonaSifraNosioca = "ksSifra_OJ",
@@ -42,7 +41,7 @@ namespace Robno
                     // Min() throws on an empty sequence, and a null cell Value throws in ToString;
                     // the empty catch turns both into "not found", leaving PoziciraiRow at -1.
                     PoziciraiRow = Grid.Rows.Cast<DataGridViewRow>()
-                                       .Where(r => r.Cells[KolonaBrojRacuna].Value.ToString().Trim() == ZaLociranje
+                                       .Where(r => r.Cells[KolonaBrojRacuna].Value.ToString().Trim().ToLower() == ZaLociranje
                                                  )
                                        .Select(r => r.Index).Min();
                 }
@@ -53,7 +52,7 @@ namespace Robno
                 try
                 {
                     PoziciraiRow = Grid.Rows.Cast<DataGridViewRow>()
-                                       .Where(r => r.Cells[KolonaFiskalniBroj].Value.ToString().Trim() == ZaLociranje
+                                       .Where(r => r.Cells[KolonaFiskalniBroj].Value.ToString().Trim().ToLower() == ZaLociranje
                                                  )
                                        .Select(r => r.Index).Min();
                 }
@@ -64,7 +63,7 @@ namespace Robno
                 try
                 {
                     PoziciraiRow = Grid.Rows.Cast<DataGridViewRow>()
-                                       .Where(r => r.Cells[KolonaBrojKartice].Value.ToString().Trim() == ZaLociranje
+                                       .Where(r => r.Cells[KolonaBrojKartice].Value.ToString().Trim().ToLower() == ZaLociranje
                                                  )
                                        .Select(r => r.Index).Min();
                 }
@@ -75,7 +74,7 @@ namespace Robno
                 try
                 {
                     PoziciraiRow = Grid.Rows.Cast<DataGridViewRow>()
-                                       .Where(r => r.Cells[KolonaBrojKase].Value.ToString().Trim() == ZaLociranje
+                                       .Where(r => r.Cells[KolonaBrojKase].Value.ToString().Trim().ToLower() == ZaLociranje
                                                  )
                                        .Select(r => r.Index).Min();
                 }
@@ -139,7 +138,7 @@ namespace Robno
                 try
                 {
                     PoziciraiRow = Grid.Rows.Cast<DataGridViewRow>()
-                                       .Where(r => r.Cells[KolonaSifraNosioca].Value.ToString().Trim() == ZaLociranje
+                                       .Where(r => r.Cells[KolonaSifraNosioca].Value.ToString().Trim().ToLower() == ZaLociranje
                                                  )
                                        .Select(r => r.Index).Min();
                 }

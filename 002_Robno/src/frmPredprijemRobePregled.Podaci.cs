@@ -76,10 +76,10 @@ namespace Robno
         /// </summary>
         private readonly string parametarStaticneStavkeKonfiguracija_7686 = BazneFunkcije.GetStaticneStavkeKonfiguracijaPodatakString(7686);
         /// <summary>
-        /// How pre-receipt headers are entered; the terminal (CipherLab) until the user picks
-        /// another way.
+        /// How pre-receipt headers are entered: the mode (PredprijemrobeMode) of configuration item
+        /// 2138, a number of our own; the terminal (CipherLab) when it is not set.
         /// </summary>
-        private IPredprijemModel predprijemModelFactory = PredprijemModelFactory.CreateRunTime(PredprijemrobeMode.CipherLab);
+        private IPredprijemModel predprijemModelFactory = PredprijemModelFactory.CreateRunTime((PredprijemrobeMode)BazneFunkcije.GetStaticneStavkeKonfiguracijaPodatakInt(2138));
         /// <summary>
         /// Renumbering of the items is on.
         /// </summary>
@@ -342,6 +342,7 @@ namespace Robno
             btnCLRFmode.Visible = predprijemModelFactory.IsButtonVisible;
             btnCLRFmodeBezTrebovanja.Visible = predprijemModelFactory.GetPredprijemrobeMode == PredprijemrobeMode.BezTrebovanja;
             btnRFBezKontrole.Visible = predprijemModelFactory.GetPredprijemrobeMode == PredprijemrobeMode.RFTerminalBezKontrole;
+            btnKombinovanomode.Visible = predprijemModelFactory.GetPredprijemrobeMode == PredprijemrobeMode.Kombinovano;
             Tab_OrgJedinicaSviLociraj = VratiListuZaLociranje("m_Partner");
             Tab_ObjekatSviLociraj = VratiListuZaLociranje("m_OrgJedinica");
             Tab_StatusiSviLociraj = VratiListuZaLociranje("rt_DokumentRFTerminal");

@@ -752,8 +752,7 @@ namespace Robno
 
 
             btnKombinovanomode.UseVisualStyleBackColor = false;
-            // The button starts hidden, and only the mode picker behind it can change the
-            // header-creation mode at run time.
+            // Load shows it in the combined mode (Kombinovano).
             btnKombinovanomode.Visible = false ;
             btnKombinovanomode.Click += new System.EventHandler(btnKombinovanomode_Click);
             this.tabZaglavlje.Controls.Add(this.btnKombinovanomode);

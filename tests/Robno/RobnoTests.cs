@@ -519,6 +519,28 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void ObracunPosRacunaLocirajNalaziJikrIKarticuKakoIhGridPrikazuje()
+        {
+            // tests/Baza: receipt 102 has JIKR A2, receipt 103 card GC13.
+            using (FrmObracunPosRacuna forma = new FrmObracunPosRacuna())
+            {
+                StavkeObracuna(forma);
+                ComboBox poCemu = Kontrola<ComboBox>(forma, "cbLociraj01");
+                TextBox trazi = Kontrola<TextBox>(forma, "edLociraj01");
+                DataGridView racuni = Kontrola<DataGridView>(forma, "gridStavke");
+                foreach (string unos in new[] { "1|A2|1", "2|GC13|2", "2|GC99|2" })
+                {
+                    poCemu.SelectedIndex = int.Parse(unos.Split('|')[0]);
+                    trazi.Text = unos.Split('|')[1];
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(trazi, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                    Assert.Equal(int.Parse(unos.Split('|')[2]), racuni.CurrentRow.Index);
+                }
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void AnalizaStampiNaVodiOdstampaneDokumente()
         {
             // The dates of the filter must fall in the business year.
@@ -651,6 +673,61 @@ namespace Tests.RobnoEkrani
             }
 
             Assert.True(ponudjenaStampa);
+        }
+
+        /// <summary>
+        /// tests/Baza: item 2138 sets the combined mode. Its button offers the terminal and the
+        /// supplier way; the supplier way writes a header for the unit and supplier chosen, with the
+        /// comment typed.
+        /// </summary>
+        [Fact]
+        public void PredprijemKombinovanoIzborDobavljacaUpisujeZaglavlje()
+        {
+            string pozivi = string.Empty;
+            using (frmPredprijemRobePregled forma = new frmPredprijemRobePregled())
+            {
+                UzDijaloge(forma, f =>
+                {
+                    if (f is FrmModelPretPrijemRunTime)
+                    {
+                        ((Button)f.Controls[0].Controls[1]).PerformClick();
+                        return;
+                    }
+                    if (f is frmPredprijeBezTrebovanjaIzborDobavljaca)
+                    {
+                        foreach (string polje in new[] { "konsOrgJed|12", "konsDobavljac|310" })
+                        {
+                            RControls.UI.Controls.WConsult.WConsult kons = (RControls.UI.Controls.WConsult.WConsult)typeof(frmPredprijeBezTrebovanjaIzborDobavljaca)
+                                .GetField(polje.Split('|')[0], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                            kons.wEditBox1.Text = polje.Split('|')[1];
+                            kons.Popuni();
+                        }
+                    }
+                    else if (f is frmPredprijemRobeKomentar)
+                    {
+                        TextBox[] polja = f.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ToArray();
+                        polja[0].Text = "Bez trebovanja";
+                        polja[1].Text = "OT-9";
+                    }
+                    else
+                    {
+                        f.Close();
+                        return;
+                    }
+                    ((Button)f.Controls.OfType<FlowLayoutPanel>().Single().Controls[0]).PerformClick();
+                }, () =>
+                {
+                    forma.Show();
+                    Button kombinovano = Kontrola<Button>(forma, "btnKombinovanomode");
+                    Assert.True(kombinovano.Visible);
+                    pozivi = Pozivi(kombinovano.PerformClick);
+                });
+                forma.Close();
+            }
+
+            string upis = pozivi.Split('\n').Single(l => l.StartsWith("sp_InsertDokumentRFTerminalRucno "));
+            Assert.Contains("@fk_OrgJed=120, @Broj_Otpremnice=OT-9, @Komentar=Bez trebovanja,", upis);
+            Assert.Contains("@fk_partner=3002,", upis);
         }
 
         /// <summary>
