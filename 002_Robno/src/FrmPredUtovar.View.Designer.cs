@@ -130,6 +130,7 @@ namespace Robno
             // 
             // konsLinija
             // 
+            this.konsLinija.BwsForm = "BwsLinija";
             this.konsLinija.Location = new System.Drawing.Point(8, 64);
             this.konsLinija.Name = "konsLinija";
             this.konsLinija.ParameterID = "4";

@@ -41,7 +41,7 @@ namespace Tests.RobnoEkrani
 
                 Assert.Equal(2, zakljucan.Items.Count);
                 Assert.Equal(0, zakljucan.SelectedIndex);
-                Assert.Null(Kontrola<ComboBox>(forma, "cbo756").DataSource);
+                Assert.Empty(Kontrola<ComboBox>(forma, "cbo756").Items);
                 forma.Close();
             }
         }
@@ -102,12 +102,11 @@ namespace Tests.RobnoEkrani
             {
                 forma.Show();
                 Kontrola<Control>(forma, "wDatum").Text = "2026-03-15";
-                foreach (string naziv in new[] { "konsOrgJed|12", "konsLinija|7" })
-                {
-                    RControls.UI.Controls.WConsult.WConsult kons = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, naziv.Split('|')[0]);
-                    kons.wEditBox1.Text = naziv.Split('|')[1];
-                    kons.Popuni();
-                }
+                RControls.UI.Controls.WConsult.WConsult orgJed = Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsOrgJed");
+                orgJed.wEditBox1.Text = "12";
+                orgJed.Popuni();
+                // Start/Baza: routes 7 and 8; the one picked from the list is read.
+                Assert.Equal(new[] { "7", "8" }, Browse(Kontrola<RControls.UI.Controls.WConsult.WConsult>(forma, "konsLinija").wButton1.PerformClick, null, true, "7"));
 
                 Assert.Equal("44", Kontrola<Label>(forma, "labBrojNaloga").Text);
                 DataGridView dokumenta = Kontrola<DataGridView>(forma, "gridDokumenta");
@@ -485,6 +484,28 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void OtkljucaniDokumentiAnalitikaRadnikFizickoLiceIDepoSeBirajuIzListe()
+        {
+            // Start/Baza: the analytics kinds 142, 143 and 1111 with workers 41, 42, persons 510, 520 (ids 51, 52)
+            // and depots 61, 62.
+            Init.AktivnaGodina.BrojGodine = 2026;
+            using (EpPregledOtkljucanihDokumenata_CentralnaEvidencija forma = new EpPregledOtkljucanihDokumenata_CentralnaEvidencija())
+            {
+                forma.Show();
+                foreach (string[] vrsta in new[] { new[] { "142", "42", "42" }, new[] { "143", "520", "52" }, new[] { "1111", "61", "61" } })
+                {
+                    forma.MS_ST_28_FLT.EpH_AnulirajKontrolu();
+                    forma.MS_ST_28_FLT.EpSelectDefalut(CheckState.Checked, long.Parse(vrsta[0]));
+                    typeof(evveVel.EpH_CheckedListBoxMS).GetMethod("OnEpSelectionChangeCommittedCheckedListBoxMS", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(forma.MS_ST_28_FLT, new object[] { new evveVel.EpH_CheckedListBoxMS_SelectionChangeCommittedEventArgs() });
+                    Assert.Equal(2, Browse(forma.MS_Analitika_FLT, true, vrsta[1]).Length);
+
+                    Assert.Contains("@fk_st_28_1=" + vrsta[0] + ", @fk_id_fk_st_28_1=" + vrsta[2] + ",", Pozivi(() => forma.butPrimeniFilter.PerformClick()));
+                }
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void KnjigaIFPartnerSeBiraIzListeSaParametrimaPoljaAOdustajanjeGaNeMenja()
         {
             // Start/Baza: the form registry puts BwsPartner in MaticniPodaci; partners 300 and 310.
@@ -548,6 +569,43 @@ namespace Tests.RobnoEkrani
             }
         }
 
+        /// <summary>
+        /// An EpKonsultLite field's "..." opens the chooser it names with the field's table, also after a
+        /// WConsult's chooser: the holder's (Start/Baza: kind 139 names BwsOrgJedinica) and the document kind's.
+        /// </summary>
+        [Fact]
+        public void AnalizaStampiNosilacIVrstaDokumentaSeBirajuIzListeIUpitIhSalje()
+        {
+            string godina = Setuj.pPoslovnaGodina;
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Setuj.pPoslovnaGodina = DateTime.Now.Year.ToString();
+            try
+            {
+                using (RptKnjigaIF knjiga = new RptKnjigaIF())
+                {
+                    knjiga.Show();
+                    Browse(Kontrola<RControls.UI.Controls.WConsult.WConsult>(knjiga, "wConsultPartner").wButton1.PerformClick, null, false);
+                    knjiga.Close();
+                }
+                using (AnalizaStampi forma = new AnalizaStampi())
+                {
+                    forma.Show();
+                    Assert.Equal(new[] { "105", "12" }, Browse(Kontrola<Control>(forma, "konsNosiocZaliha").Controls.OfType<Button>().First(b => b.Text == "...").PerformClick, null, true, "12"));
+                    Kontrola<evveVel.EpCheckBox>(forma, "ChkSveVrsteDokumenata").DaLiTrue = false;
+                    Assert.Equal(new[] { "OTP" }, Browse(Kontrola<Control>(forma, "KonsVsl").Controls.OfType<Button>().First(b => b.Text == "...").PerformClick, "otp", true, "OTP"));
+
+                    Assert.Contains("@fk_st_28=139, @fk_id_fk_st_28=120, @sifraAlfaDokument=OTP,", Pozivi(() => Kontrola<Button>(forma, "ButtUpit").PerformClick()));
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                Setuj.pPoslovnaGodina = godina;
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
         [Fact]
         public void MasovnaStampaUvoziDokumenteIzExcela()
         {
@@ -576,6 +634,24 @@ namespace Tests.RobnoEkrani
                 Assert.Equal("D2", red["IDDokumenta"]);
                 Assert.Equal(102, red["Sifra_Objekta"]);
                 Assert.Equal(1002L, red["Broj_Dokumenta"]);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void MasovnaStampaVrstaDokumentaSeBiraIzListeAOdustajanjeJeNeMenja()
+        {
+            // Start/Baza: document kinds PRI (id 11) and OTP; the kind picked reloads its print models.
+            using (EpMasovnaStampaDokExcImport forma = new EpMasovnaStampaDokExcImport())
+            {
+                forma.Show();
+                global::EpControls.Kontrole.EpKonsultLite vrsta = Kontrola<global::EpControls.Kontrole.EpKonsultLite>(forma, "konsVrstaDokumenta");
+                Action lista = vrsta.Controls.OfType<Button>().First(b => b.Text == "...").PerformClick;
+                Browse(lista, null, false, "PRI");
+                Assert.Equal(0, vrsta.OpstiPodaci.PkId);
+
+                Assert.Contains("@p2=11", Pozivi(() => Browse(lista, null, true, "PRI")));
+                Assert.Equal(11, vrsta.OpstiPodaci.PkId);
                 forma.Close();
             }
         }

@@ -210,6 +210,11 @@ namespace EpControls.Kontrole
         public string ImeFormeBws { get; set; } = string.Empty;
 
         /// <summary>
+        /// The field whose button has a form open; the list form lists its table.
+        /// </summary>
+        public static EpKonsultLite pKonsultBwsForme { get; private set; }
+
+        /// <summary>
         /// The entry form opened by the second button.
         /// </summary>
         [DefaultValue("")]
@@ -447,7 +452,9 @@ namespace EpControls.Kontrole
             if (pre.Cancel)
                 return;
             Setuj.pGlavniVratioSam = string.Empty;
+            pKonsultBwsForme = this;
             BazneFunkcije.bfStartujFormu(Class1.pFormaNamespace, imeForme);
+            pKonsultBwsForme = null;
             if (Setuj.pGlavniVratioSam.Length > 0)
                 PostaviSifru(Setuj.pGlavniVratioSam);
             if (EpKonsultLiteAfterBwsAzu != null)

@@ -88,7 +88,7 @@ namespace RControls.UI.Controls.WConsult
         /// <summary>The picker form the button opens.</summary>
         public string BwsForm { get; set; } = "";
 
-        /// <summary>The field whose button opened the picker form last; the form lists its table with its parameters.</summary>
+        /// <summary>The field whose button has the picker form open; the form lists its table with its parameters.</summary>
         public static WConsult pKonsultBwsForme { get; private set; }
 
         /// <summary>Parameters handed to the stored procedure.</summary>
@@ -155,6 +155,7 @@ namespace RControls.UI.Controls.WConsult
             Setuj.pGlavniVratioSam = string.Empty;
             pKonsultBwsForme = this;
             BazneFunkcije.bfStartujFormu(string.Empty, BwsForm);
+            pKonsultBwsForme = null;
             if (Setuj.pGlavniVratioSam != string.Empty)
             {
                 Sifra = Setuj.pGlavniVratioSam;
