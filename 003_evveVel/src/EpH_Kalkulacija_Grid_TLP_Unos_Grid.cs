@@ -3304,9 +3304,8 @@ using Europos.Windows.Controls.HubieDialogs;
         }
 
         /// <summary>
-        /// Restores the value from the row's Original version, meaning as loaded or last accepted,
-        /// not the value just before this edit. A row with no Original version gets DBNull, which
-        /// the readers here turn into their default.
+        /// Restores the value just before this edit (xKALK_VrednostPreEdita), the one the computed
+        /// prices rest on.
         /// </summary>
         private void VratiOriginalnuVrednost(DataRow row, string kolona)
         {
@@ -3317,14 +3316,7 @@ using Europos.Windows.Controls.HubieDialogs;
 
             try
             {
-                if (row.RowState != System.Data.DataRowState.Detached && row.HasVersion(System.Data.DataRowVersion.Original))
-                {
-                    row[kolona] = row[kolona, System.Data.DataRowVersion.Original];
-                }
-                else
-                {
-                    row[kolona] = Convert.DBNull;
-                }
+                row[kolona] = xKALK_VrednostPreEdita;
             }
             catch
             {

@@ -43,29 +43,36 @@ namespace Tests.Primer
             return poruke;
         }
 
+        /// <summary>The price entry of article 7 on price list 3, as the price list screen opens it.</summary>
+        private static EpH_Kalkulacija_Grid_TLP_Unos Unos()
+        {
+            EpH_Kalkulacija_Grid_TLP_Unos forma = new EpH_Kalkulacija_Grid_TLP_Unos(new EpH_PodaciCenovnikArtikalInsUpd(new EpH_CustomPodatak { ID = 3 }, new EpH_CustomPodatak { ID = 7 }, 0, DateTime.Today));
+            forma.EpH_Kalkulacija_Grid_TLP_SetCustomProcedure += (s, e) =>
+            {
+                e.XNazivProcedureKalkulacija = "sp_KalkulativniElementiArtikla";
+                e.XNazivPorcedurePoreskeStope = "sp_PoreskeStopeArtikla";
+                e.XParametriProcedureKalkulacija = new object[,] { { "@Fk_Artikal", 7 } };
+                e.XParametriPorcedurePoreskeStope = new object[,] { { "@Fk_Artikal", 7 } };
+                e.FkCenovnik = 3;
+                e.FkArtikal = 7;
+                e.Datum = DateTime.Today;
+                e.DozvoliPromenuMpVp = true;
+            };
+            forma.Show();
+            return forma;
+        }
+
+        private static readonly MethodInfo tipka = typeof(EpDataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+
         [Fact]
         public void UnetaKalkulacijaSePotvrdjujePremaZakljucanojCeni()
         {
-            EpH_CustomPodatak artikal = new EpH_CustomPodatak { ID = 7 };
-            using (EpH_Kalkulacija_Grid_TLP_Unos forma = new EpH_Kalkulacija_Grid_TLP_Unos(new EpH_PodaciCenovnikArtikalInsUpd(new EpH_CustomPodatak { ID = 3 }, artikal, 0, DateTime.Today)))
+            using (EpH_Kalkulacija_Grid_TLP_Unos forma = Unos())
             {
-                forma.EpH_Kalkulacija_Grid_TLP_SetCustomProcedure += (s, e) =>
-                {
-                    e.XNazivProcedureKalkulacija = "sp_KalkulativniElementiArtikla";
-                    e.XNazivPorcedurePoreskeStope = "sp_PoreskeStopeArtikla";
-                    e.XParametriProcedureKalkulacija = new object[,] { { "@Fk_Artikal", 7 } };
-                    e.XParametriPorcedurePoreskeStope = new object[,] { { "@Fk_Artikal", 7 } };
-                    e.FkCenovnik = 3;
-                    e.FkArtikal = 7;
-                    e.Datum = DateTime.Today;
-                    e.DozvoliPromenuMpVp = true;
-                };
-                forma.Show();
                 DataGridView dgv = (DataGridView)forma.Controls.Find("KALK_TLP", true)[0].Controls[0];
                 dgv.CurrentCell = dgv.Rows[0].Cells["kKALK_VrednostPrikaz"];
                 dgv.BeginEdit(true);
                 // NC 110 and Enter, which moves to the margin and opens its edit; margin 25 and Enter.
-                MethodInfo tipka = typeof(EpDataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
                 foreach (string cena in new[] { "110", "25" })
                 {
                     dgv.EditingControl.Text = cena;
@@ -82,6 +89,43 @@ namespace Tests.Primer
                 Assert.Equal(DialogResult.Yes, forma.DialogResult);
                 DataRow kalkulacija = forma.EpH_UnetaKalkulacija.Rows[0];
                 Assert.Equal(new[] { 110m, 25m, 137.5m, 165m }, new[] { "nc", "marza", "VPBAP", "MPC" }.Select(k => (decimal)kalkulacija[k]));
+            }
+        }
+
+        [Fact]
+        public void OdbijenaMarzaVracaPrethodnuAIzabranaStopaPreracunavaMP()
+        {
+            using (EpH_Kalkulacija_Grid_TLP_Unos forma = Unos())
+            {
+                DataGridView dgv = (DataGridView)forma.Controls.Find("KALK_TLP", true)[0].Controls[0];
+                DataGridViewCell marza = dgv.Rows[1].Cells["kKALK_VrednostPrikaz"];
+                // Margin 30 is taken; then 3o is refused (850) and the margin shows 30 again.
+                List<string> poruke = Potvrdi(() =>
+                {
+                    foreach (string vrednost in new[] { "30", "3o" })
+                    {
+                        dgv.CurrentCell = marza;
+                        dgv.BeginEdit(true);
+                        dgv.EditingControl.Text = vrednost;
+                        tipka.Invoke(dgv, new object[] { new Message(), Keys.Return });
+                        Application.DoEvents();
+                    }
+                    dgv.CurrentCell = dgv.Rows[0].Cells["kKALK_VrednostPrikaz"];
+                });
+                Assert.Contains("850", poruke);
+                Assert.Equal(30m.ToString("N2"), marza.FormattedValue);
+
+                // The tax rates of Start/Baza: Space opens the list, Enter takes the second (10 %).
+                dgv.CurrentCell = dgv.Rows[3].Cells["kKALK_VrednostPrikaz"];
+                tipka.Invoke(dgv, new object[] { new Message(), Keys.Space });
+                ComboBox stope = Assert.IsAssignableFrom<ComboBox>(dgv.EditingControl);
+                Assert.Equal(2, stope.Items.Count);
+                stope.SelectedIndex = 1;
+                stope.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stope, new object[] { new Message(), Keys.Return });
+
+                Potvrdi(() => ((Button)forma.Controls.Find("butSacuvaj", true)[0]).PerformClick());
+                DataRow kalkulacija = forma.EpH_UnetaKalkulacija.Rows[0];
+                Assert.Equal(new[] { 30m, 130m, 2m, 143m }, new[] { "marza", "VPBAP", "TBR", "MPC" }.Select(k => (decimal)kalkulacija[k]));
             }
         }
 

@@ -476,6 +476,41 @@ namespace Tests.evvevel
         }
 
         [Fact]
+        public void DatumUkucanUJezikuProgramaSeCuva()
+        {
+            System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
+            EpH_DateTimePicker vreme = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Time, Width = 120 };
+            EpH_DateTimePicker datum = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Date, DT = new DateTime(2027, 1, 5), Top = 30, Width = 120 };
+            try
+            {
+                using (Form forma = new Form())
+                {
+                    forma.Controls.AddRange(new Control[] { vreme, datum });
+                    forma.Show();
+                    vreme.Focus();
+                    Application.DoEvents();
+                    // Tab into the date (5 January), the keys 24122026 in its edit box, Tab.
+                    MethodInfo tipka = typeof(EpH_DateTimePicker).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                    TextBox polje = (TextBox)typeof(EpH_DateTimePicker).GetField("editBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(datum);
+                    tipka.Invoke(vreme, new object[] { Keys.Tab });
+                    Application.DoEvents();
+                    foreach (char c in "24122026")
+                        typeof(TextBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(polje, new object[] { Message.Create(polje.Handle, 0x0100, (IntPtr)c, IntPtr.Zero) });
+                    tipka.Invoke(datum, new object[] { Keys.Tab });
+                    Application.DoEvents();
+
+                    Assert.Equal(new DateTime(2026, 12, 24), datum.DT);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
         public void TekstKoloneSeUpisujeURed()
         {
             DataTable podaci = new DataTable();
