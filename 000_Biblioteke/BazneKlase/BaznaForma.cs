@@ -18,8 +18,9 @@ namespace BazneKlase
     public class BaznaForma : Albeno.Forme.BaznaFormaApstract, IBaznaForma
     {
         /// <summary>
-        /// The modes a screen can be in; screens go by the names their own code uses, and the view
-        /// and edit modes have two names each (PREGLED is Pregled, POPRAVKA is Izmena).
+        /// The modes a screen can be in; screens go by the names their own code uses, and the view,
+        /// edit and add modes have two names each (PREGLED is Pregled, POPRAVKA is Izmena, UNOS is
+        /// Dodaj).
         /// </summary>
         public enum ModForme
         {
@@ -27,7 +28,6 @@ namespace BazneKlase
             REGULAR,
             NOVI,
             IZMENA,
-            UNOS,
             Unos,
             Izmena,
             Pregled,
@@ -36,7 +36,8 @@ namespace BazneKlase
             Mijenjaj,
             Zapamti,
             PREGLED = Pregled,
-            POPRAVKA = Izmena
+            POPRAVKA = Izmena,
+            UNOS = Dodaj
         }
 
         protected IContainer components = new Container();

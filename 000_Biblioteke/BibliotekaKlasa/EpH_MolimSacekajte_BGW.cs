@@ -194,11 +194,10 @@ namespace BibliotekaKlasa
                 using (BackgroundWorker bgw = new BackgroundWorker())
                 {
                     string konekcija = Setuj.pConnectionString;
-                    bgw.DoWork += (s, e) => { e.Result = IzvrsiProceduru(konekcija, nazivProcedure, parametri, null, null); };
-                    bgw.RunWorkerCompleted += (s, e) =>
-                    {
-                        rezultat = e.Error == null ? (EpH_SQLReturnValue)e.Result : new EpH_SQLReturnValue { ERROR_MESSAGE = e.Error.Message };
-                    };
+                    // The worker hands its result over itself: Mono raises RunWorkerCompleted
+                    // through one control, made on the first thread that used a form, so on any
+                    // other thread it never comes.
+                    bgw.DoWork += (s, e) => { rezultat = IzvrsiProceduru(konekcija, nazivProcedure, parametri, null, null); };
                     bgw.RunWorkerAsync();
                     while (rezultat == null)
                     {

@@ -320,8 +320,18 @@ namespace Robno
         }
 
         /// <summary>
-        /// The incoming notes' and receipts' details are joined as the outgoing ones
-        /// (MD_IZO_KON): a group's box or a double click on it shows the rows of its sort under it.
+        /// The details page of the outgoing receipts reads the selected receipt each time it is
+        /// entered.
+        /// </summary>
+        private void TAB_CTRL_IZP_Selected(object sender, TabControlEventArgs e)
+        {
+            if (e.TabPageIndex == 1) Fill_IZP_Konkretan();
+        }
+
+        /// <summary>
+        /// The incoming notes' and receipts' details and the outgoing receipts' are joined as the
+        /// outgoing notes' (MD_IZO_KON): a group's box or a double click on it shows the rows of its
+        /// sort under it.
         /// </summary>
         private void MD_ULO_ULP_KON_EpDGV_MasterDetailInit(object sender, EpDGV_MasterDetailComponent_InitializationEventArgs e)
         {

@@ -110,8 +110,8 @@ namespace Robno
 
         /// <summary>
         /// On opening: the EDI connection, the columns the Format_ methods make on their grids,
-        /// the master-detail of an outgoing and an incoming note's data, the units of its details,
-        /// and the default filter of the outgoing notes.
+        /// the master-detail of an outgoing and an incoming note's data and of an outgoing
+        /// receipt's, the units of its details, and the default filter of the outgoing notes.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -120,6 +120,7 @@ namespace Robno
                 Get_CURRENT_EDI_OPERACIJA_ID_konekcije();
                 MD_IZO_KON.ForceMasterDetailInit();
                 MD_ULO_KON.ForceMasterDetailInit();
+                MD_IZP_KON.ForceMasterDetailInit();
                 cboJME_Tezina_IZO_DET_1.DataSource = JediniceMere();
                 cboJME_Zapremina_IZO_DET_1.DataSource = JediniceMere();
                 Format_DGV_IZO_KON_ART_4();

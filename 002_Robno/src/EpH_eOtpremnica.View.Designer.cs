@@ -529,6 +529,8 @@ namespace Robno
             this.kIZP_KMD_TipReda = new evveVel.EpDGV_TextBoxColumn();
             this.kIZP_KMD_fk_NazivPodatka = new evveVel.EpDGV_TextBoxColumn();
             this.kIZP_KMD_fk_NazivZaglavljaPodatka = new evveVel.EpDGV_TextBoxColumn();
+            this.kIZP_KMD_IsExpanded = new evveVel.EpDGV_CheckBoxColumn();
+            this.kIZP_KMD_sort = new evveVel.EpDGV_TextBoxColumn();
             this.kIZP_StatusIdExt = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_BrojPriloga = new evveVel.EpDGV_TextBoxColumn();
             this.kULO_ExternalID = new evveVel.EpDGV_TextBoxColumn();
@@ -1026,6 +1028,7 @@ namespace Robno
             this.TAB_CTRL_IZP.Controls.Add(this.TP_DETALJI_IZP);
             this.TAB_CTRL_IZP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TAB_CTRL_IZP.Name = "TAB_CTRL_IZP";
+            this.TAB_CTRL_IZP.Selected += new System.Windows.Forms.TabControlEventHandler(this.TAB_CTRL_IZP_Selected);
             // 
             // TP_TABELA_IZP
             // 
@@ -4013,7 +4016,9 @@ namespace Robno
             this.kIZP_KMD_Podatak,
             this.kIZP_KMD_TipReda,
             this.kIZP_KMD_fk_NazivPodatka,
-            this.kIZP_KMD_fk_NazivZaglavljaPodatka});
+            this.kIZP_KMD_fk_NazivZaglavljaPodatka,
+            this.kIZP_KMD_IsExpanded,
+            this.kIZP_KMD_sort});
             this.DGV_IZP_KON.AllowUserToAddRows = false;
             this.DGV_IZP_KON.RowHeadersVisible = false;
             this.DGV_IZP_KON.AllowUserToDeleteRows = false;
@@ -4070,6 +4075,7 @@ namespace Robno
             // MD_IZP_KON
             // 
             this.MD_IZP_KON.DGV = this.DGV_IZP_KON;
+            this.MD_IZP_KON.EpDGV_MasterDetailInit += new evveVel.EpDGV_MasterDetailComponent_InitializationEventHandler(this.MD_ULO_ULP_KON_EpDGV_MasterDetailInit);
             // 
             // panUtil_DGV_IZP_KON_ART_1
             // 
@@ -4923,6 +4929,22 @@ namespace Robno
             this.kIZP_KMD_fk_NazivZaglavljaPodatka.Visible = false;
             this.kIZP_KMD_fk_NazivZaglavljaPodatka.Width = 120;
             // 
+            // kIZP_KMD_IsExpanded
+            // 
+            this.kIZP_KMD_IsExpanded.DataPropertyName = "IsExpanded";
+            this.kIZP_KMD_IsExpanded.HeaderText = "Is expanded";
+            this.kIZP_KMD_IsExpanded.Name = "kIZP_KMD_IsExpanded";
+            this.kIZP_KMD_IsExpanded.Visible = false;
+            this.kIZP_KMD_IsExpanded.Width = 30;
+            // 
+            // kIZP_KMD_sort
+            // 
+            this.kIZP_KMD_sort.DataPropertyName = "sort";
+            this.kIZP_KMD_sort.HeaderText = "Sort";
+            this.kIZP_KMD_sort.Name = "kIZP_KMD_sort";
+            this.kIZP_KMD_sort.Visible = false;
+            this.kIZP_KMD_sort.Width = 120;
+            // 
             // kIZP_StatusIdExt
             // 
             this.kIZP_StatusIdExt.DataPropertyName = "StatusIdExt";
@@ -5233,6 +5255,8 @@ namespace Robno
         private evveVel.EpDGV_TextBoxColumn kIZP_KMD_TipReda;
         private evveVel.EpDGV_TextBoxColumn kIZP_KMD_fk_NazivPodatka;
         private evveVel.EpDGV_TextBoxColumn kIZP_KMD_fk_NazivZaglavljaPodatka;
+        private evveVel.EpDGV_CheckBoxColumn kIZP_KMD_IsExpanded;
+        private evveVel.EpDGV_TextBoxColumn kIZP_KMD_sort;
         private evveVel.EpDGV_TextBoxColumn kIZP_StatusIdExt;
         private evveVel.EpDGV_TextBoxColumn kULO_BrojPriloga;
         private evveVel.EpDGV_TextBoxColumn kULO_ExternalID;

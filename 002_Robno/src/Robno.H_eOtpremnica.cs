@@ -746,13 +746,15 @@ namespace Robno
                         }
                         else
                         {
-                            // Restores the previous method. The drop-down is closed while the
-                            // index is set and then returned to its earlier open or closed state.
-                            // Setting SelectedIndex here fires SelectedIndexChanged again, which
-                            // stores the same index back into _oldSelectedIndex.
+                            // Restores the previous method, still held in ID_NACIN_OTPREME (Mono
+                            // raises SelectedIndexChanged before SelectionChangeCommitted, so
+                            // _oldSelectedIndex already holds the refused choice). The drop-down
+                            // is closed while the item is set and then returned to its earlier
+                            // open or closed state. Setting it fires SelectedIndexChanged again,
+                            // which stores the restored index into _oldSelectedIndex.
                             bool isdd = cboNacinOtpreme_IZO_DET_3.DroppedDown;
                             cboNacinOtpreme_IZO_DET_3.DroppedDown = false;
-                            cboNacinOtpreme_IZO_DET_3.SelectedIndex = _oldSelectedIndex;
+                            cboNacinOtpreme_IZO_DET_3.SetSelectedItem(ID_NACIN_OTPREME);
                             cboNacinOtpreme_IZO_DET_3.DroppedDown = isdd;
                         }
                     }

@@ -17,8 +17,9 @@ namespace Tests.RobnoEkrani
 {
     /// <summary>
     /// The e-delivery notes screen as a user works it, with the notes of tests/Baza: outgoing notes
-    /// 5001 and 5002 (the first with its data, items and attachment), outgoing receipts 6001 and
-    /// 6002, incoming notes and receipts of headers 8055 (with its data and item) and 8056.
+    /// 5001 and 5002 (the first with its data, items and attachment, the second with a transport
+    /// row), outgoing receipts 6001 and 6002 (the second with its data), incoming notes and
+    /// receipts of headers 8055 (with its data and item) and 8056.
     /// </summary>
     [Collection("Baza")]
     public class EOtpremnicaTests
@@ -56,6 +57,31 @@ namespace Tests.RobnoEkrani
                 Assert.Equal(0, Kontrola<DataGridView>(forma, "DGV_IZO").CurrentCell.RowIndex);
                 forma.Close();
             }
+        }
+
+        [Fact]
+        public void ListaSeUcitavaINaDrugojNiti()
+        {
+            // Mono ends a background job through the first thread that used a form: a screen on
+            // another thread still gets its list.
+            using (Form prva = new Form())
+            {
+                prva.Show();
+                Application.DoEvents();
+            }
+            string ucitano = null;
+            System.Threading.Thread nit = new System.Threading.Thread(() =>
+            {
+                using (EpH_eOtpremnica forma = UcitaneIzlazne())
+                {
+                    ucitano = Kontrola<Label>(forma, "tbUcitani_DGV_IZO").Text;
+                    forma.Close();
+                }
+            }) { IsBackground = true };
+            nit.SetApartmentState(System.Threading.ApartmentState.STA);
+            nit.Start();
+            Assert.True(nit.Join(20000));
+            Assert.Equal("2", ucitano);
         }
 
         [Fact]
@@ -195,6 +221,19 @@ namespace Tests.RobnoEkrani
                 typeof(Control).GetMethod(dogadjaj, BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(kontrola, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tacka.X, tacka.Y, 0) });
             }
+        }
+
+        /// <summary>
+        /// Lets the screen work until the condition holds, for ten seconds at most; whether it
+        /// holds.
+        /// </summary>
+        private static bool Cekaj(Func<bool> uslov)
+        {
+            for (DateTime kraj = DateTime.Now.AddSeconds(10); !uslov() && DateTime.Now < kraj; System.Threading.Thread.Sleep(10))
+            {
+                Application.DoEvents();
+            }
+            return uslov();
         }
 
         /// <summary>
@@ -348,9 +387,9 @@ namespace Tests.RobnoEkrani
                 Rectangle kutija = podaci.GetCellDisplayRectangle(podaci.Columns["kIZO_KMD_HasDetails"].Index, 0, false);
                 foreach (int redova in new[] { 4, 2, 4, 2 })
                 {
-                    Klik(podaci, new Point(kutija.X + 15, kutija.Y + 10));
+                    ZatvoriDijaloge(() => Klik(podaci, new Point(kutija.X + 15, kutija.Y + 10)));
+                    Assert.True(Cekaj(() => podaci.Rows.Count == redova));
                     System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime);
-                    Assert.Equal(redova, podaci.Rows.Count);
                 }
                 forma.Close();
             }
@@ -497,6 +536,71 @@ namespace Tests.RobnoEkrani
                 Assert.Equal(2, servis.Pozivi.Count(p => p.StartsWith("SendEDI ")));
                 Assert.Contains(servis.Pozivi, p => p.Contains("\"fk_dokument\":6001"));
                 Assert.Contains(servis.Pozivi, p => p.Contains("\"fk_dokument\":6002"));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DetaljiIzlaznePrijemniceCitajuIzabranuIPokazujuRedoveGrupe()
+        {
+            using (EpH_eOtpremnica forma = UcitaneUlazne(1, "IZP"))
+            {
+                DataGridView lista = Kontrola<DataGridView>(forma, "DGV_IZP");
+                lista.CurrentCell = lista.Rows[1].Cells["kIZP_BrojDokumenta"];
+                string pozivi = Pozivi(() => Kontrola<TabControl>(forma, "TAB_CTRL_IZP").SelectedIndex = 1);
+                Assert.Contains("sp_PregledDokumenataEOtpremnica_Konkretan ", pozivi);
+                Assert.Contains("@fk_dokument=6002,", pozivi);
+
+                // The receipt's two groups; the sender's box shows his PIB under him and hides it.
+                DataGridView podaci = Kontrola<DataGridView>(forma, "DGV_IZP_KON");
+                Assert.Equal(2, podaci.Rows.Count);
+                Rectangle kutija = podaci.GetCellDisplayRectangle(Kolona(podaci, "HasDetails"), 0, false);
+                Klik(podaci, new Point(kutija.X + kutija.Width / 2, kutija.Y + kutija.Height / 2));
+                Assert.True(Cekaj(() => podaci.Rows.Count == 3));
+                Assert.Equal("100200300", podaci.Rows[1].Cells[Kolona(podaci, "Podatak")].Value);
+                System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime);
+                Klik(podaci, new Point(kutija.X + kutija.Width / 2, kutija.Y + kutija.Height / 2));
+                Assert.True(Cekaj(() => podaci.Rows.Count == 2));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DrugiNacinOtpremeZamenjujeFazuAOdbijenZadrzavaStaru()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                // Note 5002 goes by personal delivery (9288), with one transport row.
+                DataGridView lista = Kontrola<DataGridView>(forma, "DGV_IZO");
+                lista.CurrentCell = lista.Rows[1].Cells["kIZO_BrojDokumenta"];
+                Kontrola<TabControl>(forma, "TAB_CTRL_IZO").SelectedIndex = 1;
+                Kontrola<TabControl>(forma, "TAB_CTRL_IZO_DET").SelectedTab = Kontrola<TabPage>(forma, "TP_IZO_DET_3");
+                Kontrola<Button>(forma, "butIzmena").PerformClick();
+                EpH_ComboStSt nacin = Kontrola<EpH_ComboStSt>(forma, "cboNacinOtpreme_IZO_DET_3");
+                DataGridView faze = Kontrola<DataGridView>(forma, "DGV_FAZ_IZO_DET_3");
+                MethodInfo izabran = typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                // Road transport, No to 8550: the method and the row stay.
+                nacin.SelectedIndex = 0;
+                ZatvoriDijaloge(() => izabran.Invoke(nacin, new object[] { EventArgs.Empty }), DialogResult.No);
+                Assert.Equal(9288, nacin.SelektovanaStavkaPodaci.Fk_stat_Stavke);
+                Assert.Equal("Prevoz Stari", faze.Rows[0].Cells[Kolona(faze, "NazivPrevoznika")].Value);
+
+                // Yes: a new row for it, written by "Upisi" and sent with the note.
+                nacin.SelectedIndex = 0;
+                ZatvoriDijaloge(() => izabran.Invoke(nacin, new object[] { EventArgs.Empty }), DialogResult.Yes);
+                foreach (var (polje, tekst) in new[] { ("NazivPrevoznika", "Prevoz Brzi"), ("MaticniBrojPrevoznika", "08123456"), ("PIB_Prevoznika", "101202303"),
+                    ("AdresaPrevoznika", "Industrijska 3"), ("GradPrevoznika", "Novi Sad"), ("RegistarskiBroj_Vozac", "NS-123-AB") })
+                {
+                    Kontrola<EpH_TextBoxGlobal>(forma, "tb" + polje + "_IZO_DET_3").Text = tekst;
+                }
+                Kontrola<Button>(forma, "butUpisi_IZO_DET_3").PerformClick();
+                string pozivi = Pozivi(() => ZatvoriDijaloge(() => Kontrola<Button>(forma, "butSacuvaj").PerformClick()));
+                Assert.Contains("@podaci=[(5002, ", pozivi);
+                Assert.Contains(", 9285, 2801, ", pozivi);
+                Assert.Contains("@faze=[(", pozivi);
+                Assert.Contains("Prevoz Brzi, 08123456, 101202303", pozivi);
+                Assert.DoesNotContain("Prevoz Stari", pozivi);
                 forma.Close();
             }
         }
