@@ -1646,6 +1646,7 @@ namespace Robno
             this.MS_STAT_EDI_IZP_FLT.Name = "MS_STAT_EDI_IZP_FLT";
             this.MS_STAT_EDI_IZP_FLT.XAssociatedLabel = this.labMS_STAT_EDI_IZP_FLT;
             this.MS_STAT_EDI_IZP_FLT.Size = new System.Drawing.Size(280, 22);
+            this.MS_STAT_EDI_IZP_FLT.EpDataSourceChangeCheckedListBoxMS += new evveVel.EpH_CheckedListBoxMS_DataSourceChangeEventHandler(this.MS_STAT_EDI_IZO_FLT_EpDataSourceChangeCheckedListBoxMS);
             // 
             // TLP_DATUMI_ULO_FLT
             // 
@@ -1797,6 +1798,7 @@ namespace Robno
             this.MS_STAT_EDI_ULO_FLT.Name = "MS_STAT_EDI_ULO_FLT";
             this.MS_STAT_EDI_ULO_FLT.XAssociatedLabel = this.labMS_STAT_EDI_ULO_FLT;
             this.MS_STAT_EDI_ULO_FLT.Size = new System.Drawing.Size(280, 22);
+            this.MS_STAT_EDI_ULO_FLT.EpDataSourceChangeCheckedListBoxMS += new evveVel.EpH_CheckedListBoxMS_DataSourceChangeEventHandler(this.MS_STAT_EDI_IZO_FLT_EpDataSourceChangeCheckedListBoxMS);
             // 
             // labtbBrojDokumenta_ULO_FLT
             // 
@@ -1976,6 +1978,7 @@ namespace Robno
             this.MS_STAT_EDI_ULP_FLT.Name = "MS_STAT_EDI_ULP_FLT";
             this.MS_STAT_EDI_ULP_FLT.XAssociatedLabel = this.labMS_STAT_EDI_ULP_FLT;
             this.MS_STAT_EDI_ULP_FLT.Size = new System.Drawing.Size(280, 22);
+            this.MS_STAT_EDI_ULP_FLT.EpDataSourceChangeCheckedListBoxMS += new evveVel.EpH_CheckedListBoxMS_DataSourceChangeEventHandler(this.MS_STAT_EDI_IZO_FLT_EpDataSourceChangeCheckedListBoxMS);
             // 
             // labMS_VSL_EDI_ULP_FLT
             // 

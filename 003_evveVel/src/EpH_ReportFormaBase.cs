@@ -301,6 +301,11 @@ namespace evveVel
             }
         }
 
+        private void EXPORT_EpH_StopExport(object sender, EpH_StopExportEventArgs e)
+        {
+            molimSacekajte1.Visible = false;
+        }
+
         private void DGV_Scroll(object sender, ScrollEventArgs e)
         {
             if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll && DGV_TOTAL.Columns.Count > 0)
@@ -585,6 +590,10 @@ namespace evveVel
             this.molimSacekajte1.Size = new Size(377, 164);
             this.molimSacekajte1.TextID = "11";
             this.molimSacekajte1.Visible = false;
+            // 
+            // EXPORT
+            // 
+            this.EXPORT.EpH_StopExport += new EpH_StopExportEventHandler(this.EXPORT_EpH_StopExport);
             // 
             // EpH_ReportFormaBase
             // 

@@ -163,9 +163,9 @@ namespace Tests.RobnoEkrani
         /// <summary>
         /// The screen on the outgoing receipts (kartica 1, "IZP"), the incoming notes (2, "ULO") or
         /// receipts (3, "ULP"), their list loaded by "apply filter" over December 2026 with every
-        /// choice of the filter taken.
+        /// choice of the filter taken, or of the statuses only the given one.
         /// </summary>
-        private static EpH_eOtpremnica UcitaneUlazne(int kartica, string x)
+        private static EpH_eOtpremnica UcitaneUlazne(int kartica, string x, long status = 0)
         {
             EpH_eOtpremnica forma = new EpH_eOtpremnica();
             forma.Show();
@@ -179,6 +179,11 @@ namespace Tests.RobnoEkrani
             foreach (Control lista in forma.Controls.Find("MS_STAT_EDI_" + x + "_FLT", true).Concat(forma.Controls.Find("MS_VSL_EDI_" + x + "_FLT", true)))
             {
                 ((EpH_CheckedListBoxMS)lista).EpH_SelectAll = true;
+            }
+            if (status > 0)
+            {
+                Kontrola<EpH_CheckedListBoxMS>(forma, "MS_STAT_EDI_" + x + "_FLT").EpH_SelectAll = false;
+                Kontrola<EpH_CheckedListBoxMS>(forma, "MS_STAT_EDI_" + x + "_FLT").EpSelectDefalut(CheckState.Checked, status);
             }
             Kontrola<Button>(forma, "butPrimeniFilter").PerformClick();
             return forma;
@@ -300,6 +305,31 @@ namespace Tests.RobnoEkrani
                     Klik(podaci, new Point(kutija.X + kutija.Width / 2, kutija.Y + kutija.Height / 2));
                     Assert.Equal(3, podaci.Rows.Count);
                     Assert.Equal("700800900", podaci.Rows[1].Cells[Kolona(podaci, "Podatak")].Value);
+                    forma.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void FilterStatusaSaljeIzabraniStatusNaSvakojKartici()
+        {
+            // A refusal (4350: no status chosen) is closed as it opens.
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form poruka = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                if (poruka != null) poruka.DialogResult = DialogResult.OK;
+            };
+            foreach (var kartica in new[] { new { Broj = 1, X = "IZP" }, new { Broj = 2, X = "ULO" }, new { Broj = 3, X = "ULP" } })
+            {
+                EpH_eOtpremnica forma = null;
+                t.Start();
+                string pozivi = Pozivi(() => forma = UcitaneUlazne(kartica.Broj, kartica.X, 4));
+                t.Stop();
+                using (forma)
+                {
+                    Assert.Contains("@Statusi=[(4", pozivi);
+                    Assert.Equal("2", Kontrola<Label>(forma, "tbUcitani_DGV_" + kartica.X).Text);
                     forma.Close();
                 }
             }

@@ -352,6 +352,49 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void PosleIzvozaSpecifikacijeUExcelNestajePorukaSacekajte()
+        {
+            string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (RptSpecifikacijaTrebovanjaKP forma = new RptSpecifikacijaTrebovanjaKP())
+            {
+                forma.Show();
+                forma.MS_OJ_FLT.EpH_SelectAll = true;
+                forma.butPrimeniFilter.PerformClick();
+                // The save dialog gets the file's name and its Save button as it opens.
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    Form dijalog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (dijalog == null) return;
+                    t.Stop();
+                    Sve(dijalog).Last(c => c.GetType() == typeof(ComboBox)).Text = fajl;
+                    Sve(dijalog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                };
+                t.Start();
+                forma.butFunkcije.OnEpContextStripMenuItemClick(new evveVel.EpH_ContextStripMenuItemClickEventArgs(
+                    new evveVel.EpH_ContextStripMenuItem(new BibliotekaKlasa.EpH_CustomPodatak { ID = 16643 })));
+                t.Stop();
+
+                Assert.True(System.IO.File.Exists(fajl));
+                Assert.False(forma.molimSacekajte1.Visible);
+                forma.Close();
+            }
+        }
+
+        /// <summary>
+        /// The control's controls, and theirs, in order.
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<Control> Sve(Control kontrola)
+        {
+            foreach (Control dete in kontrola.Controls)
+            {
+                yield return dete;
+                foreach (Control unuk in Sve(dete))
+                    yield return unuk;
+            }
+        }
+
+        [Fact]
         public void OtkljucaniDokumentiZadrzavajuKoloneIBrojeRedovePriPonovnomUpitu()
         {
             using (EpPregledOtkljucanihDokumenata_CentralnaEvidencija forma = new EpPregledOtkljucanihDokumenata_CentralnaEvidencija())
