@@ -399,7 +399,8 @@ namespace evveVel
         #endregion
 
         /// <summary>
-        /// Loads the items once: the form's list, or the static items of the table.
+        /// Loads the items: the form's list on each opening, keeping the ticks of the items still in it
+        /// (the same id and name: the printers and print models have no id), or the static items of the table once.
         /// </summary>
         private void Ucitaj()
         {
@@ -410,6 +411,7 @@ namespace evveVel
             object izvor = e.XDataSource ?? dATA_SOURCE;
             if (ucitano && izvor == null)
                 return;
+            List<EpH_CustomPodatak> oznaceni = CUSTOM_PODATAK_LIST;
             stavke = new List<EpH_CustomPodatak>();
             staticneStavke = new List<EpStaticnaStavka>();
             if (izvor is IEnumerable)
@@ -431,7 +433,7 @@ namespace evveVel
             interno = true;
             lista.Items.Clear();
             foreach (EpH_CustomPodatak p in stavke)
-                lista.Items.Add(p.Naziv);
+                lista.Items.Add(p.Naziv, oznaceni.Any(o => o.ID == p.ID && o.Naziv == p.Naziv));
             interno = false;
             ucitano = true;
             PrikaziIzbor();

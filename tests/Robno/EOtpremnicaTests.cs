@@ -336,6 +336,20 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void StatusOznacenPrePonovnogOtvaranjaListeSeSaljeSaDrugim()
+        {
+            using (EpH_eOtpremnica forma = UcitaneUlazne(1, "IZP", 2))
+            {
+                RobnoEkraniTests.OtvoriIOznaci(Kontrola<EpH_CheckedListBoxMS>(forma, "MS_STAT_EDI_IZP_FLT"), "Primljen");
+
+                string pozivi = Pozivi(() => Kontrola<Button>(forma, "butPrimeniFilter").PerformClick());
+                Assert.Contains("@Statusi=[(2,", pozivi);
+                Assert.Contains("), (4,", pozivi);
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void MasovnoPrepoznavanjeSaljeOznaceneUlazne()
         {
             using (EpH_eOtpremnica forma = UcitaneUlazne(2, "ULO"))

@@ -419,6 +419,20 @@ namespace Tests.RobnoEkrani
         }
 
         /// <summary>
+        /// Opens the multi-select drop-down as its button does, ticks the item named (null: none)
+        /// and closes it.
+        /// </summary>
+        internal static void OtvoriIOznaci(evveVel.EpH_CheckedListBoxMS kontrola, string naziv)
+        {
+            Func<string, object> polje = ime => typeof(evveVel.EpH_CheckedListBoxMS).GetField(ime, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(kontrola);
+            ((Button)polje("butDropDown")).PerformClick();
+            CheckedListBox lista = (CheckedListBox)polje("lista");
+            if (naziv != null)
+                lista.SetItemChecked(lista.Items.IndexOf(naziv), true);
+            ((ToolStripDropDown)polje("padajuci")).Close();
+        }
+
+        /// <summary>
         /// Opens a browse form by otvori and, there, types trazi in its search box (null: none),
         /// ticks the rows of the codes given and ends with OK (ok false: Cancel). Returns the codes
         /// the form listed.
@@ -717,6 +731,23 @@ namespace Tests.RobnoEkrani
 
                 Assert.Contains("@p2=11", Pozivi(() => Browse(lista, null, true, "PRI")));
                 Assert.Equal(11, vrsta.OpstiPodaci.PkId);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void MasovnaStampaIzabraniModelOstajePosleNovogOtvaranjaListe()
+        {
+            // tests/Baza: document kind 11's print models A and B; like the printers, they have no id.
+            using (EpMasovnaStampaDokExcImport forma = new EpMasovnaStampaDokExcImport())
+            {
+                forma.Show();
+                Browse(Kontrola<global::EpControls.Kontrole.EpKonsultLite>(forma, "konsVrstaDokumenta").Controls.OfType<Button>().First(b => b.Text == "...").PerformClick, null, true, "PRI");
+                evveVel.EpH_CheckedListBoxMS modeli = Kontrola<evveVel.EpH_CheckedListBoxMS>(forma, "clbModelStampe");
+                OtvoriIOznaci(modeli, "Model B");
+                OtvoriIOznaci(modeli, null);
+
+                Assert.Equal(new[] { "RptB" }, modeli.CUSTOM_PODATAK_LIST.Select(m => m.DodatniPodatak1));
                 forma.Close();
             }
         }
