@@ -153,6 +153,8 @@ namespace evveVel
             set
             {
                 epH_SelectAll = value;
+                if (value)
+                    OdznaciStavke();
                 interno = true;
                 chkSve.Checked = value;
                 interno = false;
@@ -160,11 +162,13 @@ namespace evveVel
             }
         }
 
+        // chkSve.Visible reads false until the drop-down is shown.
+        private bool epH_SelectAllVisible = true;
         [Category("EuroPos MS"), DefaultValue(true)]
         public bool EpH_SelectAllVisible
         {
-            get { return chkSve.Visible; }
-            set { chkSve.Visible = value; }
+            get { return epH_SelectAllVisible; }
+            set { epH_SelectAllVisible = value; chkSve.Visible = value; }
         }
 
         /// <summary>
@@ -325,11 +329,19 @@ namespace evveVel
         /// </summary>
         public void EpH_AnulirajKontrolu()
         {
+            OdznaciStavke();
+            EpH_SelectAll = false;
+        }
+
+        /// <summary>
+        /// Unticks every item ("all" stands for no item picked).
+        /// </summary>
+        private void OdznaciStavke()
+        {
             interno = true;
             foreach (int i in OznaceniIndeksi.ToList())
                 lista.SetItemChecked(i, false);
             interno = false;
-            EpH_SelectAll = false;
         }
 
         #endregion
@@ -481,8 +493,10 @@ namespace evveVel
             if (epH_BlockInput)
                 return;
             Ucitaj();
+            // Mono's drop-down hands its menu font to the list it hosts, after the height below is taken.
+            padajuci.Font = Font;
             int visina = lista.ItemHeight * Math.Max(1, Math.Min(xVisibleRowsCount, Math.Max(lista.Items.Count, 1))) + 4;
-            panLista.Size = new Size(Width, visina + (chkSve.Visible ? chkSve.Height : 0));
+            panLista.Size = new Size(Width, visina + (epH_SelectAllVisible ? chkSve.Height : 0));
             // The host takes the list's size and shows it from its top-left corner (Mono's host
             // would size itself to the panel's empty preferred size and place it lower).
             padajuci.Items[0].Size = panLista.Size;
@@ -505,6 +519,8 @@ namespace evveVel
                 }
                 interno = false;
             }
+            if (e.NewValue == CheckState.Checked && chkSve.Checked)
+                chkSve.Checked = false;
             promenjeno = true;
             BeginInvoke((MethodInvoker)PrikaziIzbor);
         }
@@ -514,6 +530,8 @@ namespace evveVel
             if (interno)
                 return;
             epH_SelectAll = chkSve.Checked;
+            if (epH_SelectAll)
+                OdznaciStavke();
             promenjeno = true;
             PrikaziIzbor();
             OnEpH_CheckedListBoxMSEpSelectAllChekedChange(new EpH_CheckedListBoxMSEpSelectAllEventArgs(chkSve.Checked));

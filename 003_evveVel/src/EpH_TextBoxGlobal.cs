@@ -611,12 +611,12 @@ namespace evveVel
             tekst = tekst.Trim();
             if (tekst.Length == 0)
                 return null;
+            int hhmm;
+            if (int.TryParse(tekst, NumberStyles.None, CultureInfo.InvariantCulture, out hhmm))
+                return hhmm % 100 < 60 && hhmm / 100 < 24 ? new TimeSpan(hhmm / 100, hhmm % 100, 0) : (TimeSpan?)null;
             TimeSpan t;
             if (TimeSpan.TryParse(tekst, EpTextBoxGlobalHandlers.Ci, out t))
                 return t;
-            int hhmm;
-            if (int.TryParse(tekst, out hhmm) && hhmm >= 0 && hhmm % 100 < 60 && hhmm / 100 < 24)
-                return new TimeSpan(hhmm / 100, hhmm % 100, 0);
             return null;
         }
 

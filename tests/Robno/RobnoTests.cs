@@ -498,6 +498,43 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void NabavkaProdajaLagerSveVrsteSaljePraznuListuAOznacenaVrstaGaIskljucuje()
+        {
+            // tests/Baza: the kinds VP (1), MP (2) and KO (3); an empty @VrstaOJ is every kind.
+            Init.AktivnaGodina.BrojGodine = 2026;
+            using (EpPregledNabavkeProdajeILagera365 forma = new EpPregledNabavkeProdajeILagera365())
+            {
+                forma.Show();
+                evveVel.EpH_CheckedListBoxMS vrste = forma.MS_VrstaOJ_FLT;
+                CheckBox sve = (CheckBox)typeof(evveVel.EpH_CheckedListBoxMS).GetField("chkSve", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(vrste);
+                Func<string> primeni = () => Pozivi(() => forma.butPrimeniFilter.PerformClick());
+
+                // The opened list shows all its kinds.
+                ((Button)typeof(evveVel.EpH_CheckedListBoxMS).GetField("butDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(vrste)).PerformClick();
+                Application.DoEvents();
+                CheckedListBox lista = (CheckedListBox)typeof(evveVel.EpH_CheckedListBoxMS).GetField("lista", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(vrste);
+                Assert.InRange(lista.GetItemRectangle(lista.Items.Count - 1).Bottom, 1, lista.ClientSize.Height);
+                sve.Checked = false;
+                OtvoriIOznaci(vrste, "Maloprodaja");
+                Assert.Matches(@"@VrstaOJ=\[\(2,[ ,]*\)\]", primeni());
+                sve.Checked = true;
+                Assert.Contains("@VrstaOJ=[],", primeni());
+                Assert.Empty(vrste.CUSTOM_PODATAK_LIST);
+
+                OtvoriIOznaci(vrste, "Veleprodaja");
+                Assert.False(sve.Checked);
+                Assert.Equal("Veleprodaja", vrste.SELECTED_STRING);
+                Assert.Matches(@"@VrstaOJ=\[\(1,[ ,]*\)\]", primeni());
+
+                // The screen's filter reset (on opening) turns "all" on.
+                typeof(evveVel.EpH_ReportFormaBase).GetMethod("OnEpH_SetDefaultFilter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(forma, new object[] { new evveVel.EpH_ReportFormaBase_SetDefaultFilterEventArgs() });
+                Assert.Contains("@VrstaOJ=[],", primeni());
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void PripremaKolicinaBrowseVrstaDokumentaVracaJednuOznacenu()
         {
             // Start/Baza: document kinds 11, 12, 21; the screen hands over all holders and types.

@@ -147,6 +147,56 @@ namespace Tests.evvevel
                 Assert.Equal("C,A", redovi());
             }
         }
+
+        [Fact]
+        public void RasponDatumaSaVremenomBezDvotackeOstavljaRedoveOdTogVremena()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("vreme", typeof(DateTime));
+            podaci.Rows.Add(new DateTime(2026, 12, 24, 23, 0, 0));
+            podaci.Rows.Add(new DateTime(2026, 12, 24, 23, 59, 0));
+            podaci.Rows.Add(new DateTime(2026, 12, 25, 8, 0, 0));
+            DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+            using (Form ekran = new Form())
+            {
+                ekran.Controls.Add(dgv);
+                ekran.Show();
+                dgv.DataSource = podaci;
+                EpH_DGV_Sort_Filter_Component komponenta = new EpH_DGV_Sort_Filter_Component { DGV = dgv };
+                int filtrirano = -1;
+                komponenta.FilterApplied += (s, e) => filtrirano = e.XFiltriranihCount;
+                // A time box takes what is typed when it is left; a bad time is refused.
+                Func<EpH_TextBoxGlobal, string, bool> ukucaj = (tb, tekst) =>
+                {
+                    tb.Text = tekst;
+                    System.ComponentModel.CancelEventArgs c = new System.ComponentModel.CancelEventArgs();
+                    typeof(EpH_TextBoxGlobal).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tb, new object[] { c });
+                    return !c.Cancel;
+                };
+                bool[] prihvaceno = null;
+
+                // In the form: a range from 24.12.2026, the time typed 2460, then 2359, apply.
+                Timer tajmer = new Timer { Interval = 50 };
+                tajmer.Tick += (s, e) =>
+                {
+                    Form forma = Application.OpenForms.OfType<EpH_DGV_Sort_Filter_Form>().FirstOrDefault();
+                    if (forma == null) return;
+                    tajmer.Stop();
+                    ((CheckBox)forma.Controls.Find("chkIsRange", true)[0]).Checked = true;
+                    ((EpH_TextBoxGlobal)forma.Controls.Find("tbFrom", true)[0]).SetObjectValue(new DateTime(2026, 12, 24));
+                    EpH_TextBoxGlobal vreme = (EpH_TextBoxGlobal)forma.Controls.Find("tbVremeFrom", true)[0];
+                    prihvaceno = new[] { ukucaj(vreme, "2460"), ukucaj(vreme, "2359") };
+                    ((Button)forma.Controls.Find("btnApply", true)[0]).PerformClick();
+                };
+                tajmer.Start();
+                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+
+                Assert.Equal(new[] { false, true }, prihvaceno);
+                Assert.Equal(2, filtrirano);
+                Assert.Equal(new[] { new DateTime(2026, 12, 24, 23, 59, 0), new DateTime(2026, 12, 25, 8, 0, 0) }, dgv.Rows.Cast<DataGridViewRow>().Select(r => (DateTime)r.Cells[0].Value));
+            }
+        }
     }
 
     /// <summary>
