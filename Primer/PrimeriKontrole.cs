@@ -12,7 +12,7 @@ namespace Primer
     /// </summary>
     public static class PrimeriKontrole
     {
-        // A screen's grid with its rows (a text-box column among its columns) given to the component;
+        // A screen's grid with its rows (a text-box column and a date-time column among its columns) given to the component;
         // a header click opens the sort/filter form, and the screen reads the filter, sort and rows left.
         public static void EpH_DGV_Sort_Filter_Component()
         {
@@ -20,14 +20,16 @@ namespace Primer
             podaci.Columns.Add("sifra");
             podaci.Columns.Add("naziv");
             podaci.Columns.Add("kolicina", typeof(decimal));
-            podaci.Rows.Add("100", "Torta cokoladna", 2m);
-            podaci.Rows.Add("200", "Brasno T-400", 15m);
-            podaci.Rows.Add("300", "Secer kristal", 9m);
-            podaci.Rows.Add("400", "Brasno T-500", 4m);
+            podaci.Columns.Add("vreme", typeof(DateTime));
+            podaci.Rows.Add("100", "Torta cokoladna", 2m, new DateTime(2026, 12, 24, 8, 15, 0));
+            podaci.Rows.Add("200", "Brasno T-400", 15m, new DateTime(2026, 12, 24, 23, 0, 0));
+            podaci.Rows.Add("300", "Secer kristal", 9m, new DateTime(2026, 12, 24, 23, 59, 0));
+            podaci.Rows.Add("400", "Brasno T-500", 4m, new DateTime(2026, 12, 25, 9, 0, 0));
             EpDataGridView dgv = new EpDataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false };
             dgv.Columns.Add(new EpDGV_TextBoxGlobalColumn { Name = "sifra", HeaderText = "sifra", DataPropertyName = "sifra", XEpDataTypes = EpDataTypes.CHAR });
             dgv.Columns.Add(new EpDGV_TextBoxGlobalColumn { Name = "naziv", HeaderText = "naziv", DataPropertyName = "naziv", XEpDataTypes = EpDataTypes.CHAR, Width = 200 });
             dgv.Columns.Add(new EpDGV_TextBoxGlobalColumn { Name = "kolicina", HeaderText = "kolicina", DataPropertyName = "kolicina", NumberOfDecimalPlaces = 2, XEpDataTypes = EpDataTypes.DEC });
+            dgv.Columns.Add(new EpDGV_TextBoxGlobalColumn { Name = "vreme", HeaderText = "vreme", DataPropertyName = "vreme", XEpDataTypes = EpDataTypes.CHAR, Width = 120, DefaultCellStyle = { Format = "dd.MM.yyyy HH:mm" } });
             Form ekran = Ekran(dgv);
             dgv.DataSource = podaci;
             EpH_DGV_Sort_Filter_Component komponenta = new EpH_DGV_Sort_Filter_Component { DGV = dgv };

@@ -527,12 +527,12 @@ namespace evveVel
         #region Value
 
         /// <summary>
-        /// Sets the value from any object: a date, time, number or text, per XEpDataType. Null
-        /// and DBNull empty the box.
+        /// Sets the value from any object: a date, time, number or text, per XEpDataType. Null,
+        /// DBNull and DateTime.MinValue (an open end read through AspToDateTime) empty the box.
         /// </summary>
         public void SetObjectValue(object value)
         {
-            if (value == DBNull.Value)
+            if (value == DBNull.Value || (value is DateTime && (DateTime)value == DateTime.MinValue))
                 value = null;
             if (JeDatum(xEpDataType))
             {

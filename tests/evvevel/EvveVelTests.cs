@@ -149,7 +149,7 @@ namespace Tests.evvevel
         }
 
         [Fact]
-        public void RasponDatumaSaVremenomBezDvotackeOstavljaRedoveOdTogVremena()
+        public void RasponDatumaSaVremenomBezDvotackeOstavljaRedoveOdTogVremenaAOtvoreniKrajSeVracaPrazan()
         {
             DataTable podaci = new DataTable();
             podaci.Columns.Add("vreme", typeof(DateTime));
@@ -173,28 +173,54 @@ namespace Tests.evvevel
                     typeof(EpH_TextBoxGlobal).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tb, new object[] { c });
                     return !c.Cancel;
                 };
-                bool[] prihvaceno = null;
-
-                // In the form: a range from 24.12.2026, the time typed 2460, then 2359, apply.
-                Timer tajmer = new Timer { Interval = 50 };
-                tajmer.Tick += (s, e) =>
+                // The header click opens the form; the step runs in it with its boxes, then Apply.
+                Action<Action<Func<string, EpH_TextBoxGlobal>, Form>> uFormi = korak =>
                 {
-                    Form forma = Application.OpenForms.OfType<EpH_DGV_Sort_Filter_Form>().FirstOrDefault();
-                    if (forma == null) return;
-                    tajmer.Stop();
-                    ((CheckBox)forma.Controls.Find("chkIsRange", true)[0]).Checked = true;
-                    ((EpH_TextBoxGlobal)forma.Controls.Find("tbFrom", true)[0]).SetObjectValue(new DateTime(2026, 12, 24));
-                    EpH_TextBoxGlobal vreme = (EpH_TextBoxGlobal)forma.Controls.Find("tbVremeFrom", true)[0];
-                    prihvaceno = new[] { ukucaj(vreme, "2460"), ukucaj(vreme, "2359") };
-                    ((Button)forma.Controls.Find("btnApply", true)[0]).PerformClick();
+                    Timer tajmer = new Timer { Interval = 50 };
+                    tajmer.Tick += (s, e) =>
+                    {
+                        Form forma = Application.OpenForms.OfType<EpH_DGV_Sort_Filter_Form>().FirstOrDefault();
+                        if (forma == null) return;
+                        tajmer.Stop();
+                        korak(ime => (EpH_TextBoxGlobal)forma.Controls.Find(ime, true)[0], forma);
+                        ((Button)forma.Controls.Find("btnApply", true)[0]).PerformClick();
+                        // A refused range keeps the form open: close it so the test fails instead of waiting.
+                        if (forma.Visible) forma.Close();
+                    };
+                    tajmer.Start();
+                    typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
                 };
-                tajmer.Start();
-                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                Func<DateTime[]> redovi = () => dgv.Rows.Cast<DataGridViewRow>().Select(r => (DateTime)r.Cells[0].Value).ToArray();
+                bool[] prihvaceno = null;
+                DateTime?[] ponovo = null;
 
+                // In the form: a range from 24.12.2026, the time typed 2460, then 2359, no "to", apply.
+                uFormi((tb, forma) =>
+                {
+                    ((CheckBox)forma.Controls.Find("chkIsRange", true)[0]).Checked = true;
+                    tb("tbFrom").SetObjectValue(new DateTime(2026, 12, 24));
+                    prihvaceno = new[] { ukucaj(tb("tbVremeFrom"), "2460"), ukucaj(tb("tbVremeFrom"), "2359") };
+                });
                 Assert.Equal(new[] { false, true }, prihvaceno);
                 Assert.Equal(2, filtrirano);
-                Assert.Equal(new[] { new DateTime(2026, 12, 24, 23, 59, 0), new DateTime(2026, 12, 25, 8, 0, 0) }, dgv.Rows.Cast<DataGridViewRow>().Select(r => (DateTime)r.Cells[0].Value));
+                Assert.Equal(new[] { new DateTime(2026, 12, 24, 23, 59, 0), new DateTime(2026, 12, 25, 8, 0, 0) }, redovi());
+
+                // Reopened, the open "to" is empty and Apply keeps the same rows.
+                uFormi((tb, forma) => ponovo = new[] { tb("tbFrom").DT, tb("tbTo").DT });
+                Assert.Equal(new DateTime?[] { new DateTime(2026, 12, 24), null }, ponovo);
+                Assert.Equal(new[] { new DateTime(2026, 12, 24, 23, 59, 0), new DateTime(2026, 12, 25, 8, 0, 0) }, redovi());
+
+                // Only a "to" of 24.12.2026 23:59: reopened, the "from" is empty.
+                uFormi((tb, forma) =>
+                {
+                    tb("tbFrom").SetObjectValue(null);
+                    tb("tbTo").SetObjectValue(new DateTime(2026, 12, 24));
+                    ukucaj(tb("tbVremeTo"), "2359");
+                });
+                uFormi((tb, forma) => ponovo = new[] { tb("tbFrom").DT, tb("tbTo").DT });
+                Assert.Equal(new DateTime?[] { null, new DateTime(2026, 12, 24) }, ponovo);
+                Assert.Equal(new[] { new DateTime(2026, 12, 24, 23, 0, 0), new DateTime(2026, 12, 24, 23, 59, 0) }, redovi());
             }
         }
     }
