@@ -1177,7 +1177,7 @@ CheckBox cbtn=btnNovi;
 						if (temp != clip)
 						{
 							e.SuppressKeyPress = true;
-							EpTextBoxBase theBox = (EpTextBoxBase)sender;
+							TextBoxBase theBox = (TextBoxBase)sender;
 							int curIndex = theBox.SelectionStart;
 							string txt = theBox.Text;
 							txt = txt.Remove(theBox.SelectionStart, theBox.SelectionLength);

@@ -988,6 +988,25 @@ namespace Tests.RobnoEkrani
         }
 
         /// <summary>
+        /// Searching by code, Ctrl+V pastes only the clipboard's digits.
+        /// </summary>
+        [Fact]
+        public void RabatnaPolitikaPretragaPoSifriLepiSamoCifre()
+        {
+            using (ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2 forma = new ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2())
+            {
+                forma.Show();
+                Kontrola<RadioButton>(forma, "rbSifra").Checked = true;
+                TextBox pretraga = Kontrola<TextBox>(forma, "tbNazivPretraga");
+                Clipboard.SetText("12-34");
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pretraga, new object[] { new KeyEventArgs(Keys.Control | Keys.V) });
+
+                Assert.Equal("1234", pretraga.Text);
+                forma.Close();
+            }
+        }
+
+        /// <summary>
         /// tests/Baza: one planned count; Print, Excel writes the list with its date.
         /// </summary>
         [Fact]
