@@ -1244,12 +1244,12 @@ namespace Robno
 
                             // koji 0 hands Excel a time value; koji 1 writes preformatted text
                             // because the file export goes through CreateExcelC1 rather than the
-                            // live Excel document. The "hh" format is a 12-hour clock with no
-                            // AM/PM marker, so 14:30 and 02:30 print the same.
+                            // live Excel document. The "HH" format is a 24-hour clock, so 14:30
+                            // and 02:30 print differently.
                             if (koji == 0)
                                 _ExcelReport.EpSheets[0].AddColumnValue(i, 5, row["VremeStampanja"], ExcelObjectType.enTime);
                             else
-                                _ExcelReport.EpSheets[0].AddColumnValue(i, 5, row["VremeStampanja"].ToString().meConvert(BibliotekaKlasa.Peripherial.enKonverzujem.enDateTime).ToString("dd.MM.yyyy hh:mm"), ExcelObjectType.enString);
+                                _ExcelReport.EpSheets[0].AddColumnValue(i, 5, row["VremeStampanja"].ToString().meConvert(BibliotekaKlasa.Peripherial.enKonverzujem.enDateTime).ToString("dd.MM.yyyy HH:mm"), ExcelObjectType.enString);
                             _ExcelReport.EpSheets[0].AddColumnValue(i, 6, row["korisnickoIme"], ExcelObjectType.enStringNotModified);
                             _ExcelReport.EpSheets[0].AddColumnValue(i, 7, row["ImeIPrezime"], ExcelObjectType.enStringNotModified);
                             i++;
