@@ -759,13 +759,14 @@ namespace Robno
         }
         /// <summary>
         /// Turns the web service document rows into rows of the dbo.tabela_0 table type, using only
-        /// Fk_Dokument and the trimmed Guid_Dokument. Guid_DokLinija stays empty. The Zero-row
-        /// result of Class1.zzGetTabela0 is replaced by the projected table.
+        /// Fk_Dokument and the trimmed Guid_Dokument. Guid_DokLinija stays empty. When there are
+        /// rows, the Zero-row result of Class1.zzGetTabela0 is replaced by the projected table.
         /// </summary>
         private DataTable GetPodaciGuid(DataTable PodaciWS)
         {
             DataTable Vratio = Class1.zzGetTabela0();
-            Vratio = PodaciWS.Rows.OfType<DataRow>().Select(s => Class1.EpH_NewRow_Tabela0(new { Fk_Dokument = AspExt.AspToInt64(s["Fk_Dokument"]), Guid_Dokument = s["Guid_Dokument"].ToString().Trim(), Guid_DokLinija = string.Empty })).CopyToDataTable<DataRow>();
+            if (PodaciWS.Rows.Count > 0)
+                Vratio = PodaciWS.Rows.OfType<DataRow>().Select(s => Class1.EpH_NewRow_Tabela0(new { Fk_Dokument = AspExt.AspToInt64(s["Fk_Dokument"]), Guid_Dokument = s["Guid_Dokument"].ToString().Trim(), Guid_DokLinija = string.Empty })).CopyToDataTable<DataRow>();
             return Vratio;
         }
         /// <summary>
@@ -1010,9 +1011,19 @@ namespace Robno
                     return null;
                 }
                 finally{    }
-                // Exceptions from the call itself are not caught here, only errors reported in
-                // Response.Error.
-                Response myResponse = myService.Select(request);
+                // Exceptions from the call itself and errors reported in Response.Error both end
+                // the search with a message.
+                Response myResponse = null;
+                try
+                {
+                    myResponse = myService.Select(request);
+                }
+                catch (Exception Ex)
+                {
+                    molimSacekajte1.Visible = false;
+                    PorukaDlg.PrikaziInfoPoruku(Ex.Message);
+                    return null;
+                }
                 if (myResponse.Error != null)
                 {
                     PorukaDlg.PrikaziInfoPoruku(myResponse.Error);
