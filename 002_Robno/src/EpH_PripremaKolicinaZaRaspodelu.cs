@@ -36,6 +36,9 @@ namespace Robno
         List<EpCustomTabPage> _tabModela = new List<EpCustomTabPage>();
         private bool _inicijalizacijaUToku = false;
 
+        // Filter values that the documents in DGV_DOK were loaded with.
+        private EpH_CustomPodatak _ojUcitan, _partnerUcitan, _vslUcitan;
+
         #region Konstruktor + UpdateRequest
 
         public EpH_PripremaKolicinaZaRaspodelu()
@@ -653,6 +656,10 @@ namespace Robno
 
             if (dt != null)
             {
+                _ojUcitan = MS_OJ_FLT.CUSTOM_PODATAK;
+                _partnerUcitan = MS_DOBAVLJAC_FLT.CUSTOM_PODATAK;
+                _vslUcitan = (EpH_CustomPodatak)MS_VSL_FLT.SelectedItem;
+
                 BS_DOK.DataSource = dt;
                 DGV_DOK.DataSource = BS_DOK;
             }
@@ -753,18 +760,17 @@ namespace Robno
             priprema.DatumDokumenta = AspExt.AspToDateTime(row.Cells[this.kDOK_Datum.Name].Value);
 
             //Podaci iz filtera
-            priprema.Fk_OrgJed = AspExt.AspToInt64(MS_OJ_FLT.CUSTOM_PODATAK.ID);
+            priprema.Fk_OrgJed = AspExt.AspToInt64(_ojUcitan.ID);
             // Organisational unit, partner and consequential VSL are passed as "[Sifra] Naziv".
             // For example, code 12 with name Centralni gives "[12] Centralni".
-            priprema.OrgJed = "[" + MS_OJ_FLT.CUSTOM_PODATAK.Sifra + "] " + MS_OJ_FLT.CUSTOM_PODATAK.Naziv;
+            priprema.OrgJed = "[" + _ojUcitan.Sifra + "] " + _ojUcitan.Naziv;
 
-            priprema.Fk_Partner = AspExt.AspToInt64(MS_DOBAVLJAC_FLT.CUSTOM_PODATAK.ID);
-            priprema.Partner = "[" + MS_DOBAVLJAC_FLT.CUSTOM_PODATAK.Sifra + "] " + MS_DOBAVLJAC_FLT.CUSTOM_PODATAK.Naziv;
+            priprema.Fk_Partner = AspExt.AspToInt64(_partnerUcitan.ID);
+            priprema.Partner = "[" + _partnerUcitan.Sifra + "] " + _partnerUcitan.Naziv;
 
-            EpH_CustomPodatak vsl = (EpH_CustomPodatak)MS_VSL_FLT.SelectedItem;
-            priprema.Fk_Vsl = AspExt.AspToInt64(vsl.ID);
+            priprema.Fk_Vsl = AspExt.AspToInt64(_vslUcitan.ID);
             // The VSL filter passes only Naziv, which NapuniVSL_M0 fills from Sifra_Alfa.
-            priprema.Vsl = vsl.Naziv;
+            priprema.Vsl = _vslUcitan.Naziv;
 
             priprema.Fk_VslPosledicni = AspExt.AspToInt64(MS_VSL_POSL_ZAG.CUSTOM_PODATAK.ID);
             priprema.VslPosledicni = "[" + MS_VSL_POSL_ZAG.CUSTOM_PODATAK.Sifra + "] " + MS_VSL_POSL_ZAG.CUSTOM_PODATAK.Naziv;
@@ -987,7 +993,15 @@ namespace Robno
 
         private void MS_DOBAVLJAC_FLT_Validating(object sender, CancelEventArgs e)
         {
-            this.butPrimeniFilter.Focus();
+            if (Control.MouseButtons != MouseButtons.None)
+            {
+                return;
+            }
+
+            base.BeginInvoke(new MethodInvoker(() =>
+            {
+                this.butPrimeniFilter.Focus();
+            }));
         }
 
         /// <summary>
