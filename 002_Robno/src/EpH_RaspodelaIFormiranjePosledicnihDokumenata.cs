@@ -511,9 +511,9 @@ namespace Robno
                 }
                 else
                 {
-                    // Both checks must pass; failing either shows the digits-only message and
-                    // keeps the cell in edit.
-                    if (!AspExt.AspIsNumeric(param, EpDataTypes.SmallIntType) || !Decimal.TryParse(param, out d))
+                    // The value must parse as a decimal; otherwise the digits-only message is
+                    // shown and the cell stays in edit.
+                    if (!Decimal.TryParse(param, out d))
                     {
                         PorukaDlg.PrikaziGresku(GetTekstPoruke(8));//SAMO CIFRE!
                         return false;
