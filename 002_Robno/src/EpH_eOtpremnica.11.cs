@@ -188,7 +188,11 @@ namespace Robno
             PonistiSve_ULO(false);
 
             // ako je pogresan filter prekini
-            if (!ProveriFilter_DGV_ULO()) return;
+            if (!ProveriFilter_DGV_ULO())
+            {
+                SuppressCurrentCellChange = false;
+                return;
+            }
 
             #region Setting Filter
             DataSetErrorInfo DSErrorInfo = new DataSetErrorInfo();
