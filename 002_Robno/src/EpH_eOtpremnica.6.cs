@@ -141,8 +141,8 @@ namespace Robno
         private void Fill_DGV_IZO(bool silent)
         {
             // While this flag is set, rebinding DGV_IZO does not trigger the current-row handlers.
-            // The finally block resets it, but only when the filter check passes; if it fails, the
-            // flag stays true.
+            // The finally block resets it when the filter check passes, the else branch when it
+            // fails.
             SuppressCurrentCellChange = true;
             PonistiSve_IZO(false);
             // Nothing is loaded unless the filter check passes. The grids have already been
@@ -241,6 +241,10 @@ namespace Robno
                     // handlers.
                     SuppressCurrentCellChange = false;
                 }
+            }
+            else
+            {
+                SuppressCurrentCellChange = false;
             }
         }
         private void Fill_IZO_Konkretan()
@@ -370,7 +374,8 @@ namespace Robno
                 DGV_OPM_IZO_DET_5.DataSource = BS_DGV_IZO_OPM;
                 // PopuniKontrole_IZO_Detalji gets the whole data set so it can fill the header
                 // controls from any of its tables, not only the bound ones.
-                PopuniKontrole_IZO_Detalji(retVal.DATA_SET);
+                if (retVal != null)
+                    PopuniKontrole_IZO_Detalji(retVal.DATA_SET);
                 DGV_IZO_KON_ART_4.DataSource = BS_DGV_IZO_ART;
                 SuppressCurrentCellChange = false;
                 SPLT_IZO.Enabled = true;
