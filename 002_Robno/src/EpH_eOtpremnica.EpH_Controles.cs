@@ -80,12 +80,12 @@ namespace Robno
                     tbBrojOtpreminice_IZO_DET_1.Text = dr["BrojDokumenta"].ToString();
                     chkPovracaj_IZO_DET_1.Checked = dr["PovratRobe"].AspToBoolean();
 
-                    var varJME_Tezina_puno = new EpH_CustomPodatak();
+                    EpH_CustomPodatak varJME_Tezina_puno = null;
                     try
                     {
                         // If no unit has this ID, or DataSource is not a List<EpH_CustomPodatak>,
-                        // the lookup throws. The catch then leaves the fresh empty object, which
-                        // is what gets assigned below.
+                        // the lookup throws. The catch then leaves null, which clears the
+                        // selection below.
                         varJME_Tezina_puno = (cboJME_Tezina_IZO_DET_1.DataSource as List<EpH_CustomPodatak>)
                                .Where(w => w.ID == dr["JME_Tezina"].AspToInt32())
                                .First();
@@ -96,7 +96,7 @@ namespace Robno
                     cboJME_Tezina_IZO_DET_1.SelectedItem
                         = varJME_Tezina_puno;
 
-                    var varJME_Zapremina_puno = new EpH_CustomPodatak();
+                    EpH_CustomPodatak varJME_Zapremina_puno = null;
                     try
                     {
                         varJME_Zapremina_puno = (cboJME_Zapremina_IZO_DET_1.DataSource as List<EpH_CustomPodatak>)
@@ -218,9 +218,9 @@ namespace Robno
                         // with the integer form.
                         dr["t4_int_2"] = tbBrojPaketa_IZO_DET_1.Text.EpH_ToInt32_ForSQL();
                         dr["t4_numeric0"] = tbTezina_IZO_DET_1.Text.EpH_ToDecimal_ForSQL();
-                        dr["t4_int_3"] = ((EpH_CustomPodatak)cboJME_Tezina_IZO_DET_1.SelectedItem).ID.EpH_ToInt32_ForSQL();
+                        dr["t4_int_3"] = ((EpH_CustomPodatak)cboJME_Tezina_IZO_DET_1.SelectedItem ?? new EpH_CustomPodatak()).ID.EpH_ToInt32_ForSQL();
                         dr["t4_numeric1"] = tbZapremina_IZO_DET_1.Text.EpH_ToDecimal_ForSQL();
-                        dr["t4_int_4"] = ((EpH_CustomPodatak)cboJME_Zapremina_IZO_DET_1.SelectedItem).ID.EpH_ToInt32_ForSQL();
+                        dr["t4_int_4"] = ((EpH_CustomPodatak)cboJME_Zapremina_IZO_DET_1.SelectedItem ?? new EpH_CustomPodatak()).ID.EpH_ToInt32_ForSQL();
                         dr["t4_nvarchar4"] = tbNapomenaRobaTreceStrane_IZO_DET_1.Text.ToString();
                         dr["t4_int_6"] = chkOpasneMaterije_IZO_DET_1.Checked ? 1 : 0;
                         // The shipping method is read straight from the combo, not from
@@ -268,7 +268,11 @@ namespace Robno
                         tabela_4_Master.Rows.Add(dr);
                         tabela_4_Master.AcceptChanges();
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        PorukaDlg.PrikaziGresku(ex.Message);
+                        return funkRez;
+                    }
                     finally
                     {
                         // The name is set in finally, so it holds whether or not filling the rows

@@ -469,6 +469,25 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void JedinicaTezineSeNePrenosiNaOtpremnicuBezNje()
+        {
+            using (EpH_eOtpremnica forma = UcitaneIzlazne())
+            {
+                // Note 5001 weighs in kg; note 5002, read after it, names no unit.
+                TabControl kartice = Kontrola<TabControl>(forma, "TAB_CTRL_IZO");
+                ComboBox tezina = Kontrola<ComboBox>(forma, "cboJME_Tezina_IZO_DET_1");
+                kartice.SelectedIndex = 1;
+                Assert.Equal("kg", tezina.Text);
+                Kontrola<Button>(forma, "butPonisti").PerformClick();
+                DataGridView lista = Kontrola<DataGridView>(forma, "DGV_IZO");
+                lista.CurrentCell = lista.Rows[1].Cells["kIZO_BrojDokumenta"];
+                kartice.SelectedIndex = 1;
+                Assert.Null(tezina.SelectedItem);
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void PosleMasovnogKopiranjaDugmadRadeAIzlazZatvara()
         {
             using (EpH_eOtpremnica forma = UcitaneIzlazne())
