@@ -406,8 +406,8 @@ namespace Robno
             // The period runs from 1 January of the active business year to today's month and day
             // placed in that same year. The stock date gets the same day.
             this.tbDatumOd_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, 1, 1));
-            this.tbDatumDo_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, System.DateTime.Now.Date.Month, System.DateTime.Now.Date.Day));
-            this.TbDatum.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, System.DateTime.Now.Date.Month, System.DateTime.Now.Date.Day));
+            this.tbDatumDo_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, System.DateTime.Now.Date.Month, Math.Min(System.DateTime.Now.Date.Day, DateTime.DaysInMonth(Europos.Init.AktivnaGodina.BrojGodine, System.DateTime.Now.Date.Month))));
+            this.TbDatum.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, System.DateTime.Now.Date.Month, Math.Min(System.DateTime.Now.Date.Day, DateTime.DaysInMonth(Europos.Init.AktivnaGodina.BrojGodine, System.DateTime.Now.Date.Month))));
             // The article, supplier and article-kind pickers start hidden, to match the default
             // goods-group grouping. Hidden pickers send 0 and are skipped by validation.
             MS_Artikal_FLT.Visible = false;
