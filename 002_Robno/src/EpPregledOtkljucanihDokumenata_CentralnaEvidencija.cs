@@ -286,9 +286,9 @@ namespace Robno
             MS_ST_28_FLT1.EpH_SelectAll = true;
             MS_Analitika_FLT1.EpH_SelectAll = true;
 
-            tbDatumObrade_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, DateTime.Now.Date.Month, DateTime.Now.Date.Day));
+            tbDatumObrade_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, DateTime.Now.Date.Month, Math.Min(DateTime.Now.Date.Day, DateTime.DaysInMonth(Europos.Init.AktivnaGodina.BrojGodine, DateTime.Now.Date.Month))));
             tbDatumOd_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, 1, 1));
-            tbDatumDo_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, DateTime.Now.Date.Month, DateTime.Now.Date.Day));
+            tbDatumDo_FLT.SetObjectValue(new DateTime(Europos.Init.AktivnaGodina.BrojGodine, DateTime.Now.Date.Month, Math.Min(DateTime.Now.Date.Day, DateTime.DaysInMonth(Europos.Init.AktivnaGodina.BrojGodine, DateTime.Now.Date.Month))));
         }
 
         /// <summary>
