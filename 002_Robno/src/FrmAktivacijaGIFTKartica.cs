@@ -63,7 +63,7 @@ namespace Robno
                     if (DT_ORGJEDINICE != null && DT_ORGJEDINICE.Rows.Count == 0)
                     {
                         PorukaDlg.PrikaziInfoPoruku(BazneFunkcije.dajTextPoruke("6175") + "\n" +
-                            Init.AktivanKorisnik.AktivanKorisnikRadnik.Ime + " " + Init.AktivanKorisnik.AktivanKorisnikRadnik.Prezime);
+                            Init.AktivanKorisnik.AktivanKorisnikRadnik?.Ime + " " + Init.AktivanKorisnik.AktivanKorisnikRadnik?.Prezime);
                         ret = false;
                     }
                     if (DT_ORGJEDINICE == null) ret = false;

@@ -71,6 +71,33 @@ namespace Tests.RobnoEkrani
         }
 
         /// <summary>
+        /// A user with no org units and no worker record is told so (message 6175) and the gift-card
+        /// screen does not start.
+        /// </summary>
+        [Fact]
+        public void PoklonKarticaKorisnikBezJedinicaIRadnikaSeNeOtvara()
+        {
+            global::Europos.DomenskiModel.Radnik radnik = global::Europos.Init.AktivanKorisnik.AktivanKorisnikRadnik;
+            int korisnik = global::Europos.Init.AktivanKorisnik.ID;
+            global::Europos.Init.AktivanKorisnik.AktivanKorisnikRadnik = null;
+            global::Europos.Init.AktivanKorisnik.ID = 99;
+            try
+            {
+                using (FrmAktivacijaGIFTKartica forma = new FrmAktivacijaGIFTKartica())
+                {
+                    bool start = true;
+                    Assert.StartsWith("6175", Poruka(() => start = forma.IspunjenPreduslovZaStartovanje));
+                    Assert.False(start);
+                }
+            }
+            finally
+            {
+                global::Europos.Init.AktivanKorisnik.AktivanKorisnikRadnik = radnik;
+                global::Europos.Init.AktivanKorisnik.ID = korisnik;
+            }
+        }
+
+        /// <summary>
         /// A gift card whose number matches a card product is activated with the product's amount,
         /// a check shows that balance (message 7715 of the test data shows only the balance), a
         /// cancel is accepted and the card is then unknown to the service; a number that matches
