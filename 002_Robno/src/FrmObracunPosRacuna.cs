@@ -262,11 +262,11 @@ namespace Robno
                     labStatus.Text = labStatus1.Text = labStatus2.Text = O.Zakljucan > 0 ? "Zaključan" : "Otključan";
 
                     // The documents tab can only be opened for a locked settlement. The check
-                    // reads the tab that is still selected, because Selecting fires before the
+                    // reads the target tab from the event, because Selecting fires before the
                     // switch.
                     if (O.Zakljucan < 1) //ako je dokument nije zakljucan
                     {
-                        if (tabControl1.SelectedTab == tabDokumenta)
+                        if (e.TabPage == tabDokumenta)
                         {
                             e.Cancel = true;
                         }
