@@ -1143,8 +1143,14 @@ namespace Robno
             // procedure, so every name set below must exist in the chosen procedure or the indexer
             // throws; the tax return procedure takes no @Fk_Zemlja, partner or subordinate
             // parameters, hence the xPoreskaPrijava checks.
-            SqlCommandBuilder.DeriveParameters(wSelectCommand1);
-            Setuj.epConn.Close();
+            try
+            {
+                SqlCommandBuilder.DeriveParameters(wSelectCommand1);
+            }
+            finally
+            {
+                Setuj.epConn.Close();
+            }
             wSelectCommand1.Parameters["@sifra_preduzeca"].Value = Setuj.pAktivnoPreduzece.ToString();
             wSelectCommand1.Parameters["@jezik_id"].Value = wPrintSelection1.LanguageID;
             wSelectCommand1.Parameters["@poslovna_godina"].Value = Setuj.pFkPoslovnaGodina.ToString();
@@ -1658,6 +1664,7 @@ namespace Robno
                 }
             }
             ModelStampe = this.wComboBox1.SelectedIndex;
+            crystalReportViewer1.ReportSource = null;
             if (this.wComboBox1.SelectedIndex == 0)
             {
                 this.wStaticItems1.Visible = true;

@@ -59,6 +59,20 @@ namespace Tests.PrimeriIzvestaja
         }
 
         [Fact]
+        public void KnjigaUFStampaPosleIzboraDrugogTipaCitaTajTip()
+        {
+            using (RptKnjigaUF forma = new RptKnjigaUF(1, 1))
+            {
+                RobnoEkraniTests.KnjigaZaPeriod(forma, "01.03.2026", "31.03.2026");
+                RobnoEkraniTests.Kontrola<RControls.UI.Controls.WComboBox>(forma, "wComboBox1").SelectedIndex = 2;
+                Button stampa = (Button)RobnoEkraniTests.Kontrola<Control>(forma, "wPrintButtonsVertical1").Controls[0].Controls[1];
+
+                Assert.Contains("@Avansi=True", RobnoEkraniTests.Pozivi(() => RobnoEkraniTests.UzDijaloge(forma, f => f.Close(), stampa.PerformClick)));
+                forma.Close();
+            }
+        }
+
+        [Fact]
         public void PromenaCenePredajeStavkeIZaglavljeIzvestaju()
         {
             DataSet ds = new DataSet();

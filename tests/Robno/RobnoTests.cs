@@ -472,7 +472,7 @@ namespace Tests.RobnoEkrani
         /// <summary>
         /// What the SQL Server stand-in prints of the calls the action sends.
         /// </summary>
-        private static string Pozivi(Action radnja)
+        internal static string Pozivi(Action radnja)
         {
             System.IO.StringWriter log = new System.IO.StringWriter();
             System.IO.TextWriter konzola = Console.Out;
