@@ -209,27 +209,27 @@ namespace Robno {
                     // definition, so adding, removing or reordering formulas there shifts which
                     // value lands where. Each value is wrapped in single quotes to form a string
                     // literal. Fields 5–8 and 15–35 keep whatever the report itself defines.
-                    xReport.DataDefinition.FormulaFields[0].Text            = "'" + Setuj.pNazivAktivnogPreduzeca + "'";
-                    xReport.DataDefinition.FormulaFields[1].Text            = "'" + Setuj.pAdresaAktivnogPreduzeca + "'";
-                    xReport.DataDefinition.FormulaFields[2].Text            = "'" + Setuj.pMestoAktivnogPreduzeca + "'";
+                    xReport.DataDefinition.FormulaFields[0].Text            = "'" + FormulaTekst(Setuj.pNazivAktivnogPreduzeca) + "'";
+                    xReport.DataDefinition.FormulaFields[1].Text            = "'" + FormulaTekst(Setuj.pAdresaAktivnogPreduzeca) + "'";
+                    xReport.DataDefinition.FormulaFields[2].Text            = "'" + FormulaTekst(Setuj.pMestoAktivnogPreduzeca) + "'";
                     xReport.DataDefinition.FormulaFields[3].Text            = "'" + Setuj.pPoslovnaGodina + "'";
 
                     // The report title uses the same lexeme as the form title and the preview tab,
                     // but in the selected print language.
-                    xReport.DataDefinition.FormulaFields[4].Text            = "'" + BazneFunkcije.bfRptCaption("7069", wPrintSelection1.LanguageID) + "'";
+                    xReport.DataDefinition.FormulaFields[4].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("7069", wPrintSelection1.LanguageID)) + "'";
                     // za podnozje
-                    xReport.DataDefinition.FormulaFields[36].Text            = "'" + BazneFunkcije.bfRptCaption("107", wPrintSelection1.LanguageID) + "'";
+                    xReport.DataDefinition.FormulaFields[36].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("107", wPrintSelection1.LanguageID)) + "'";
                     // The active user's code goes into the footer as plain text between the footer
                     // captions.
                     xReport.DataDefinition.FormulaFields[37].Text            = "'" + Setuj.pSifraUsera + "'";
-                    xReport.DataDefinition.FormulaFields[38].Text            = "'" + BazneFunkcije.bfRptCaption("105", wPrintSelection1.LanguageID) + "'";
-                    xReport.DataDefinition.FormulaFields[39].Text            = "'" + BazneFunkcije.bfRptCaption("106", wPrintSelection1.LanguageID) + "'";
-                    xReport.DataDefinition.FormulaFields[9].Text            = "'" + BazneFunkcije.bfRptCaption("3173", wPrintSelection1.LanguageID) + "'";
-                    xReport.DataDefinition.FormulaFields[10].Text            = "'" + BazneFunkcije.bfRptCaption("25", wPrintSelection1.LanguageID) + "'";
-                    xReport.DataDefinition.FormulaFields[11].Text            = "'" + BazneFunkcije.bfRptCaption("26", wPrintSelection1.LanguageID) + "'";
-                    xReport.DataDefinition.FormulaFields[12].Text            = "'" + BazneFunkcije.bfRptCaption("914", wPrintSelection1.LanguageID) + "'";
-                    xReport.DataDefinition.FormulaFields[13].Text            = "'" + BazneFunkcije.bfRptCaption("571", wPrintSelection1.LanguageID) + "'";
-                    xReport.DataDefinition.FormulaFields[14].Text            = "'" + BazneFunkcije.bfRptCaption("6569", wPrintSelection1.LanguageID) + "'";
+                    xReport.DataDefinition.FormulaFields[38].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("105", wPrintSelection1.LanguageID)) + "'";
+                    xReport.DataDefinition.FormulaFields[39].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("106", wPrintSelection1.LanguageID)) + "'";
+                    xReport.DataDefinition.FormulaFields[9].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("3173", wPrintSelection1.LanguageID)) + "'";
+                    xReport.DataDefinition.FormulaFields[10].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("25", wPrintSelection1.LanguageID)) + "'";
+                    xReport.DataDefinition.FormulaFields[11].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("26", wPrintSelection1.LanguageID)) + "'";
+                    xReport.DataDefinition.FormulaFields[12].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("914", wPrintSelection1.LanguageID)) + "'";
+                    xReport.DataDefinition.FormulaFields[13].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("571", wPrintSelection1.LanguageID)) + "'";
+                    xReport.DataDefinition.FormulaFields[14].Text            = "'" + FormulaTekst(BazneFunkcije.bfRptCaption("6569", wPrintSelection1.LanguageID)) + "'";
 
 
                     this.crystalReportViewer1.ReportSource  = xReport;
@@ -271,6 +271,10 @@ namespace Robno {
                 EpMessageBox.Show(BazneFunkcije.dajTextPoruke("4"), "Morate generisati izveštaj na taster EKRAN !", true, EpMessageBoxType.OK, EpMessageBoxIcon.Information);
         } 
              
+        private static string FormulaTekst(string tekst) {
+            return tekst?.Replace("'", "''");
+        }
+
         private void NapuniKontrole() {
 
         }
