@@ -26,6 +26,11 @@ namespace Robno
         #region SPKatalog za Stampu
         string StoredProcedureKatalog = "";
         CrystalDecisions.CrystalReports.Engine.ReportClass xReport = null;
+
+        private static string FormulaTekst(string tekst)
+        {
+            return tekst?.Replace("'", "''");
+        }
         #endregion SP
 
         #region Izvestaj
@@ -105,15 +110,15 @@ namespace Robno
 
                 // Formula fields take Crystal formula text, so each plain value is wrapped in
                 // single quotes to become a string literal.
-                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + Setuj.pNazivAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + Setuj.pAdresaAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + Setuj.pMestoAktivnogPreduzeca + "'";
+                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(Setuj.pNazivAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(Setuj.pAdresaAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(Setuj.pMestoAktivnogPreduzeca) + "'";
                 xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + Setuj.pPoslovnaGodina + "'";
 
                 xReport.DataDefinition.FormulaFields["lex5"].Text = "'" + BazneFunkcije.bfRptCaption("7831", wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex6"].Text = "'" + BazneFunkcije.bfRptCaption("2655", wPrintSelection1.LanguageID) + " " + wPeriod.wEditBox1.Text + " - " + wPeriod.wEditBox2.Text + "'";
                 xReport.DataDefinition.FormulaFields["lex7"].Text = "'" + BazneFunkcije.bfRptCaption("142", wPrintSelection1.LanguageID) + ":'";
-                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsOrgJedinica.wEditBox1.Text + "] " + konsOrgJedinica.wEditBox2.Text + "'";
+                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsOrgJedinica.wEditBox1.Text + "] " + FormulaTekst(konsOrgJedinica.wEditBox2.Text) + "'";
 
                 if (rbPartner.Checked)
                 {
@@ -124,7 +129,7 @@ namespace Robno
                     xReport.DataDefinition.FormulaFields["lex9"].Text = "'" + BazneFunkcije.bfRptCaption("104", wPrintSelection1.LanguageID) + " - " + BazneFunkcije.bfRptCaption("142", wPrintSelection1.LanguageID) + ":'";
                 }
 
-                xReport.DataDefinition.FormulaFields["lex10"].Text = "'[" + konsAnalitika.wEditBox1.Text + "] " + konsAnalitika.wEditBox2.Text + "'";
+                xReport.DataDefinition.FormulaFields["lex10"].Text = "'[" + konsAnalitika.wEditBox1.Text + "] " + FormulaTekst(konsAnalitika.wEditBox2.Text) + "'";
                 xReport.DataDefinition.FormulaFields["lex11"].Text = "'" + BazneFunkcije.bfRptCaption("316", wPrintSelection1.LanguageID) + ":'";
                 string stCena = "";
                 // The caption is chosen by position, so this list must follow the order in which
@@ -238,15 +243,15 @@ namespace Robno
                 xReport = new Robno.RptForme.Reports.rPregledObavezaAmbalazaBO_2();
                 xReport.SetDataSource(dsNovi);
 
-                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + Setuj.pNazivAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + Setuj.pAdresaAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + Setuj.pMestoAktivnogPreduzeca + "'";
+                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(Setuj.pNazivAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(Setuj.pAdresaAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(Setuj.pMestoAktivnogPreduzeca) + "'";
                 xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + Setuj.pPoslovnaGodina + "'";
 
                 xReport.DataDefinition.FormulaFields["lex5"].Text = "'" + BazneFunkcije.bfRptCaption("7831", wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex6"].Text = "'" + BazneFunkcije.bfRptCaption("2655", wPrintSelection1.LanguageID) + " " + wPeriod.wEditBox1.Text + " - " + wPeriod.wEditBox2.Text + "'";
                 xReport.DataDefinition.FormulaFields["lex7"].Text = "'" + BazneFunkcije.bfRptCaption("142", wPrintSelection1.LanguageID) + ":'";
-                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsOrgJedinica.wEditBox1.Text + "] " + konsOrgJedinica.wEditBox2.Text + "'";
+                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsOrgJedinica.wEditBox1.Text + "] " + FormulaTekst(konsOrgJedinica.wEditBox2.Text) + "'";
 
                 if (rbPartner.Checked)
                 {
@@ -390,15 +395,15 @@ namespace Robno
                     xReport.SetDataSource(dsNovi);
                 }
 
-                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + Setuj.pNazivAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + Setuj.pAdresaAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + Setuj.pMestoAktivnogPreduzeca + "'";
+                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(Setuj.pNazivAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(Setuj.pAdresaAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(Setuj.pMestoAktivnogPreduzeca) + "'";
                 xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + Setuj.pPoslovnaGodina + "'";
 
                 xReport.DataDefinition.FormulaFields["lex5"].Text = "'" + BazneFunkcije.bfRptCaption("7831", wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex6"].Text = "'" + BazneFunkcije.bfRptCaption("2655", wPrintSelection1.LanguageID) + " " + wPeriod.wEditBox1.Text + " - " + wPeriod.wEditBox2.Text + "'";
                 xReport.DataDefinition.FormulaFields["lex7"].Text = "'" + BazneFunkcije.bfRptCaption("142", wPrintSelection1.LanguageID) + ":'";
-                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsOrgJedinica.wEditBox1.Text + "] " + konsOrgJedinica.wEditBox2.Text + "'";
+                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsOrgJedinica.wEditBox1.Text + "] " + FormulaTekst(konsOrgJedinica.wEditBox2.Text) + "'";
 
                 if (rbPartner.Checked)
                 {
