@@ -151,6 +151,11 @@ namespace Robno
             catch (Exception ea)
             {
                 Albeno.Windows.Controls.GalromexDialogs.PorukaDlg.PrikaziGresku(ea.Message);
+                buttonExportToExcel.Enabled = false;
+                molimSacekajte1.Visible = false;
+                this.Cursor = Cursors.Default;
+                groupBoxButtons.Enabled = true;
+                return;
             }
 
             if (wDataSet1.Tables[spName].Rows.Count > 0)
