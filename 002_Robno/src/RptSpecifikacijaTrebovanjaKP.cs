@@ -206,9 +206,10 @@ namespace Robno
 
 
             // The "Od" date is set to match "Do" before building the header, so both placeholders
-            // in the title show the same day; Value throws if no date is set.
+            // in the title show the same day; an empty date shows as blank.
             this.tbDatumOd_FLT.SetObjectValue(tbDatumDo_FLT.DT);
-            string XNaslRow2 = EpH_GetLexJezikID(15290).EpH_ToStringReplaceChar("{0}", tbDatumOd_FLT.DT.Value.Date.ToShortDateString()).EpH_ToStringReplaceChar("{1}", tbDatumOd_FLT.DT.Value.Date.ToShortDateString());
+            string XDatumNasl = tbDatumOd_FLT.DT.HasValue ? tbDatumOd_FLT.DT.Value.Date.ToShortDateString() : "";
+            string XNaslRow2 = EpH_GetLexJezikID(15290).EpH_ToStringReplaceChar("{0}", XDatumNasl).EpH_ToStringReplaceChar("{1}", XDatumNasl);
             // Replaces the first header row with the single-day title.
             e.EpH_REDOVI_ZAGLAVLJA.RemoveAt(0);
             e.EpH_REDOVI_ZAGLAVLJA.Add(XNaslRow2);

@@ -351,8 +351,10 @@ namespace Tests.RobnoEkrani
             }
         }
 
-        [Fact]
-        public void PosleIzvozaSpecifikacijeUExcelNestajePorukaSacekajte()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void PosleIzvozaSpecifikacijeUExcelNestajePorukaSacekajte(bool bezDatuma)
         {
             string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
             using (RptSpecifikacijaTrebovanjaKP forma = new RptSpecifikacijaTrebovanjaKP())
@@ -360,6 +362,8 @@ namespace Tests.RobnoEkrani
                 forma.Show();
                 forma.MS_OJ_FLT.EpH_SelectAll = true;
                 forma.butPrimeniFilter.PerformClick();
+                if (bezDatuma)
+                    forma.tbDatumDo_FLT.SetObjectValue(null);
                 // The save dialog gets the file's name and its Save button as it opens.
                 System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
                 t.Tick += (s, e) =>
