@@ -93,16 +93,16 @@ namespace Robno
 
                 // Formula text is a Crystal formula, so each value is wrapped in single quotes to
                 // make it a string literal.
-                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + Setuj.pNazivAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + Setuj.pAdresaAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + Setuj.pMestoAktivnogPreduzeca + "'";
+                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(Setuj.pNazivAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(Setuj.pAdresaAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(Setuj.pMestoAktivnogPreduzeca) + "'";
                 xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + Setuj.pPoslovnaGodina + "'";
 
                 xReport.DataDefinition.FormulaFields["lex5"].Text = "'" + BazneFunkcije.bfRptCaption("6260", wPrintSelection1.LanguageID) + "'";
                 // The colon sits inside the quotes, so the label prints as "Caption:".
                 xReport.DataDefinition.FormulaFields["lex6"].Text = "'" + BazneFunkcije.bfRptCaption("142", wPrintSelection1.LanguageID) + ":'";
                 // For example, SifraOJ 12 and NazivOJ "Centrala" print as [12] Centrala.
-                xReport.DataDefinition.FormulaFields["lex7"].Text = "'[" + SifraOJ + "] " + NazivOJ + "'";
+                xReport.DataDefinition.FormulaFields["lex7"].Text = "'[" + SifraOJ + "] " + FormulaTekst(NazivOJ) + "'";
                 xReport.DataDefinition.FormulaFields["lex8"].Text = "'" + BazneFunkcije.bfRptCaption("151", wPrintSelection1.LanguageID) + ":'";
                 xReport.DataDefinition.FormulaFields["lex9"].Text = "'" + BrDok + "'";
                 xReport.DataDefinition.FormulaFields["lex10"].Text = "'" + BazneFunkcije.bfRptCaption("25", wPrintSelection1.LanguageID) + "'";
@@ -129,6 +129,11 @@ namespace Robno
                 ds.Dispose();
                 molimSacekajte1.Visible = false;
             }
+        }
+
+        private static string FormulaTekst(string tekst)
+        {
+            return tekst?.Replace("'", "''");
         }
 
         private void wPrintButtons1_WPrintButtonsPrintClick(object sender, RControls.UI.Controls.WPrintButtons.WPrintButtons.WPrintButtonsPrintEventArgs e)
