@@ -399,6 +399,7 @@ namespace Robno
 					        // One transaction covers the header and all lines, and the line
 					        // command is attached to it inside the loop before each execute.
 					        SqlTransaction dbTransakcija = con.BeginTransaction();
+					        bool potvrdjeno = false;
 					        try
 					        {
 						        cmdCommand_Ulaz.Transaction = dbTransakcija;
@@ -613,6 +614,7 @@ namespace Robno
 						        if (UpisanaStavka)
 						        {
 							        dbTransakcija.Commit();
+							        potvrdjeno = true;
 							        bool nijePrikaz = false;
 							        EpMessageBox.Show(nijePrikaz, BazneFunkcije.dajTextPoruke("4"),
 								        string.Format(BazneFunkcije.dajTextPoruke("5305"),
@@ -666,9 +668,12 @@ namespace Robno
 
 					        catch (Exception errPUlaz)
 					        {
-						        PrekiniAkoNijeSveProslo = true;
-						        IDENT_SLOG_Z = -1;
-						        dbTransakcija.Rollback();
+						        if (!potvrdjeno)
+						        {
+							        PrekiniAkoNijeSveProslo = true;
+							        IDENT_SLOG_Z = -1;
+							        dbTransakcija.Rollback();
+						        }
 						        if (!(con.State == System.Data.ConnectionState.Closed))
 						        {
 							        con.Close();
