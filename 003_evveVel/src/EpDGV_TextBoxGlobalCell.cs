@@ -220,7 +220,10 @@ namespace evveVel
             string s = "";
             if (TEXT_BOX != null)
             {
-                s = TEXT_BOX.AspObjectStringValue;
+                if (TEXT_BOX.ownerCell == this)
+                    s = TEXT_BOX.AspObjectStringValue;
+                else
+                    s = Convert.ToString(this.Value);
 
             }
             return s;
