@@ -197,7 +197,13 @@ namespace evveVel
         {
             try
             {
+                foreach (EpH_SplitButton b in Controls.OfType<EpH_SplitButton>().ToList())
+                {
+                    b.Click -= item_Click;
+                    Controls.Remove(b);
+                }
                 RowStyles.Clear();
+                RowCount = 0;
             }
             catch (Exception ex)
             {
