@@ -942,13 +942,14 @@ namespace evveVel
         }
         
         /// <summary>
-        /// This overload does not chain to this(). The Cancel default is not set, editingItem stays
-        /// null, so saving builds a new item instead of updating the one passed in, and the
-        /// borderless frame is replaced by a fixed dialog frame.
+        /// This overload does not chain to this(). The Cancel default is not set, saving writes
+        /// into the item passed in unless it is a new one, and the borderless frame is replaced by
+        /// a fixed dialog frame.
         /// </summary>
         public EpH_CalendaEvent_InsUpdDel(EpH_CalendarItem item, bool isNewItem)
         {
             InitializeComponent();
+            if (!isNewItem) this.editingItem = item;
             LoadItemData(item);
 
             labNaslov.Text = isNewItem ? BibliotekaKlasa.Class1.EpH_GetTekstLekseme(20690) : BibliotekaKlasa.Class1.EpH_GetTekstLekseme(20692);
