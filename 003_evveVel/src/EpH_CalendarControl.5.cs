@@ -534,10 +534,14 @@ namespace evveVel
             // flag is reset so the same entry is not treated as a cut again.
             if (isClipboardCut)
             {
-                RemoveItemByID(clipboardItemID.Value);
+                if (RemoveItemByID(clipboardItemID.Value))
+                {
+                    OnItemDeleted(new EpH_CalendarItemEventArgs(originalItem));
+                }
                 isClipboardCut = false;
             }
             AddItem(newItem);
+            OnItemAdded(new EpH_CalendarItemEventArgs(newItem));
             // Selection moves to the pasted item and the cell selection is cleared. Pasting again
             // needs a newly selected cell.
             selectedItem = newItem;

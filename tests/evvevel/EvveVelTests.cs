@@ -341,6 +341,34 @@ namespace Tests.evvevel
         }
 
         [Fact]
+        public void IsecenDogadjajSeLepiUPrazanTermin()
+        {
+            DateTime sutra = DateTime.Today.AddDays(1);
+            using (Form forma = new Form { ClientSize = new Size(700, 600) })
+            {
+                EpH_CalendarControl kalendar = new EpH_CalendarControl { Size = new Size(700, 600), HourHeight = 20 };
+                forma.Controls.Add(kalendar);
+                kalendar.BeginInit();
+                kalendar.EndInit();
+                kalendar.StartDate = sutra;
+                kalendar.AddItem(new EpH_CalendarItem { NazivEventa = "Popis", Start = sutra.AddHours(10), End = sutra.AddHours(11) });
+                List<string> dogadjaji = new List<string>();
+                kalendar.ItemAdded += (s, e) => dogadjaji.Add("dodat " + e.Item.Start.TimeOfDay);
+                kalendar.ItemDeleted += (s, e) => dogadjaji.Add("obrisan " + e.Item.Start.TimeOfDay);
+                forma.Show();
+                kalendar.Refresh();
+
+                // The item at 10:00 is cut and pasted into the empty 16:00 slot.
+                Mis(kalendar, "OnMouseDown", 1, 110, 275);
+                kalendar.CutSelectedItem();
+                Mis(kalendar, "OnMouseDown", 1, 110, 395);
+                kalendar.PasteToSelectedCell();
+
+                Assert.Equal(new[] { "obrisan 10:00:00", "dodat 16:00:00" }, dogadjaji);
+            }
+        }
+
+        [Fact]
         public void RasporedIdeDanPoDan()
         {
             EpH_CalendarControl kalendar = new EpH_CalendarControl();
