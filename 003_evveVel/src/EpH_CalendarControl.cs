@@ -636,11 +636,13 @@ namespace evveVel
 
         /// <summary>
         /// This runs on every handle destruction, including a handle recreation, not only on final
-        /// disposal. Each time it clears items and appointmentViews and disposes the scroll bars.
+        /// disposal. Except during a handle recreation, it clears items and appointmentViews and
+        /// disposes the scroll bars.
         /// </summary>
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            CleanupResources();
+            if (!RecreatingHandle)
+                CleanupResources();
             base.OnHandleDestroyed(e);
         }
 

@@ -369,6 +369,20 @@ namespace Tests.evvevel
         }
 
         [Fact]
+        public void NoviHandleKalendaraCuvaStavke()
+        {
+            using (Form forma = new Form())
+            {
+                EpH_CalendarControl kalendar = new EpH_CalendarControl();
+                forma.Controls.Add(kalendar);
+                kalendar.AddItem(new EpH_CalendarItem { NazivEventa = "Popis", Start = DateTime.Today.AddHours(10), End = DateTime.Today.AddHours(11) });
+                forma.Show();
+                typeof(Control).GetMethod("RecreateHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kalendar, null);
+                Assert.Single(kalendar.Items);
+            }
+        }
+
+        [Fact]
         public void RasporedIdeDanPoDan()
         {
             EpH_CalendarControl kalendar = new EpH_CalendarControl();
