@@ -44,6 +44,7 @@ namespace evveVel
                     {
                         calendar.EpH_ThemeChanged -= Calendar_ThemeChanged;
                         calendar.EpH_ViewModeChanged -= calendar_ViewModeChanged;
+                        DetachEvents();
                     }
 
                     calendar = value;
