@@ -566,7 +566,7 @@ namespace evveVel
                 // LParam carries the cursor position in screen coordinates, with X in the low word
                 // and Y in the high word. It has to be converted to client coordinates before it
                 // can be compared with ClientSize.
-                System.Drawing.Point pos = new System.Drawing.Point(m.LParam.ToInt32());
+                System.Drawing.Point pos = new System.Drawing.Point(unchecked((int)m.LParam.ToInt64()));
                 pos = this.PointToClient(pos);
 
                 // Left
