@@ -549,7 +549,7 @@ namespace evveVel {
             int size = 10;
             int margin = 2;
 
-            int y = this.Bottom - 15;
+            int y = this.Height - 15;
             int x = this.Width - size - margin;
 
             // This setting stays on the caller's Graphics.
@@ -590,7 +590,7 @@ namespace evveVel {
             // For width 65 the arrow spans x 28 to 36, with its tip at x 32, 4 pixels below the
             // top edge.
             int size = 8;
-            int y = this.Bottom - 10;
+            int y = this.Height - 10;
             // Horizontalno centriranje arrow-a
             int x = (this.Width / 2) - (size / 2);
 
@@ -604,7 +604,7 @@ namespace evveVel {
             using (SolidBrush myBrush = new SolidBrush(Color.Black))
             {
                 // Line above the arrow, 2 pixels in from each side.
-                g.DrawLine(blackPen, new Point(2, this.Bottom - 12), new Point(this.Width - 2, this.Bottom - 12));
+                g.DrawLine(blackPen, new Point(2, this.Height - 12), new Point(this.Width - 2, this.Height - 12));
                 g.DrawPolygon(myBrush.EpH_PenFromBrush(), arrow);
                 g.FillPolygon(myBrush, arrow);
             }
@@ -744,7 +744,6 @@ public class EpH_Calendar_RibbonSmallButton : System.Windows.Forms.Button
         {
             currentState = EpH_Calendar_RibbonButtonRenderState.Normal;
         }
-        this.FindForm().Text = currentState.ToString();
         this.Invalidate();
     }
 
