@@ -1683,7 +1683,7 @@ namespace evveVel
                 tbGlobalTextFilter.SetObjectValue(_state.TextValue);
 
                 // Upiši koji je Mode selektovan
-                cboTipPretrageTextGlobalFilter.SelectedItem = _state.TextMode;
+                cboTipPretrageTextGlobalFilter.SelectedIndex = (int)_state.TextMode - 1;
 
                 return;
             }
@@ -2238,7 +2238,10 @@ namespace evveVel
                 // DGV_STATE keep theirs.
                 DGV_STATE.ColumnFilters.RemoveAll(f => f.DGV == _dgv);
 
-                EpH_FilterConditionBuilder.ApplyAllFilters(_dgv, DGV_STATE);
+                if (DGV_STATE.IsMasterDetailMode)
+                    EpH_FilterConditionBuilder.ApplyAllFilters_MasterDetail(_dgv, DGV_STATE);
+                else
+                    EpH_FilterConditionBuilder.ApplyAllFilters(_dgv, DGV_STATE);
             }
             catch { }
             finally

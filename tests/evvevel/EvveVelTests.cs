@@ -223,6 +223,52 @@ namespace Tests.evvevel
                 Assert.Equal(new[] { new DateTime(2026, 12, 24, 23, 0, 0), new DateTime(2026, 12, 24, 23, 59, 0) }, redovi());
             }
         }
+
+        [Fact]
+        public void NacinPretrageTekstaSeVracaUFormu()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("sifra");
+            podaci.Rows.Add("AB");
+            podaci.Rows.Add("BA");
+            DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+            using (Form ekran = new Form())
+            {
+                ekran.Controls.Add(dgv);
+                ekran.Show();
+                dgv.DataSource = podaci;
+                new EpH_DGV_Sort_Filter_Component { DGV = dgv };
+                int vraceno = -1;
+                // First: text "a", mode "Start with", apply; then reopened, the mode it shows.
+                foreach (bool prvi in new[] { true, false })
+                {
+                    Timer tajmer = new Timer { Interval = 50 };
+                    tajmer.Tick += (s, e) =>
+                    {
+                        Form forma = Application.OpenForms.OfType<EpH_DGV_Sort_Filter_Form>().FirstOrDefault();
+                        if (forma == null) return;
+                        tajmer.Stop();
+                        ComboBox nacin = (ComboBox)forma.Controls.Find("cboTipPretrageTextGlobalFilter", true)[0];
+                        if (prvi)
+                        {
+                            ((CheckBox)forma.Controls.Find("chkIsRange", true)[0]).Checked = true;
+                            forma.Controls.Find("tbGlobalTextFilter", true)[0].Text = "a";
+                            nacin.SelectedIndex = 0;
+                            ((Button)forma.Controls.Find("btnApply", true)[0]).PerformClick();
+                        }
+                        else
+                        {
+                            vraceno = nacin.SelectedIndex;
+                            forma.Close();
+                        }
+                    };
+                    tajmer.Start();
+                    typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                }
+                Assert.Equal(0, vraceno);
+            }
+        }
     }
 
     /// <summary>
