@@ -1787,7 +1787,7 @@ namespace evveVel
                     // kept, e.g. "25.12.2024" with "12" selected becomes "25.00.2024".
                     foreach (Match match in regex.Matches(editBox.SelectedText))
                     {
-                        int index = editBox.Text.IndexOf(match.Value, editBox.SelectionStart + match.Index);
+                        int index = selectionStart + match.Index;
                         editBox.Text = editBox.Text.Remove(index, 1);
                         editBox.Text = editBox.Text.Insert(index, "0");
                     }
@@ -2204,7 +2204,7 @@ namespace evveVel
                 {
                     // DateTime.DaysInMonth throws ArgumentOutOfRangeException when the month is
                     // outside 1–12 or the year is outside 1–9999, e.g. a year field of 0000.
-                    if (DateTime.DaysInMonth(year, month) < day)
+                    if (month >= 1 && month <= 12 && year >= 1 && DateTime.DaysInMonth(year, month) < day)
                     {
                         valid = false;
                     }
@@ -2450,7 +2450,7 @@ namespace evveVel
                 {
                     foreach (Match match in regex.Matches(editBox.SelectedText))
                     {
-                        int index = editBox.Text.IndexOf(match.Value, editBox.SelectionStart + match.Index);
+                        int index = selectionStart + match.Index;
                         editBox.Text = editBox.Text.Remove(index, 1);
                         editBox.Text = editBox.Text.Insert(index, "0");
                     }

@@ -588,6 +588,17 @@ namespace Tests.evvevel
             Application.DoEvents();
         }
 
+        /// <summary>A key down in an edit box, as Mono sends it.</summary>
+        private static void Tipka(TextBox polje, int kod)
+        {
+            typeof(TextBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(polje, new object[] { Message.Create(polje.Handle, 0x0100, (IntPtr)kod, IntPtr.Zero) });
+        }
+
+        private static TextBox Polje(Control kontrola)
+        {
+            return (TextBox)kontrola.GetType().GetField("editBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kontrola);
+        }
+
         [Fact]
         public void KorakDugmetomOstajePosleFokusa()
         {
@@ -665,6 +676,41 @@ namespace Tests.evvevel
                     Application.DoEvents();
 
                     Assert.Equal(new DateTime(2026, 12, 24), datum.DT);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void ObrisaniMesecIGodinaPrimajuCifruGodine()
+        {
+            System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
+            EpH_DateTimePicker vreme = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Time, Width = 120 };
+            EpH_DateTimePicker datum = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Date, DT = new DateTime(2026, 12, 12), Top = 30, Width = 120 };
+            try
+            {
+                using (Form forma = new Form())
+                {
+                    forma.Controls.AddRange(new Control[] { vreme, datum });
+                    forma.Show();
+                    vreme.Focus();
+                    Application.DoEvents();
+                    // Tab into the date, Delete on "12.2026", then 7 as the year's last digit.
+                    typeof(EpH_DateTimePicker).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vreme, new object[] { Keys.Tab });
+                    Application.DoEvents();
+                    TextBox polje = Polje(datum);
+                    polje.Select(3, 7);
+                    Tipka(polje, (int)Keys.Delete);
+                    Assert.Equal("12.00.0000", polje.Text);
+                    polje.Select(9, 0);
+                    Tipka(polje, '7');
+
+                    Assert.Equal("12.00.0007", polje.Text);
                 }
             }
             finally
