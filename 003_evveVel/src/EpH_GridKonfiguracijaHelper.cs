@@ -144,7 +144,7 @@ namespace evveVel
                     cbc.HeaderCell.ToolTipText = kp.KOMENTAR_KOLONE;
                     cbc.ReadOnly = kp.ReadOnly;
                     cbc.Visible = kp.Visible;
-                    cbc.Width = kp.SirinaKolona;
+                    cbc.Width = Math.Max(kp.SirinaKolona, cbc.MinimumWidth);
                     
                     if (kp.Bold)
                     {
@@ -184,7 +184,7 @@ namespace evveVel
                     tbc.HeaderCell.ToolTipText = kp.KOMENTAR_KOLONE;
                     tbc.ReadOnly = kp.ReadOnly;
                     tbc.Visible = kp.Visible;
-                    tbc.Width = kp.SirinaKolona;
+                    tbc.Width = Math.Max(kp.SirinaKolona, tbc.MinimumWidth);
                     
                     if (kp.Bold)
                     {
@@ -219,7 +219,7 @@ namespace evveVel
                         }
                     }
 
-                    tbc.MinimumWidth = kp.SirinaKolona;
+                    tbc.MinimumWidth = Math.Max(kp.SirinaKolona, tbc.MinimumWidth);
                     
                     if (fillColumnsList != null)
                     {
@@ -457,12 +457,10 @@ namespace evveVel
                     break;
 
                 case EpDataTypes.Decimal:
-                    // The format is built from the current culture's separators plus BROJ_DECIMALA
-                    // zeros. For example, group "," with decimal "." and 2 decimals gives
-                    // "#,##0.00".
-                    string fmt = "#" + EpAplUtilities.CULTURE.AspCurrentCulture.NumberFormat.NumberGroupSeparator +
-                                 "##0" + EpAplUtilities.CULTURE.AspCurrentCulture.NumberFormat.NumberDecimalSeparator +
-                                 new string('0', sp.BROJ_DECIMALA);
+                    // The format uses the invariant placeholders "," and "." plus BROJ_DECIMALA
+                    // zeros; the culture supplies the displayed separators. For example, 2 decimals
+                    // gives "#,##0.00".
+                    string fmt = "#,##0." + new string('0', sp.BROJ_DECIMALA);
                     cs.EpH_CellStyleNumeric(fmt);
                     cs.Tag = EpH_ExportToAnyTagState.Decimal;
                     break;

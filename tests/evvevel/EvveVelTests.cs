@@ -721,6 +721,30 @@ namespace Tests.evvevel
         }
 
         [Fact]
+        public void KonfiguracijaGridaFormatiraIznosUJezikuPrograma()
+        {
+            System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            global::EpControls.Util.Globalizacija.mePromeniKulturu("9242");
+            try
+            {
+                // A decimal column with two decimals and no width (no description row).
+                EpH_GridKonfiguracija konfiguracija = new EpH_GridKonfiguracija();
+                EpH_GridKonfiguracijaPodatak iznos = new EpH_GridKonfiguracijaPodatak { COLUMN_NAME = "iznos", BROJ_DECIMALA = 2 };
+                iznos.SetDataType((int)EpDataTypes.Decimal);
+                konfiguracija.PODACI_MS.Add(iznos);
+                DataGridView dgv = new DataGridView();
+                EpH_GridKonfiguracijaHelper.FormatirajGrid(konfiguracija, dgv, null, null, null);
+
+                Assert.Equal("1.234,50", 1234.5m.ToString(dgv.Columns[0].DefaultCellStyle.Format));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = kultura;
+            }
+        }
+
+        [Fact]
         public void TekstKoloneSeUpisujeURed()
         {
             DataTable podaci = new DataTable();
