@@ -213,11 +213,11 @@ namespace evveVel
             // One '0' is appended after the decimal separator per configured VP decimal, so a
             // setting of 3 adds "000". A price of exactly zero is shown as empty rather than
             // formatted.
-            string sFormaVPC = @"#" + EpAplUtilities.CULTURE.AspCurrentCulture.NumberFormat.NumberGroupSeparator + "##0" + EpAplUtilities.CULTURE.AspCurrentCulture.NumberFormat.NumberDecimalSeparator + new string('0', PoslednjaZakljucanaCena.BrojDecimalaVpCene);
+            string sFormaVPC = @"#,##0." + new string('0', PoslednjaZakljucanaCena.BrojDecimalaVpCene);
             tbCenovnikVp.Text = PoslednjaZakljucanaCena.VpCena == 0 ? "" : PoslednjaZakljucanaCena.VpCena.ToString(sFormaVPC);
             labCenovnikVp.Text = PoslednjaZakljucanaCena.NazivVpCene;
 
-            string sFormaMPC = @"#" + EpAplUtilities.CULTURE.AspCurrentCulture.NumberFormat.NumberGroupSeparator + "##0" + EpAplUtilities.CULTURE.AspCurrentCulture.NumberFormat.NumberDecimalSeparator + new string('0', PoslednjaZakljucanaCena.BrojDecimalaMpCene); ;
+            string sFormaMPC = @"#,##0." + new string('0', PoslednjaZakljucanaCena.BrojDecimalaMpCene); ;
             tbCenovnikMp.Text = PoslednjaZakljucanaCena.MpCena == 0 ? "" : PoslednjaZakljucanaCena.MpCena.ToString(sFormaMPC);
             labCenovnikMp.Text = PoslednjaZakljucanaCena.NazivMpCene;
 
@@ -511,7 +511,7 @@ namespace evveVel
             {
                 base.WndProc(ref m);
                 //  Put point in client coordinates. 
-                Point pos = this.PointToClient(new Point(m.LParam.ToInt32()));
+                Point pos = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
                 if (pos.X <= 10)
                 {
                     if (pos.Y <= 10)
