@@ -2808,7 +2808,7 @@ using Europos.Windows.Controls.HubieDialogs;
             {
                 return;
             }
-            drv.Row[KOL_VREDNOST] = novaVrednost;
+            drv.Row[KOL_VREDNOST] = xKALK_VrednostPreEdita;
             PripremiPrikazneKoloneZaRed(drv.Row);
             PreracunajIzVertikalnogReda(drv, novaVrednost);
         }
