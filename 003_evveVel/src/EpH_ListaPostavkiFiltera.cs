@@ -610,13 +610,13 @@ namespace evveVel
                 _isChanged = true;
             }
 
-            // If the removed preset was its context's default, the first remaining preset in that
-            // context takes over. In an empty context First throws; the exception is swallowed and
+            // If the removed preset was its context's default, the first remaining private preset in
+            // that context takes over. With none left First throws; the exception is swallowed and
             // the context is left with no default.
             try
             {
                 if (_isChanged && postojan)
-                    GetByContext(context).First().Default_FilterPostavka = true;//prva u nizu da se i logicki uzme ona koja jeste
+                    GetByContext(context).Where(p => p.IsPublic == 0).First().Default_FilterPostavka = true;//prva u nizu da se i logicki uzme ona koja jeste
             }
             catch { }
 
@@ -643,7 +643,7 @@ namespace evveVel
             try
             {
                 if (_isChanged && postojan)
-                    GetByContext(context).First().Default_FilterPostavka = true;//prva u nizu da se i logicki uzme ona koja jeste
+                    GetByContext(context).Where(p => p.IsPublic == 0).First().Default_FilterPostavka = true;//prva u nizu da se i logicki uzme ona koja jeste
             }
             catch { }
         }

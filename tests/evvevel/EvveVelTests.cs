@@ -86,6 +86,21 @@ namespace Tests.evvevel
             Assert.Equal(2, artikli.SELECTED_IDs_DT_0.Rows.Count);
             Assert.Equal(7L, artikli.SELECTED_IDs_DT_0.Rows[1]["t0_bigint_0"]);
         }
+
+        [Fact]
+        public void ObrisanaPodrazumevanaPrelaziNaPrivatnuAneNaJavnu()
+        {
+            EpH_PostavkaFiltera moja = new EpH_PostavkaFiltera { Naziv_FilterPostavka = "moja", ContextIndex = 1 };
+            EpH_PostavkaFiltera javna = new EpH_PostavkaFiltera { Naziv_FilterPostavka = "javna", ContextIndex = 1, IsPublic = 1 };
+            EpH_PostavkaFiltera druga = new EpH_PostavkaFiltera { Naziv_FilterPostavka = "druga", ContextIndex = 1 };
+            EpH_ListaPostavkiFiltera lista = new EpH_ListaPostavkiFiltera { moja, javna, druga };
+            Assert.True(moja.Default_FilterPostavka);
+
+            lista.Remove(moja);
+
+            Assert.False(javna.Default_FilterPostavka);
+            Assert.True(druga.Default_FilterPostavka);
+        }
     }
 
     /// <summary>
