@@ -784,8 +784,9 @@ namespace evveVel
             }
             catch
             {
+                throw;
             }
-            // After an exception, the partly filled clone is returned.
+            // After an exception, it reaches the caller and no partly filled clone is returned.
             return result;
         }
 

@@ -284,6 +284,40 @@ namespace Tests.evvevel
                 Assert.Equal(0, vraceno);
             }
         }
+
+        [Fact]
+        public void SortMasterDetailaSaObrisanimRedomOstavljaRedove()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("tip");
+            podaci.Columns.Add("id", typeof(long));
+            podaci.Columns.Add("naziv");
+            podaci.Rows.Add("1", 2L, "B");
+            podaci.Rows.Add("2", 2L, "B1");
+            podaci.Rows.Add("1", 1L, "A");
+            podaci.AcceptChanges();
+            podaci.Rows[1].Delete();
+            DataGridView dgv = new DataGridView { AllowUserToAddRows = false };
+            using (Form ekran = new Form())
+            {
+                ekran.Controls.Add(dgv);
+                ekran.Show();
+                dgv.DataSource = podaci;
+                // The sort reports the row it cannot read; the message is closed.
+                Timer tajmer = new Timer { Interval = 50 };
+                tajmer.Tick += (s, e) =>
+                {
+                    Form poruka = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "MessageBoxForm");
+                    if (poruka != null) poruka.Close();
+                };
+                tajmer.Start();
+                Type sorter = typeof(EpH_DGV_Sort_Filter_Component).Assembly.GetType("evveVel.EpH_MasterDetailGridSortHelper");
+                sorter.GetMethod("EpH_MasterDetailGridSortDataSource_SingleColumn").Invoke(Activator.CreateInstance(sorter, true), new object[] { dgv, "naziv", null, "id", "tip", null, true });
+                tajmer.Stop();
+
+                Assert.Equal(new object[] { "B", "A" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["naziv"].Value));
+            }
+        }
     }
 
     /// <summary>
