@@ -455,12 +455,20 @@ namespace evveVel
         }
 
         /// <summary>
-        /// After this, keys in the edit box and timer ticks no longer reach the handlers.
+        /// Until the handle is created again, keys in the edit box and timer ticks no longer reach
+        /// the handlers.
         /// </summary>
         protected override void OnHandleDestroyed(EventArgs e)
         {
             DetachEvents();
             base.OnHandleDestroyed(e);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            DetachEvents();
+            AttachEvents();
         }
 
         protected override void OnLoad(EventArgs e)
@@ -789,12 +797,12 @@ namespace evveVel
             // 1. Ako string je prazan/null-prazan
             if (string.IsNullOrEmpty(text))
             {
-                // Null is written to the field directly, so ValueChanged is not raised when an
-                // edit clears the value.
+                // Null is set through NumericValue, so ValueChanged is raised when an edit clears
+                // the value.
                 if (_AllowNullValue)
                 {
                     // Prazan string dozvoljen - postavi na null
-                    _NumericValue = null;
+                    NumericValue = null;
                 }
                 else
                 {
@@ -871,7 +879,7 @@ namespace evveVel
                 if (_AllowNullValue)
                 {
                     // Dozvoljen null - postavi na null
-                    _NumericValue = null;
+                    NumericValue = null;
                 }
                 else
                 {
@@ -1305,7 +1313,7 @@ namespace evveVel
                     // Kada se selektuje nekoliko cifara i pritisne delete, selektovane cifre se zamenjuju sa '0'
                     foreach (System.Text.RegularExpressions.Match match in rx.Matches(editBox.SelectedText))
                     {
-                        int index = editBox.Text.IndexOf(match.Value, editBox.SelectionStart + match.Index);
+                        int index = selStart + match.Index;
                         editBox.Text = editBox.Text.Remove(index, 1);
                         editBox.Text = editBox.Text.Insert(index, "0");
                     }
@@ -1381,9 +1389,10 @@ namespace evveVel
                         case Keys.X:
                             //Cut
                             editBox.Cut();
-                            // Cut copies the selection to the clipboard but then clears the whole
-                            // text, not only the selection.
-                            editBox.Text = "";
+                            // Cut copies the selection to the clipboard and removes only the
+                            // selection from the text.
+                            e.Handled = true;
+                            e.SuppressKeyPress = true;
                             return;
                         default:
                             // Other Ctrl combinations are not marked handled and go on to the text

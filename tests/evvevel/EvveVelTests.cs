@@ -675,6 +675,28 @@ namespace Tests.evvevel
         }
 
         [Fact]
+        public void DeleteICtrlXMenjajuSamoIzabraneCifre()
+        {
+            EpH_NumericUpDown iznos = new EpH_NumericUpDown { XEpDataType = EpDataTypes.CURRENCY, NumberOfDecimalPlaces = 2, MinValue = 0, MaxValue = 1000, NumericValue = 212.12m, Width = 120 };
+            using (Form forma = new Form())
+            {
+                forma.Controls.Add(iznos);
+                forma.Show();
+                iznos.Focus();
+                Application.DoEvents();
+                Klik(iznos, "textRect");
+                TextBox polje = Polje(iznos);
+                // Delete on the decimals zeroes them; Ctrl+X on "12" of the whole part cuts them.
+                polje.Select(4, 2);
+                Tipka(polje, (int)Keys.Delete);
+                polje.Select(1, 2);
+                typeof(EpH_NumericUpDown).GetMethod("EditBox_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(iznos, new object[] { polje, new KeyEventArgs(Keys.Control | Keys.X) });
+
+                Assert.Equal(2m.ToString("N2"), polje.Text);
+            }
+        }
+
+        [Fact]
         public void VremeUkucanoPosleTabaSeCuva()
         {
             EpH_DateTimePicker datum = new EpH_DateTimePicker { XPickerType = EpH_DateTimePickerType.Date, DT = DateTime.Today, Width = 120 };
