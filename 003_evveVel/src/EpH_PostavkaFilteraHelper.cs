@@ -2061,7 +2061,7 @@ namespace evveVel
                         dt = postavke.OfType<EpH_PostavkaFiltera>().Where(s => s.ID_User_FilterPostavka == AktivanKorisnik.ID).Select(s =>
                             BibliotekaKlasa.Class1.EpH_NewRow_Tabela5(((Int64)s.ID.AspToInt64()), ((Int64)s.ID_OwnerForm.AspToInt64()), ((Int64)s.ID_User_FilterPostavka.AspToInt64()), (s.Default_FilterPostavka == true ? 1 : 0), s.ContextIndex, s.IsPublic, s.ID_FilterPostavka.ToString(), s.Naziv_FilterPostavka.ToString(), s.EpH_GetXmlFromPostavka())).CopyToDataTable();
                     }
-                    catch { }
+                    catch (InvalidOperationException) when (!postavke.OfType<EpH_PostavkaFiltera>().Any(s => s.ID_User_FilterPostavka == AktivanKorisnik.ID)) { }
                 }
                 finally
                 {
@@ -2082,7 +2082,7 @@ namespace evveVel
                             dsi = epDataObjects.KreirajDatasetPodaci(
                                 "sp_InsUpdDelPostavkaFiltera", new object[,] { { "@Kor_id", AktivanKorisnik.ID }, { "@Form_id", CurrentFormPodaci.CurrentFormID }, { "@Podaci", dt } });
                         }
-                        catch { }
+                        catch { throw; }
                     }
                     finally
                     {
