@@ -127,21 +127,21 @@ namespace evveVel
         {
             get
             {
-                return Color.Red;
+                return base.ToolStripGradientBegin;
             }
         }
         public override Color ToolStripGradientMiddle
         {
             get
             {
-                return Color.Green;
+                return base.ToolStripGradientMiddle;
             }
         }
         public override Color ToolStripGradientEnd
         {
             get
             {
-                return Color.Yellow;
+                return base.ToolStripGradientEnd;
             }
         }
     }
