@@ -980,7 +980,7 @@ namespace evveVel
                 // The low word of LParam is screen X and the high word is screen Y. They are
                 // turned into client coordinates so the 10 px bands follow ClientSize. Example:
                 // with a width of 700, X = 695 counts as the right edge because 695 >= 690.
-                Point p = this.PointToClient(new Point(m.LParam.ToInt32()));
+                Point p = this.PointToClient(new Point(unchecked((int)m.LParam.ToInt64())));
                 if (p.X <= 10)
                 {
                     if (p.Y <= 10) m.Result = (IntPtr)(13);
