@@ -18,6 +18,11 @@ namespace Robno
         string StoredProcedureKatalog = "";
         CrystalDecisions.CrystalReports.Engine.ReportClass xReport = null;
 
+        private static string FormulaTekst(string tekst)
+        {
+            return tekst?.Replace("'", "''");
+        }
+
         public RptPregledObavezaAmbalazaHO()
         {
             InitializeComponent();
@@ -77,16 +82,16 @@ namespace Robno
                 xReport.SetDataSource(xDataSet);
 
                 // Caption
-                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + Setuj.pNazivAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + Setuj.pAdresaAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + Setuj.pMestoAktivnogPreduzeca + "'";
+                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(Setuj.pNazivAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(Setuj.pAdresaAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(Setuj.pMestoAktivnogPreduzeca) + "'";
                 xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + Setuj.pPoslovnaGodina + "'";
                 xReport.DataDefinition.FormulaFields["lex5"].Text = "'" + BazneFunkcije.bfRptCaption("7831", wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex6"].Text = "'" + BazneFunkcije.bfRptCaption("2655", wPrintSelection1.LanguageID) + " " + wPeriod.wEditBox1.Text + " - " + wPeriod.wEditBox2.Text + "'";
                 xReport.DataDefinition.FormulaFields["lex7"].Text = "'" + BazneFunkcije.bfRptCaption("142", wPrintSelection1.LanguageID) + ":'";
                 // The result has the form "[code] name". For example, code 15 with the name Alfa
                 // gives "[15] Alfa".
-                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsPartner.wEditBox1.Text + "] " + konsPartner.wEditBox2.Text + "'";
+                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsPartner.wEditBox1.Text + "] " + FormulaTekst(konsPartner.wEditBox2.Text) + "'";
                 xReport.DataDefinition.FormulaFields["lex9"].Text = "'" + BazneFunkcije.bfRptCaption("104", wPrintSelection1.LanguageID) + ":'";
 
                 string koja_cena = "";
@@ -100,7 +105,7 @@ namespace Robno
 
                 xReport.DataDefinition.FormulaFields["lex10"].Text = koja_cena;
                 xReport.DataDefinition.FormulaFields["lex11"].Text = "'" + BazneFunkcije.bfRptCaption("142", wPrintSelection1.LanguageID) + ":'";
-                xReport.DataDefinition.FormulaFields["lex12"].Text = "'[" + konsOrgJed.wEditBox1.Text + "] " + konsOrgJed.wEditBox2.Text + "'";
+                xReport.DataDefinition.FormulaFields["lex12"].Text = "'[" + konsOrgJed.wEditBox1.Text + "] " + FormulaTekst(konsOrgJed.wEditBox2.Text) + "'";
                 xReport.DataDefinition.FormulaFields["lex13"].Text = "'" + BazneFunkcije.bfRptCaption("2320", wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex14"].Text = "'" + BazneFunkcije.bfRptCaption("25", wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex15"].Text = "'" + BazneFunkcije.bfRptCaption("397", wPrintSelection1.LanguageID) + "'";
@@ -214,14 +219,14 @@ namespace Robno
                 }
                 
                 // Caption
-                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + Setuj.pNazivAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + Setuj.pAdresaAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + Setuj.pMestoAktivnogPreduzeca + "'";
+                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(Setuj.pNazivAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(Setuj.pAdresaAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(Setuj.pMestoAktivnogPreduzeca) + "'";
                 xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + Setuj.pPoslovnaGodina + "'";
                 xReport.DataDefinition.FormulaFields["lex5"].Text = "'" + BazneFunkcije.bfRptCaption("7831", wPrintSelection1.LanguageID) + " - HO'";
                 xReport.DataDefinition.FormulaFields["lex6"].Text = "'" + BazneFunkcije.bfRptCaption("2655", wPrintSelection1.LanguageID) + " " + wPeriod.wEditBox1.Text + " - " + wPeriod.wEditBox2.Text + "'";
                 xReport.DataDefinition.FormulaFields["lex7"].Text = "'" + BazneFunkcije.bfRptCaption("63", wPrintSelection1.LanguageID) + ":'";
-                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsPartner.wEditBox1.Text + "] " + konsPartner.wEditBox2.Text + "'";
+                xReport.DataDefinition.FormulaFields["lex8"].Text = "'[" + konsPartner.wEditBox1.Text + "] " + FormulaTekst(konsPartner.wEditBox2.Text) + "'";
                 xReport.DataDefinition.FormulaFields["lex9"].Text = "'" + BazneFunkcije.bfRptCaption("104", wPrintSelection1.LanguageID) + ":'";
 
                 string koja_cena = "";
