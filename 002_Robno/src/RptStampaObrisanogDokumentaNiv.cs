@@ -20,6 +20,11 @@ namespace Robno
         private string Operater;
         private DataTable tabelaStavke;
 
+        private static string FormulaTekst(string tekst)
+        {
+            return tekst?.Replace("'", "''");
+        }
+
         
         public RptStampaObrisanogDokumentaNiv()
         {
@@ -56,18 +61,17 @@ namespace Robno
             {
                 xReport = new Robno.RptForme.Reports.rStampaObrisanogDokumentaNiv();
                 // Formula texts are Crystal string literals built by wrapping values in single
-                // quotes; a value that itself holds a single quote breaks the formula and lands in
-                // the catch below.
+                // quotes; a single quote inside a name is doubled, as the literal needs.
                 xReport.SetDataSource(D1);
-                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + BazneKlase.Setuj.pNazivAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + BazneKlase.Setuj.pAdresaAktivnogPreduzeca + "'";
-                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + BazneKlase.Setuj.pMestoAktivnogPreduzeca + "'";
+                xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(BazneKlase.Setuj.pNazivAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(BazneKlase.Setuj.pAdresaAktivnogPreduzeca) + "'";
+                xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(BazneKlase.Setuj.pMestoAktivnogPreduzeca) + "'";
                 xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + BazneKlase.Setuj.pPoslovnaGodina + "'"; 
                 
                 // The title caption is upper-cased and framed by dashes, e.g. "---  TITLE  ---".
                 xReport.DataDefinition.FormulaFields["lex5"].Text = "'---  " + BazneKlase.BazneFunkcije.bfRptCaption("7449", this.wPrintSelection1.LanguageID).ToUpper() + "  ---'";
 
-                xReport.DataDefinition.FormulaFields["lex6"].Text = "'"+OrgJedinica+"'"; 
+                xReport.DataDefinition.FormulaFields["lex6"].Text = "'"+FormulaTekst(OrgJedinica)+"'"; 
 
                 xReport.DataDefinition.FormulaFields["lex7"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("2320", this.wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex8"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("61", this.wPrintSelection1.LanguageID) + "'";
@@ -78,12 +82,12 @@ namespace Robno
                 xReport.DataDefinition.FormulaFields["lex21"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("9580", this.wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex22"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("9286", this.wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex23"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("104", this.wPrintSelection1.LanguageID) + "'";
-                xReport.DataDefinition.FormulaFields["lex24"].Text = "'" + this.VrstaDok + "'"; 
+                xReport.DataDefinition.FormulaFields["lex24"].Text = "'" + FormulaTekst(this.VrstaDok) + "'"; 
                 // The "0" format writes the number with no group separators or decimals, e.g. 1234
                 // becomes "1234".
                 xReport.DataDefinition.FormulaFields["lex25"].Text = "'"+ this.BrojDok.ToString("0")+"'"; 
-                xReport.DataDefinition.FormulaFields["lex26"].Text = "'" + this.Operater+"'";
-                xReport.DataDefinition.FormulaFields["lex27"].Text = "'" + this.Analitika + "'";
+                xReport.DataDefinition.FormulaFields["lex26"].Text = "'" + FormulaTekst(this.Operater)+"'";
+                xReport.DataDefinition.FormulaFields["lex27"].Text = "'" + FormulaTekst(this.Analitika) + "'";
                 xReport.DataDefinition.FormulaFields["lex37"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("107", this.wPrintSelection1.LanguageID) + "'";
                 xReport.DataDefinition.FormulaFields["lex38"].Text = "'" + BazneKlase.Setuj.pSifraUsera.ToString() + "'";
                 xReport.DataDefinition.FormulaFields["lex39"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("105", this.wPrintSelection1.LanguageID) + "'";
