@@ -18,6 +18,11 @@ namespace Robno
         private string StatusKomisioniranja = "";
         System.Data.DataTable dtPodaci = new System.Data.DataTable();
 
+        private static string FormulaTekst(string tekst)
+        {
+            return tekst?.Replace("'", "''");
+        }
+
         public RptStampaIzvestaja_Komisioniranje()
         {
             InitializeComponent();
@@ -222,16 +227,16 @@ namespace Robno
 
 
                     xReport.SetDataSource(dtPodaci);
-                    xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + BazneKlase.Setuj.pNazivAktivnogPreduzeca + "'";
-                    xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + BazneKlase.Setuj.pAdresaAktivnogPreduzeca + "'";
-                    xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + BazneKlase.Setuj.pMestoAktivnogPreduzeca + "'";
+                    xReport.DataDefinition.FormulaFields["lex1"].Text = "'" + FormulaTekst(BazneKlase.Setuj.pNazivAktivnogPreduzeca) + "'";
+                    xReport.DataDefinition.FormulaFields["lex2"].Text = "'" + FormulaTekst(BazneKlase.Setuj.pAdresaAktivnogPreduzeca) + "'";
+                    xReport.DataDefinition.FormulaFields["lex3"].Text = "'" + FormulaTekst(BazneKlase.Setuj.pMestoAktivnogPreduzeca) + "'";
                     xReport.DataDefinition.FormulaFields["lex4"].Text = "'" + BazneKlase.Setuj.pPoslovnaGodina + "'";
 
                     xReport.DataDefinition.FormulaFields["lex5"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("7608", wPrintSelection1.LanguageID) + "'";
 
                     xReport.DataDefinition.FormulaFields["lex6"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("280", wPrintSelection1.LanguageID) + ": " + DatumOd.ToString("dd.MM.yyyy") + " - "+DatumDo.ToString("dd.MM.yyyy")+"'";
                     xReport.DataDefinition.FormulaFields["lex7"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("7381", wPrintSelection1.LanguageID) + ":'";
-                    xReport.DataDefinition.FormulaFields["lex8"].Text = "'" + OtpremnoMesto + "'";
+                    xReport.DataDefinition.FormulaFields["lex8"].Text = "'" + FormulaTekst(OtpremnoMesto) + "'";
                     xReport.DataDefinition.FormulaFields["lex9"].Text = "'" + BazneKlase.BazneFunkcije.bfRptCaption("7256", wPrintSelection1.LanguageID) + ":'";
                     xReport.DataDefinition.FormulaFields["lex10"].Text = "'" + StatusKomisioniranja + "'";
 
