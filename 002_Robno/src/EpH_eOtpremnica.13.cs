@@ -325,6 +325,10 @@ namespace Robno
                     SuppressCurrentCellChange = false;
                 }
             }
+            else
+            {
+                SuppressCurrentCellChange = false;
+            }
 
         }
 
