@@ -266,6 +266,10 @@ namespace Robno
                 }
 
             }
+            else
+            {
+                SuppressCurrentCellChange = false;
+            }
         }
 
 
