@@ -1,8 +1,0 @@
-using BazneKlase;
-
-namespace Robno
-{
-    public partial class Dok6_IzmenaKalkulacijaDokumenta : BaznaForma
-    {
-    }
-}
