@@ -13,7 +13,7 @@ namespace Robno
         #region BINDING SOURCES
 
         // Sources of the outgoing-note (IZO) and incoming (ULO, ULP) grids; the outgoing receipt
-        // ones (IZP) stand in .13.cs. PonistiSve_* replaces them with empty ones, the Fill_*
+        // ones (IZP) stand in Fill_IZP.cs. PonistiSve_* replaces them with empty ones, the Fill_*
         // methods with loaded ones.
         private BindingSource BS_DGV_IZO;
         private BindingSource BS_DGV_IZO_KONKRETAN;
