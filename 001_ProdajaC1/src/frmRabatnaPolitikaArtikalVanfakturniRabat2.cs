@@ -101,12 +101,9 @@ catch
 {
 	infoCulture = CultureInfo.GetCultureInfo("sr-Latn-CS");
 }
-CheckBox cbtn=btnNovi;
-			Button btnz1=btnIzmena;
-			Button btnz3=btnBrisanje;
 			// All four controls are shown here. Rpt_Load hides them, together with bulk entry and
 			// import, when right 445 is missing.
-			bool vrednost=label4.Visible=btnz3.Visible=btnz1.Visible=cbtn.Visible=true;
+			label4.Visible=btnBrisanje.Visible=btnIzmena.Visible=btnNovi.Visible=true;
 		}
 		protected override void OnClosed(EventArgs e)
 		{
@@ -976,11 +973,7 @@ CheckBox cbtn=btnNovi;
             AktivnostKontrolaAzuriranje(false);
 			if (!Pravo445)
 			{
-				CheckBox cbtn=btnNovi;
-								Button btnz1=btnIzmena;
-								Button btnz3=btnBrisanje;
-								Button btnx=button1;
-								bool vrednost=btnImportPodataka.Visible=btnx.Visible=btnz3.Visible=btnz1.Visible=cbtn.Visible=false;
+				btnImportPodataka.Visible=button1.Visible=btnBrisanje.Visible=btnIzmena.Visible=btnNovi.Visible=false;
 			}
             // Handlers that test jeLoad do nothing until this point.
             jeLoad = false;
@@ -2010,14 +2003,8 @@ CheckBox cbtn=btnNovi;
 				btnIzmena.Enabled = true;
 				btnNovi.Enabled = true;
 			}
-            Button btnz3 = btnBrisanje;
-            Button btnz1 = btnIzmena;
-            Button btnz4 = btnDodeljenaKlasaArtikla;
-			Button btnkj = btnIstorijaDodeljenihKlasa;
-			Button btnxn = button1;
-			// A chained assignment that enables or disables all six controls together. vrednost
-			// only receives the result.
-			bool vrednost = btnxn.Enabled = btnkj.Enabled = btnz4.Enabled = btnz1.Enabled = btnz3.Enabled = ((Control)btnBrisiListuOJ).Enabled = !jeAzuriranje;
+			// A chained assignment that enables or disables all six controls together.
+			button1.Enabled = btnIstorijaDodeljenihKlasa.Enabled = btnDodeljenaKlasaArtikla.Enabled = btnIzmena.Enabled = btnBrisanje.Enabled = btnBrisiListuOJ.Enabled = !jeAzuriranje;
 
 		}
 		private void dataGridView2_CurrentCellChanged_1(object sender, EventArgs e)
