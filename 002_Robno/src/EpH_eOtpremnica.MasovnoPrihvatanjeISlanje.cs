@@ -60,25 +60,25 @@ namespace Robno
           // The row is processed on a separate worker, but this handler waits in the loop below
           // until the worker finishes. Rows therefore run strictly one after another, and the
           // summary rows keep the same order as the marked rows.
-          using (System.ComponentModel.BackgroundWorker bwww = new System.ComponentModel.BackgroundWorker())
+          using (System.ComponentModel.BackgroundWorker bgw = new System.ComponentModel.BackgroundWorker())
           {
             // The row is read here on the calling thread, before the worker starts, so the lambda
             // captures one fixed row.
             DataRow row = oznaceni.Rows[(int)e.XCurrent];
-            bwww.DoWork += (sender2, e2) =>
+            bgw.DoWork += (sender2, e2) =>
             {//radnja u nitima
               UploadDocChangeRequest_Masovno(row, ref this.error);
             };
 
-            bwww.RunWorkerCompleted += (sender2, e2) =>
+            bgw.RunWorkerCompleted += (sender2, e2) =>
             {//nakon zavrsetka niti
             };
-            bwww.RunWorkerAsync();
+            bgw.RunWorkerAsync();
 
             // Application.DoEvents keeps the form painting and the wait indicator animating while
             // the handler waits. It also means other UI events can run during this wait, so
             // anything they change in oznaceni or DT_SUMMARY affects the rows still to come.
-            while (bwww.IsBusy)
+            while (bgw.IsBusy)
             {
               // this.error is shared by all rows and is filled through ref by the worker. Only an
               // error flagged IsCritical cancels the whole batch. Ordinary per-row errors only
@@ -91,7 +91,7 @@ namespace Robno
               }
               Application.DoEvents();
             }
-          }//using bwww
+          }//using bgw
         }
         catch { }
       }//1
@@ -100,22 +100,22 @@ namespace Robno
         //slanje podataka na seop
         try
         {
-          using (System.ComponentModel.BackgroundWorker bwww = new System.ComponentModel.BackgroundWorker())
+          using (System.ComponentModel.BackgroundWorker bgw = new System.ComponentModel.BackgroundWorker())
           {
             // Same pattern as job 1: a single row, waited on synchronously, with a critical error
             // cancelling the batch.
             DataRow row = oznaceni.Rows[(int)e.XCurrent];
-            bwww.DoWork += (sender2, e2) =>
+            bgw.DoWork += (sender2, e2) =>
             {//radnja u nitima
               SendEDI_Masovno(row, ref this.error);
             };
 
-            bwww.RunWorkerCompleted += (sender2, e2) =>
+            bgw.RunWorkerCompleted += (sender2, e2) =>
             {//nakon zavrsetka niti
             };
-            bwww.RunWorkerAsync();
+            bgw.RunWorkerAsync();
 
-            while (bwww.IsBusy)
+            while (bgw.IsBusy)
             {
               if (this.error.ErrorMessage != string.Empty && this.error.IsCritical)
               {
@@ -125,7 +125,7 @@ namespace Robno
               }
               Application.DoEvents();
             }
-          }//using bwww
+          }//using bgw
         }
         catch { }
       }//2
@@ -133,21 +133,21 @@ namespace Robno
       {
         try
         {
-          using (System.ComponentModel.BackgroundWorker bwww = new System.ComponentModel.BackgroundWorker())
+          using (System.ComponentModel.BackgroundWorker bgw = new System.ComponentModel.BackgroundWorker())
           {
             // Same pattern as jobs 1 and 2, for the physical receipt check.
             DataRow row = oznaceni.Rows[(int)e.XCurrent];
-            bwww.DoWork += (sender2, e2) =>
+            bgw.DoWork += (sender2, e2) =>
             {//radnja u nitima
               FizickiPrijem_Masovno(row, ref this.error);
             };
 
-            bwww.RunWorkerCompleted += (sender2, e2) =>
+            bgw.RunWorkerCompleted += (sender2, e2) =>
             {//nakon zavrsetka niti
             };
-            bwww.RunWorkerAsync();
+            bgw.RunWorkerAsync();
 
-            while (bwww.IsBusy)
+            while (bgw.IsBusy)
             {
               if (this.error.ErrorMessage != string.Empty && this.error.IsCritical)
               {
@@ -157,7 +157,7 @@ namespace Robno
               }
               Application.DoEvents();
             }
-          }//using bwww
+          }//using bgw
         }
         catch { }
       }//3

@@ -332,25 +332,25 @@ namespace Robno {
                 string ruler_Parametri = GetParametre(daLiKopija);
                 string ruler_Tabele = GetTabele();
 
-                using (Process qq = new Process()) {
-                    qq.StartInfo.UseShellExecute = false;
-                    qq.StartInfo.RedirectStandardOutput = true;
-                    qq.StartInfo.RedirectStandardError = true;
-                    qq.StartInfo.CreateNoWindow = true;
-                    qq.StartInfo.FileName = str_ExeFilePrinter;
+                using (Process proces = new Process()) {
+                    proces.StartInfo.UseShellExecute = false;
+                    proces.StartInfo.RedirectStandardOutput = true;
+                    proces.StartInfo.RedirectStandardError = true;
+                    proces.StartInfo.CreateNoWindow = true;
+                    proces.StartInfo.FileName = str_ExeFilePrinter;
                     // Arguments are '#'-separated segments of the form "key~^value". Segment 1
                     // joins server, user and password with '^'. Example:
                     // "1~^srv^u^p#2~^12#3~^1#4~^7#5~^900#6~^RegionV3_Marticni#7~^0#8~^0#9~^0#0~^sp_...#a~^HUBIE#b~^...#c~^...#d~^1".
-                    qq.StartInfo.Arguments =
+                    proces.StartInfo.Arguments =
                             "1~^" + ruler_ipAdresaServera + "^" + dodata31Username31 + "^" + dodata31Password31 + "#2~^" + ruler_PreduzeceID + "#3~^" + ruler_JezikID + "#4~^" + ruler_KorID + "#5~^" + _IdNaloga.ToString() + "#6~^"
                             + ruler_KonfigMasine + "#7~^0#8~^" + parametarStaticneStavkeKonfiguracija_5078.ToString() + "#9~^0#0~^" + ruler_SPza_IDU_Masinu + "#a~^" + ruler_Baza + "#b~^" + ruler_Parametri + "#c~^"
                             + ruler_Tabele + "#d~^" + (GledamBazuZaModele ? "1" : "0");
 
-                    qq.Start();
+                    proces.Start();
 
                     // ReadToEnd returns only when the printer program closes its output, so the
                     // dialog waits here until that program finishes.
-                    string output = qq.StandardOutput.ReadToEnd();
+                    string output = proces.StandardOutput.ReadToEnd();
                 }
             }
             catch {

@@ -542,7 +542,7 @@ namespace Robno
 								        // Parameters[0] is the return value that DeriveParameters
 								        // places first. A null scalar throws on ToString and ends
 								        // in the catch below, which also rolls back.
-								        string xrms = cmdCommand_Stavke.ExecuteScalar().ToString();
+								        string porukaUpisa = cmdCommand_Stavke.ExecuteScalar().ToString();
 								        int Rezultat = 0;
 								        try
 								        {
@@ -554,7 +554,7 @@ namespace Robno
 									        Rezultat = 0;
 								        }
 
-								        if (xrms.Trim().Length > 0)
+								        if (porukaUpisa.Trim().Length > 0)
 								        {
 									        if (Rezultat != 303 && Rezultat != 3 && Rezultat != 4)
 									        {
@@ -571,7 +571,7 @@ namespace Robno
 									        {
 										        try
 										        {
-											        red["ERROR_ON_INSERT"] = xrms;
+											        red["ERROR_ON_INSERT"] = porukaUpisa;
 										        }
 										        catch
 										        { }
@@ -591,16 +591,16 @@ namespace Robno
 							        {
 								        // Reasons are checked in order, so an unknown article is
 								        // reported before a quantity problem.
-								        string xxrrrt = "";
-								        if (meConvert2Int32(red["Fk_artikal"].ToString()) <= 0) xxrrrt = "NEPOZNATI ARTIKAL";
-								        else if (meConvert2Decimal(red["kolicinaPrimljeno"].ToString()) <= 0) xxrrrt = "PRIMLJENA KOLIÈINA MANJA/JEDNAKA NULI";
+								        string razlogGreske = "";
+								        if (meConvert2Int32(red["Fk_artikal"].ToString()) <= 0) razlogGreske = "NEPOZNATI ARTIKAL";
+								        else if (meConvert2Decimal(red["kolicinaPrimljeno"].ToString()) <= 0) razlogGreske = "PRIMLJENA KOLIÈINA MANJA/JEDNAKA NULI";
 								        else if (ID_DOKUMENT_TREBOVANJE > 0 &&
 								                 meConvert2Decimal(red["kolicinaTrebovanje"].ToString()) == 0)
-									        xxrrrt = "TREBOVANA KOLIÈINA JEDNAKA NULI";
+									        razlogGreske = "TREBOVANA KOLIÈINA JEDNAKA NULI";
 
 								        try
 								        {
-									        red["ERROR_ON_INSERT"] = xxrrrt;
+									        red["ERROR_ON_INSERT"] = razlogGreske;
 								        }
 								        catch
 								        { }
@@ -701,7 +701,7 @@ namespace Robno
 				        {
 					        con.Dispose();
 				        }
-				        string xrrrr = string.Empty;
+				        string spisakGresaka = string.Empty;
 				        try
 				        {
 					        // If a row lacks EAN or Naziv_Artikal, the whole list is dropped and
@@ -711,19 +711,19 @@ namespace Robno
 
 						        if (!string.IsNullOrEmpty(red["ERROR_ON_INSERT"].ToString()))
 						        {
-							        xrrrr += string.Format("Bar kod: {0} ==> poruka: {1}\nArtikal: {2}\n{3}\n", red["EAN"].ToString(), red["ERROR_ON_INSERT"].ToString(), red["Naziv_Artikal"].ToString(), new string('=', 30));
+							        spisakGresaka += string.Format("Bar kod: {0} ==> poruka: {1}\nArtikal: {2}\n{3}\n", red["EAN"].ToString(), red["ERROR_ON_INSERT"].ToString(), red["Naziv_Artikal"].ToString(), new string('=', 30));
 						        }
 					        }
 				        }
 				        catch
 				        {
-					        xrrrr = string.Empty;
+					        spisakGresaka = string.Empty;
 				        }
-				        if (xrrrr.Length > 0)
+				        if (spisakGresaka.Length > 0)
 				        {
 					        // The title tells a receipt with skipped lines apart from a receipt
 					        // that was never created.
-					        frmMessageFormInfo frmErr = new frmMessageFormInfo(xrrrr, ((!PrekiniAkoNijeSveProslo) || IDENT_SLOG_Z != -1 ? "Pregled spornih artikala koji nisu završili na prijemu" : "Neuspelo kreiranje prijema"));
+					        frmMessageFormInfo frmErr = new frmMessageFormInfo(spisakGresaka, ((!PrekiniAkoNijeSveProslo) || IDENT_SLOG_Z != -1 ? "Pregled spornih artikala koji nisu završili na prijemu" : "Neuspelo kreiranje prijema"));
 					        try
 					        {
 						        frmErr.ShowDialog(this);

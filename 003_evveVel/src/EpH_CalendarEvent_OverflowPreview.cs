@@ -370,8 +370,8 @@ namespace evveVel
                     // The full-text tooltip form opens only when the text is wider than its
                     // column. Shorter text is already fully visible.
                     if (TextRenderer.MeasureText(curCell.Value.ToString(), curCell.Style.Font).Width > curCell.OwningColumn.Width)
-                        using (EpH_DataGridViewToolTipForm xx = new EpH_DataGridViewToolTipForm(curCell))
-                            xx.ShowDialog(this);
+                        using (EpH_DataGridViewToolTipForm forma = new EpH_DataGridViewToolTipForm(curCell))
+                            forma.ShowDialog(this);
                 }
             }
         }
