@@ -493,7 +493,7 @@ namespace Robno
         {
             // A PDF needs at least one row; otherwise message 5058 is shown.
             if (DGV_IZO.RowCount > 0)
-                GetPDF_EF((EpH_TipDokumenta_SEOP)1);
+                GetPDF_EF(EpH_TipDokumenta_SEOP.IZLAZNA_OTPREMNICA);
             else PorukaDlg.PrikaziGresku(GetTekstPoruke(5058)); //Nema stavki kojoj bi pripadao PDF fajl
         }
         #region Mater Detalj
