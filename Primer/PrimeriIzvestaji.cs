@@ -7,7 +7,7 @@ using Robno;
 
 namespace Primer
 {
-    /// <summary>The callers' part for the reports of 002_Robno that a document's screen opens with its data.</summary>
+    /// <summary>The callers' part for the reports of Robno that a document's screen opens with its data.</summary>
     public static class PrimeriIzvestaji
     {
         // The FIFO card of an incoming item: its description and the rows of its use, computed by the caller.
