@@ -252,11 +252,14 @@ namespace Robno
                                 finally
                                 {
                                     molimSacekajte1.Visible = false;
-                                    // The confirmation appears whenever the dialog was not
-                                    // cancelled, even if an export failed above.
+                                    // When the dialog was not cancelled, a failed export is shown
+                                    // in place of the confirmation.
                                     if (result != DialogResult.Cancel)
                                     {
-                                        Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziPorukuOK(BazneKlase.BazneFunkcije.bfMojCaption("18084"));
+                                        if (ex != null)
+                                            Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziGresku(ex.Message);
+                                        else
+                                            Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziPorukuOK(BazneKlase.BazneFunkcije.bfMojCaption("18084"));
                                     }
                                 }
                             }
@@ -305,13 +308,14 @@ namespace Robno
                             ex = individualEx;
                         }
 
-                        // Outlook receives whatever was exported before any failure. The files are
-                        // deleted only after this call returns.
+                        // A failure is shown first; Outlook then receives whatever was exported
+                        // before it. The files are deleted only after this call returns.
+                        if (ex != null)
+                            Europos.Windows.Controls.HubieDialogs.PorukaDlg.PrikaziGresku(ex.Message);
                         RControls.UI.Stampa.CreateAttachedMail.RaiseOutlook(lstPdfFile);
                         molimSacekajte1.Visible = false;
-                        // This loop assumes exactly one file per document in drDokumenti, indexed
-                        // the same way as lstPdfFile.
-                        for (int i = 0; i < this.drDokumenti.Count; i++)
+                        // Only the files that were exported are deleted.
+                        for (int i = 0; i < lstPdfFile.Count; i++)
                         {  //Brisanje datoteka nakon emaiala
                             File.Delete(lstPdfFile[i]);
                         }

@@ -168,6 +168,57 @@ namespace Tests.RobnoEkrani
         }
 
         [Fact]
+        public void StampaOpsegaUFajlovePrikazujeNeuspeliIzvoz()
+        {
+            // tests/Baza: the range of document 5012 (kind 6, print model PrijemnicaTest) holds that
+            // document. "No" saves each document as its own PDF; a folder named as its file (Opseg_1.pdf)
+            // makes the export fail, and the failure is shown instead of the confirmation (18084).
+            Setuj.pConnectionString = Setuj.epConn.ConnectionString;
+            string rpt = System.IO.Path.Combine(Application.StartupPath, "ExternalReports", "PrijemnicaTest.rpt");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(rpt));
+            System.IO.File.WriteAllText(rpt, string.Empty);
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, "Opseg_1.pdf"));
+            System.Collections.Generic.List<string> poruke = new System.Collections.Generic.List<string>();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form dijalog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dijalog == null) return;
+                if (dijalog.GetType().Name == "MessageBoxForm")
+                {
+                    poruke.Add((string)dijalog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dijalog));
+                    dijalog.Close();
+                }
+                else if (Sve(dijalog).OfType<Button>().Any(b => b.Text == "12883"))
+                    Sve(dijalog).OfType<Button>().First(b => b.Text == "12883").PerformClick();
+                else
+                {
+                    Sve(dijalog).Last(c => c.GetType() == typeof(ComboBox)).Text = System.IO.Path.Combine(folder, "Opseg.pdf");
+                    Sve(dijalog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                }
+            };
+            try
+            {
+                using (RptStampaDokumenata forma = new RptStampaDokumenata("", 6, 139, 5012L, 120, "15.03.2026"))
+                {
+                    forma.Show();
+                    t.Start();
+                    Kontrola<Button>(forma, "buttonMail").PerformClick();
+                    t.Stop();
+                    forma.Close();
+                }
+            }
+            finally
+            {
+                t.Stop();
+                System.IO.Directory.Delete(folder, true);
+            }
+
+            Assert.Contains("Opseg_1.pdf", Assert.Single(poruke));
+        }
+
+        [Fact]
         public void RabatnaPolitikaSeOtvaraBezVrstaRabata()
         {
             using (ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2 forma = new ProdajaC1.frmRabatnaPolitikaArtikalVanfakturniRabat2())
