@@ -57,12 +57,13 @@ namespace evveVel
          EpDGV_TextBoxGlobalColumn _column = (EpDGV_TextBoxGlobalColumn)base.Clone();
 
          #region numeric 
-         // Assigning through the property also runs SetFormatedValue on the clone.
+         // Assigning through the property also runs SetFormatedValue on the clone, so the
+         // decimal places it formats with are copied first.
+         _column.NumberOfDecimalPlaces = this.NumberOfDecimalPlaces;
          _column.XEpDataTypes = this.XEpDataTypes;
          _column.AllowNegativeValue = this.AllowNegativeValue;
          _column.AllowZeroValue = this.AllowZeroValue;
          _column.NumberOfDigits = this.NumberOfDigits;
-         _column.NumberOfDecimalPlaces = this.NumberOfDecimalPlaces;
          _column.MinValue = this.MinValue;
          _column.MaxValue = this.MaxValue;
          #endregion
