@@ -2168,7 +2168,7 @@ namespace Robno
 
             // The same flag hides the filter and button controls in delete mode and brings them
             // back afterwards. btnNovi, btnBrisanje and btnExcel become visible again even if the
-            // Load rights check hid them.
+            // Load rights check hid them; btnNovi is hidden again below without the configuration.
             btnRefresh.Visible =
                btnNovi.Visible =
                btnBrisanje.Visible =
@@ -2188,6 +2188,8 @@ namespace Robno
             panelBrisanje.Visible =
                btnBrisanjePotvrdi.Visible =
                btnBrisanjeOdustani.Visible = xFlag_da_li_brisanje;
+            if (!xFlag_da_li_brisanje && !new PlanPopisaInterniPrebacajOrgJedinicaFactory().DaLiKontrolaKonfiguracija())
+                btnNovi.Visible = false;
 
 
             if (xFlag_da_li_brisanje)

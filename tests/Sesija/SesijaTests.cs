@@ -95,5 +95,28 @@ namespace Tests.Sesija
                 forma.Close();
             }
         }
+
+        /// <summary>
+        /// The start's data name no planned-count document types (item 6348), so new entry stays
+        /// hidden for the user with right 377, also after he enters and leaves delete mode.
+        /// </summary>
+        [Fact]
+        public void PlanPopisaBezKonfiguracijeNoviOstajeSkrivenPosleBrisanja()
+        {
+            PostaviSesijuStarta("1", "true");
+
+            using (FrmOrgJedinicaPlanPopisa forma = new FrmOrgJedinicaPlanPopisa())
+            {
+                forma.Show();
+                ((Button)forma.Controls.Find("btnRefresh", true).First()).PerformClick();
+                ((Button)forma.Controls.Find("btnBrisanje", true).First()).PerformClick();
+                Assert.True(forma.Controls.Find("btnBrisanjeOdustani", true).First().Visible);
+                ((Button)forma.Controls.Find("btnBrisanjeOdustani", true).First()).PerformClick();
+
+                Assert.True(forma.Controls.Find("btnBrisanje", true).First().Visible);
+                Assert.False(forma.Controls.Find("btnNovi", true).First().Visible);
+                forma.Close();
+            }
+        }
     }
 }
