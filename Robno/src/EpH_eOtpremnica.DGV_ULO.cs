@@ -178,8 +178,8 @@ namespace Robno
         }
         private void DGV_ULO_KON_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // e.RowIndex is used without a check, so a header-cell formatting call with index -1
-            // would throw.
+            // Header cells (index -1) have no row to look up.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             if (DGV_ULO_KON.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.Name == kULO_KMD_NazivZaglavljaPodatka.Name)
             {
                 try
