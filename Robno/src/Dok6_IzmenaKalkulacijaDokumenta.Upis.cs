@@ -138,16 +138,17 @@ namespace Robno
             {
                 // Both sides are rounded to 5 decimals with AwayFromZero before comparing, so
                 // 1.000004 and 1.000000 count as equal while 1.000005 and 1.000000 count as
-                // different. Only 216, 2404, 2407, 218 and 409 are compared, yet the saved row
-                // also carries 2405, 2406, 2408 and 2409. CopyToDataTable throws
-                // InvalidOperationException when no row differs, so callers should first check
-                // DaliImaPromena.
+                // different. Only 216, 2404, 2407, 218 and 409 are compared, and 217 for N1 as
+                // DaliImaPromena does, yet the saved row also carries 2405, 2406, 2408 and 2409.
+                // CopyToDataTable throws InvalidOperationException when no row differs, so
+                // callers should first check DaliImaPromena.
                 NovaTabela = TablicaKlon.Rows.OfType<DataRow>().Where
                     (p => Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["Cena_216"]), 5, MidpointRounding.AwayFromZero) != Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["CenaDokument_216"]), 5, MidpointRounding.AwayFromZero)
                          || Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["Cena_2404"]), 5, MidpointRounding.AwayFromZero) != Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["CenaDokument_2404"]), 5, MidpointRounding.AwayFromZero)
                          || Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["Cena_2407"]), 5, MidpointRounding.AwayFromZero) != Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["CenaDokument_2407"]), 5, MidpointRounding.AwayFromZero)
                          || Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["Cena_218"]), 5, MidpointRounding.AwayFromZero) != Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["CenaDokument_218"]), 5, MidpointRounding.AwayFromZero)
-                         || Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["Cena_409"]), 5, MidpointRounding.AwayFromZero) != Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["CenaDokument_409"]), 5, MidpointRounding.AwayFromZero)).OrderBy(t=>t["Rb"]).Select(s => BibliotekaKlasa.Class1.EpH_NewRow_Tabela1(new 
+                         || Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["Cena_409"]), 5, MidpointRounding.AwayFromZero) != Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["CenaDokument_409"]), 5, MidpointRounding.AwayFromZero)
+                         || (Model == "N1" && Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["Cena_217"]), 5, MidpointRounding.AwayFromZero) != Math.Round(BibliotekaKlasa.AspExt.AspToDecimal(p["CenaDokument_217"]), 5, MidpointRounding.AwayFromZero))).OrderBy(t=>t["Rb"]).Select(s => BibliotekaKlasa.Class1.EpH_NewRow_Tabela1(new 
 				{
 					Rb = BibliotekaKlasa.AspExt.AspToInt32(s["Rb"]),
 					Fk_ZSD = BibliotekaKlasa.AspExt.AspToInt64(s["Fk_ZSD"]),
@@ -232,8 +233,8 @@ namespace Robno
             else if (this.Model == "N1")
             {
                 // N1 compares 217 where the N2 models compare 2404 and 2407.
-                // GetPodaciZaUpisTabela1 handles every "N" model with the N2 column set, so the
-                // two methods differ here.
+                // GetPodaciZaUpisTabela1 handles every "N" model with the N2 column set and 217
+                // for N1, so a row changed here is always in the saved table.
                 if (!Rezultat) try { Rezultat = this.Podaci.Rows.Cast<System.Data.DataRow>().Where(r => (Math.Round(this.meConvert2Decimal(r["Cena_216"].ToString()), 5, MidpointRounding.AwayFromZero) != Math.Round(this.meConvert2Decimal(r["CenaDokument_216"].ToString()), 5, MidpointRounding.AwayFromZero))).Count() > 0; } catch { }
                 if (!Rezultat) try { Rezultat = this.Podaci.Rows.Cast<System.Data.DataRow>().Where(r => (Math.Round(this.meConvert2Decimal(r["Cena_217"].ToString()), 5, MidpointRounding.AwayFromZero) != Math.Round(this.meConvert2Decimal(r["CenaDokument_217"].ToString()), 5, MidpointRounding.AwayFromZero))).Count() > 0; } catch { }
                 if (!Rezultat) try { Rezultat = this.Podaci.Rows.Cast<System.Data.DataRow>().Where(r => (Math.Round(this.meConvert2Decimal(r["Cena_218"].ToString()), 5, MidpointRounding.AwayFromZero) != Math.Round(this.meConvert2Decimal(r["CenaDokument_218"].ToString()), 5, MidpointRounding.AwayFromZero))).Count() > 0; } catch { }

@@ -300,7 +300,7 @@ namespace Tests.RobnoEkrani
             podaci.Columns.Add("Rb", typeof(int));
             podaci.Columns.Add("ZSDID", typeof(long));
             podaci.Columns.Add("Fk_ZSD", typeof(long));
-            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_217 Cena_220 Cena_275 Cena_410 Cena_411 "
+            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_217 CenaDokument_217 Cena_220 Cena_275 Cena_410 Cena_411 "
                 + "Cena_2404 CenaDokument_2404 Cena_2405 Cena_2406 Cena_2407 CenaDokument_2407 Cena_2408 Cena_2409 Cena_ProdajnaBezPDV Cena_IRUC Cena_PRUC "
                 + "Vrednost_218 Vrednost_275 Vrednost_410 Vrednost_411").Split(' '))
             {
@@ -321,6 +321,39 @@ namespace Tests.RobnoEkrani
 
                 // The invoice price 120 leaves a purchase price of 120 (no producer share): 10 x 120 + 5 x 40.
                 Assert.Equal(1400m.ToString("N2"), Kontrola<Label>(forma, "ed218").Text);
+                Kontrola<Button>(forma, "butSacuvaj").PerformClick();
+                Assert.True(forma.zDaliPromena);
+            }
+        }
+
+        [Fact]
+        public void IzmenaKalkulacijeUpisujeIzmenjenoUcesceProizvodjaca()
+        {
+            DataTable podaci = new DataTable();
+            podaci.Columns.Add("Rb", typeof(int));
+            podaci.Columns.Add("ZSDID", typeof(long));
+            podaci.Columns.Add("Fk_ZSD", typeof(long));
+            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_217 CenaDokument_217 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_220 Cena_275 "
+                + "Cena_410 Cena_411 Cena_2404 CenaDokument_2404 Cena_2405 Cena_2406 Cena_2407 CenaDokument_2407 Cena_2408 Cena_2409 Cena_ProdajnaBezPDV Cena_IRUC Cena_PRUC "
+                + "Vrednost_218 Vrednost_275 Vrednost_410 Vrednost_411").Split(' '))
+            {
+                podaci.Columns.Add(kolona, typeof(decimal));
+            }
+            // An item of 0,01 with a producer share of 10 %: purchase price 0,009.
+            podaci.Rows.Add(1, 11L, 11L, 100m, 0.01m, 0.01m, 10m, 10m, 0.009m, 0.009m, 20m, 20m);
+
+            using (Dok6_IzmenaKalkulacijaDokumenta forma = new Dok6_IzmenaKalkulacijaDokumenta(null, podaci, new DataTable(), new BibliotekaKlasa.EpDok6_VSL { KlasaDokumentaProdaje = "m0" }, null, "n1"))
+            {
+                forma.Show();
+                DataGridView stavke = Kontrola<DataGridView>(forma, "gridNormativi");
+                stavke.CurrentCell = stavke.Rows[0].Cells["kCena_217"];
+                stavke.BeginEdit(true);
+                stavke.EditingControl.Text = 10.04m.ToString();
+                stavke.EndEdit();
+                Application.DoEvents();
+
+                // The share 10,04 % leaves the purchase price at 0,009 to five decimals; the share alone changed.
+                Assert.Equal(10.04m, podaci.Rows[0]["Cena_217"]);
                 Kontrola<Button>(forma, "butSacuvaj").PerformClick();
                 Assert.True(forma.zDaliPromena);
             }
