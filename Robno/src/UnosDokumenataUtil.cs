@@ -346,10 +346,10 @@ namespace Robno
                         this.DatumDostavnice_Prompt = dr["DatumDostavnice_Prompt"].AspToInt32();
                         this.NalogProizvodnja_Prompt = dr["NalogProizvodnja_Prompt"].AspToInt32();
                         this.NalogServis_Prompt = dr["NalogServis_Prompt"].AspToInt32();
-                        // Convert.ToChar fails on DBNull or on a string that is not exactly one
-                        // character. Every field after this one then stays at its default.
-                        this.ZnakPromene1 = Convert.ToChar(dr["ZnakPromene1"]);
-                        this.SmerPromene1 = Convert.ToChar(dr["SmerPromene1"]);
+                        // A null sign reads as ' '. Convert.ToChar fails on a string that is not
+                        // exactly one character; every field after this one then stays at its default.
+                        this.ZnakPromene1 = Convert.ToChar(dr["ZnakPromene1"].EpH_ConvertDBNull<string>(" "));
+                        this.SmerPromene1 = Convert.ToChar(dr["SmerPromene1"].EpH_ConvertDBNull<string>(" "));
                         this.fk_VrstaNaloga = dr["fk_VrstaNaloga"].AspToInt32();
                         this.unosi_komentar = dr["unosi_komentar"].AspToBoolean();
                         this.DatumValute_Prompt = dr["DatumValute_Prompt"].AspToInt32();
@@ -1813,10 +1813,10 @@ namespace Robno
                         this.DatumDostavnice_Prompt = dr["DatumDostavnice_Prompt"].AspToInt32();
                         this.NalogProizvodnja_Prompt = dr["NalogProizvodnja_Prompt"].AspToInt32();
                         this.NalogServis_Prompt = dr["NalogServis_Prompt"].AspToInt32();
-                        // This is the same rule as in CurrentVSL: a DBNull or a multi-character
-                        // sign stops the fill at this point.
-                        this.ZnakPromene1 = Convert.ToChar(dr["ZnakPromene1"]);
-                        this.SmerPromene1 = Convert.ToChar(dr["SmerPromene1"]);
+                        // This is the same rule as in CurrentVSL: a null sign reads as ' ', a
+                        // multi-character sign stops the fill at this point.
+                        this.ZnakPromene1 = Convert.ToChar(dr["ZnakPromene1"].EpH_ConvertDBNull<string>(" "));
+                        this.SmerPromene1 = Convert.ToChar(dr["SmerPromene1"].EpH_ConvertDBNull<string>(" "));
                         this.fk_VrstaNaloga = dr["fk_VrstaNaloga"].AspToInt32();
                         this.unosi_komentar = dr["unosi_komentar"].AspToBoolean();
                         this.DatumValute_Prompt = dr["DatumValute_Prompt"].AspToInt32();

@@ -293,6 +293,34 @@ namespace Tests.RobnoEkrani
             }
         }
 
+        /// <summary>
+        /// A document kind whose sign of change is null in the database still reads the settings after it.
+        /// </summary>
+        [Fact]
+        public void VrstaDokumentaBezZnakaPromeneCitaOstalaPodesavanja()
+        {
+            // A row of every column the kind reads, null but for two of its stock settings.
+            DataRow Red(object vrsta)
+            {
+                DataTable tabela = new DataTable();
+                foreach (System.Reflection.PropertyInfo kolona in vrsta.GetType().GetProperties())
+                {
+                    tabela.Columns.Add(kolona.Name);
+                }
+                DataRow red = tabela.Rows.Add();
+                red["DaLiUticeNaLager"] = "1";
+                red["DaLiKontrolaZaliha"] = "1";
+                return red;
+            }
+            UnosDokumenataUtil.CurrentVSL tekuca = new UnosDokumenataUtil.CurrentVSL();
+            tekuca.SetCurrentVSL(Red(tekuca));
+            UnosDokumenataUtil.KonkretnaStavkaVSL izListe = new UnosDokumenataUtil.KonkretnaStavkaVSL();
+            izListe.SetCustomPodatak(Red(izListe));
+
+            Assert.True(tekuca.DaLiUticeNaLager && tekuca.DaLiKontrolaZaliha);
+            Assert.True(izListe.DaLiUticeNaLager && izListe.DaLiKontrolaZaliha);
+        }
+
         [Fact]
         public void IzmenaKalkulacijePreracunavaIzmenjenuCenuIUpisuje()
         {
