@@ -44,14 +44,14 @@ namespace Primer
             podaci.Columns.Add("Fk_ZSD", typeof(long));
             podaci.Columns.Add("Sifra_Prikaz", typeof(string));
             podaci.Columns.Add("Naziv", typeof(string));
-            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_217 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_410 Cena_411 Cena_ProdajnaBezPDV "
+            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_217 CenaDokument_217 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_410 Cena_411 Cena_ProdajnaBezPDV "
                 + "Cena_IRUC Cena_PRUC Cena_220 Cena_275 Cena_2404 CenaDokument_2404 Cena_2405 Cena_2406 Cena_2407 CenaDokument_2407 Cena_2408 Cena_2409 "
                 + "Vrednost_218 Vrednost_275 Vrednost_410 Vrednost_411").Split(' '))
             {
                 podaci.Columns.Add(kolona, typeof(decimal));
             }
-            podaci.Rows.Add(1, 11L, 11L, "1001", "Artikal A", 10m, 100m, 100m, 0m, 100m, 100m, 20m, 20m, 20m, 120m, 150m, 50m, 50m);
-            podaci.Rows.Add(2, 12L, 12L, "1002", "Artikal B", 5m, 40m, 40m, 0m, 40m, 40m, 10m, 10m, 4m, 44m, 50m, 10m, 25m);
+            podaci.Rows.Add(1, 11L, 11L, "1001", "Artikal A", 10m, 100m, 100m, 0m, 0m, 100m, 100m, 20m, 20m, 20m, 120m, 150m, 50m, 50m);
+            podaci.Rows.Add(2, 12L, 12L, "1002", "Artikal B", 5m, 40m, 40m, 0m, 0m, 40m, 40m, 10m, 10m, 4m, 44m, 50m, 10m, 25m);
             DataTable konfiguracije = new DataTable();
             konfiguracije.Columns.Add("Fk_VrstaDokument", typeof(int));
             konfiguracije.Columns.Add("Tip", typeof(int));
