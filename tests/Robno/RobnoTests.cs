@@ -321,8 +321,11 @@ namespace Tests.RobnoEkrani
             Assert.True(izListe.DaLiUticeNaLager && izListe.DaLiKontrolaZaliha);
         }
 
-        [Fact]
-        public void IzmenaKalkulacijePreracunavaIzmenjenuCenuIUpisuje()
+        /// <summary>
+        /// The items of a document for Dok6_IzmenaKalkulacijaDokumenta: Rb, ZSDID, Fk_ZSD, then the
+        /// quantity and the prices in the order of the list below.
+        /// </summary>
+        static DataTable PodaciKalkulacije()
         {
             DataTable podaci = new DataTable();
             podaci.Columns.Add("Rb", typeof(int));
@@ -334,6 +337,13 @@ namespace Tests.RobnoEkrani
             {
                 podaci.Columns.Add(kolona, typeof(decimal));
             }
+            return podaci;
+        }
+
+        [Fact]
+        public void IzmenaKalkulacijePreracunavaIzmenjenuCenuIUpisuje()
+        {
+            DataTable podaci = PodaciKalkulacije();
             podaci.Rows.Add(1, 11L, 11L, 10m, 100m, 100m, 100m, 100m, 20m, 20m);
             podaci.Rows.Add(2, 12L, 12L, 5m, 40m, 40m, 40m, 40m, 10m, 10m);
 
@@ -357,18 +367,9 @@ namespace Tests.RobnoEkrani
         [Fact]
         public void IzmenaKalkulacijeUpisujeIzmenjenoUcesceProizvodjaca()
         {
-            DataTable podaci = new DataTable();
-            podaci.Columns.Add("Rb", typeof(int));
-            podaci.Columns.Add("ZSDID", typeof(long));
-            podaci.Columns.Add("Fk_ZSD", typeof(long));
-            foreach (string kolona in ("Kolicina Cena_216 CenaDokument_216 Cena_217 CenaDokument_217 Cena_218 CenaDokument_218 Cena_409 CenaDokument_409 Cena_220 Cena_275 "
-                + "Cena_410 Cena_411 Cena_2404 CenaDokument_2404 Cena_2405 Cena_2406 Cena_2407 CenaDokument_2407 Cena_2408 Cena_2409 Cena_ProdajnaBezPDV Cena_IRUC Cena_PRUC "
-                + "Vrednost_218 Vrednost_275 Vrednost_410 Vrednost_411").Split(' '))
-            {
-                podaci.Columns.Add(kolona, typeof(decimal));
-            }
+            DataTable podaci = PodaciKalkulacije();
             // An item of 0,01 with a producer share of 10 %: purchase price 0,009.
-            podaci.Rows.Add(1, 11L, 11L, 100m, 0.01m, 0.01m, 10m, 10m, 0.009m, 0.009m, 20m, 20m);
+            podaci.Rows.Add(1, 11L, 11L, 100m, 0.01m, 0.01m, 0.009m, 0.009m, 20m, 20m, 10m, 10m);
 
             using (Dok6_IzmenaKalkulacijaDokumenta forma = new Dok6_IzmenaKalkulacijaDokumenta(null, podaci, new DataTable(), new BibliotekaKlasa.EpDok6_VSL { KlasaDokumentaProdaje = "m0" }, null, "n1"))
             {
